@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace BrivaVia {
+    public class Casino : MonoBehaviour {
+        public JackpotSpin Jackpot;
+    }
+}

@@ -1,0 +1,8 @@
+using Lantelin.Firebase;
+using UnityEngine;
+
+namespace BrivaVia {
+    public class EnergyManager : MonoBehaviour {
+        public Energy Food;
+    }
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+using BrivaVia;
+
+/// <summary>
+/// Pop-up for the start of a new day, closed by a tap.
+/// </summary>
+public class NewDayPanel : MonoBehaviour
+{
+    // =======================================================================================
+    // VARIABLES
+    // =======================================================================================
+
+    public GameObject panel;
+    public Animator anim;
+
+    // =======================================================================================
+    // METHODS
+    // =======================================================================================
+
+    public void Show()
+    {
+        // The sound plays on every Show, including repeated ones.
+        AudioMaster.Instance.PlayNewDay();
+
+        anim.SetTrigger("Show");
+        panel.SetActive(true);
+    }
+
+    private void Hide()
+    {
+        anim.SetTrigger("Hide");
+        panel.SetActive(false);
+    }
+
+    // ============================
+    // CALLED FROM KEYBOARD
+    // ============================
+    public void Tapped()
+    {
+        Hide();
+    }
+
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using System.Collections.Generic;
+using System;
+using PlayFab;
+using PlayFab.ClientModels;
+using CodeStage.AntiCheat.ObscuredTypes;
+using CodeStage.AntiCheat.Storage;
+
+public class VersionDetection : MonoBehaviour, IPlayFabLoginParticipantTitle
+{
+    //---Event---
+    public Action OnVersionPassed;
+
+    public Action OnVersionFailed;
+
+    public float version = 1;
+    public string ServerVersionKey_iOS = "version_iOS";
+    public string ServerVersionKey_Android = "version_Android";
+
+    public List<string> GetTitleDataKeys()
+    {
+        return new List<string> { ServerVersionKey_iOS, ServerVersionKey_Android };
+    }
+
+    public void TitleDataReceived(GetTitleDataResult result)
+    {
+        float serverVersion = 0;
+#if UNITY_EDITOR
+		serverVersion = float.Parse(result.Data[ServerVersionKey_Android]);		
+#elif UNITY_ANDROID
+		serverVersion = float.Parse (result.Data [ServerVersionKey_Android]);
+#elif UNITY_IPHONE
+		serverVersion = float.Parse (result.Data [ServerVersionKey_iOS]);
+#else
+		serverVersion = float.Parse (result.Data [ServerVersionKey_Android]);
+#endif
+        if (version >= serverVersion)
+        {
+            if (OnVersionPassed != null)
+                OnVersionPassed();
+        }
+        else
+        {
+            if (OnVersionFailed != null)
+                OnVersionFailed();
+        }
+    }
+}
