@@ -1,5 +1,5 @@
 using Google2u;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using UnityEngine;
 using UnityEngine.UI;
 

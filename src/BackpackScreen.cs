@@ -1,7 +1,6 @@
 using UnityEngine;
 using PlayFab.ClientModels;
 using BrivaVia;
-using BrivaVia.Lantelin;
 using System.Collections.Generic;
 
 /// <summary>
@@ -111,49 +110,49 @@ public class BackpackScreen : MonoBehaviour
 	
 	private void RewardGems(int amount)
 	{
-		Currency.Gems.Amount += amount;
+		Lantelin.Currency.Gems.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.GEMS, amount);
 	}
 
 	private void RewardGold(int amount)
 	{
-		Currency.Gold.Amount += amount;
+		Lantelin.Currency.Gold.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.GOLD, amount);
 	}
 	
 	private void RewardDust(int amount)
 	{
-		Currency.Dust.Amount += amount;
+		Lantelin.Currency.Dust.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.DUST, amount);
 	}
 	
 	private void RewardFood(int amount)
 	{
-		Currency.Food.Amount += amount;
+		Lantelin.Currency.Food.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.FOOD, amount);
 	}
 	
 	private void RewardTickets(int amount)
 	{
-		Currency.Tickets.Amount += amount;
+		Lantelin.Currency.Tickets.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.TICKETS, amount);
 	}
 	
 	private void RewardTicketShreds(int amount)
 	{
-		Currency.TicketShreds.Amount += amount;
+		Lantelin.Currency.TicketShreds.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.TICKET_SHREDS, amount);
 	}
 	
 	private void RewardFreeSpins(int amount)
 	{
-		Currency.FreeSpins.Amount += amount;
+		Lantelin.Currency.FreeSpins.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.FREE_SPINS, amount);
 	}
 	
 	private void RewardRuby(int amount)
 	{
-		Currency.Rubies.Amount += amount;
+		Lantelin.Currency.Rubies.Amount += amount;
 		ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.RUBIES, amount);
 	}
 	

@@ -30,8 +30,8 @@ public class BattleBar : MonoBehaviour
 	#region NOTIFICATION
 	void BattleCardHpChanged()
 	{
-		int playerHP							= BattleManager.Instance.battleDirector.battleObserver.GetSumHP(PLAYER_SIDE.PLAYER);
-		int enemyHP								= BattleManager.Instance.battleDirector.battleObserver.GetSumHP(PLAYER_SIDE.ENEMY);
+		int playerHP							= BattleManager.Instance.battleDirector.battleObserver.GetSumHP(PLAYER_SIDE.Hero);
+		int enemyHP								= BattleManager.Instance.battleDirector.battleObserver.GetSumHP(PLAYER_SIDE.Enemy);
 		Refresh									(playerHP, enemyHP);
 	}
 	#endregion

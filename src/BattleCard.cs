@@ -780,7 +780,7 @@ public class BattleCard : MonoBehaviour
 
         Transform particles = FastPoolManager.GetPool(this.deadParticlesCustomPoolID).FastInstantiate<Transform>();
         particles.position = this.transform.position;
-        if (this.Slot.side == BattleSide.PLAYER)
+        if (this.Slot.side == PLAYER_SIDE.Hero)
         {
             BattleTransporter.Instance.PlayerCardsKilled++;
         }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CurrencyManager = BrivaVia.CurrencyManager;
-using Currency = BrivaVia.Lantelin.Currency;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
 using BrivaVia;
@@ -53,7 +52,7 @@ using BrivaVia;
 		public override void GrantItem()
 		{
 			AudioMaster.Instance.PlayCashManipulation();
-			Currency.GetCurrency(currencyType).Amount += currencyAmount;
+			Lantelin.Currency.GetCurrency(currencyType).Amount += currencyAmount;
 			ImmortalUI.Instance.rewardPanel.ShowCurrency(currencyType, currencyAmount);
 		}
 	}

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CurrencyManager = BrivaVia.CurrencyManager;
-using Currency = BrivaVia.Lantelin.Currency;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 
@@ -43,7 +42,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 		/// </summary>
 		public override void PayForDeal()
 		{
-			if (Currency.GetCurrency(currencyType).Amount >= currencyAmount)
+			if (Lantelin.Currency.GetCurrency(currencyType).Amount >= currencyAmount)
 			{
 				if (confirmationNeeded)
 				{
@@ -65,11 +64,11 @@ using CodeStage.AntiCheat.ObscuredTypes;
 		/// </summary>
 		private void ConfirmationConfirmed()
 		{
-			if (Currency.GetCurrency(currencyType).Amount >= currencyAmount)
+			if (Lantelin.Currency.GetCurrency(currencyType).Amount >= currencyAmount)
 			{
 				AudioMaster.Instance.PlayCashManipulation();
 				// The deal outcome is decided by the subtraction callback, not here.
-				Currency.GetCurrency(currencyType).SubtractCurrency(currencyAmount, TriggerDealPaid);
+				Lantelin.Currency.GetCurrency(currencyType).SubtractCurrency(currencyAmount, TriggerDealPaid);
 			}
 		}
 		

@@ -4,10 +4,8 @@ using PlayFab.ClientModels;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
 using System;
-using BrivaVia.Xml.Data;
 using DarkTonic.MasterAudio;
 using BrivaVia;
-using BrivaVia.Lantelin;
 
 /// <summary>
 /// One leaderboard row; keeps the player's ID and name so a tap can report them.

@@ -3,10 +3,9 @@ using PlayFab;
 using PlayFab.ClientModels;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
-using BrivaVia.Xml.Data;
 using DarkTonic.MasterAudio;
 using BrivaVia;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 
 /// <summary>
 /// Reward slot that is colourful while it has an amount and grey while empty.

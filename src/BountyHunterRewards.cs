@@ -3,10 +3,8 @@ using PlayFab;
 using PlayFab.ClientModels;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
-using BrivaVia.Xml.Data;
 using DarkTonic.MasterAudio;
 using BrivaVia;
-using BrivaVia.Lantelin;
 
 /// <summary>
 /// Groups one reward slot per reward type so a screen can reset them all and then show only the

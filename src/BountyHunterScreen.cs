@@ -1,8 +1,7 @@
 using CodeStage.AntiCheat.ObscuredTypes;
 using PlayFab;
 using BrivaVia;
-using BrivaVia.Lantelin;
-using BrivaVia.Xml.Data;
+using static BrivaVia.Lantelin;
 using DarkTonic.MasterAudio;
 using System.Collections.Generic;
 using UnityEngine;
@@ -46,7 +45,7 @@ public class BountyHunterScreen : MonoBehaviour
 		gangDefeatedText.text = Utils.GetFormatedAmount(Stats.gangsDefeated.Overall);
 		RefreshButton();
 		// Paired with the removal in Hide; calling Show twice without Hide subscribes twice.
-		Currency.Food.CurrencyChanged += RefreshButton;
+		Lantelin.Currency.Food.CurrencyChanged += RefreshButton;
 		leaderboard.Refresh();
 		backgroundChanger.Apply();
 		panel.SetActive(true);
@@ -54,21 +53,21 @@ public class BountyHunterScreen : MonoBehaviour
 	
 	public void Hide()
 	{
-		Currency.Food.CurrencyChanged -= RefreshButton;
+		Lantelin.Currency.Food.CurrencyChanged -= RefreshButton;
 		panel.SetActive(false);
 	}
 	
 	private void OnDestroy() 
 	{
-		if (Currency != null && Currency.Food != null)
+		if (Lantelin.Currency != null && Lantelin.Currency.Food != null)
 		{
-			Currency.Food.CurrencyChanged -= RefreshButton;
+			Lantelin.Currency.Food.CurrencyChanged -= RefreshButton;
 		}
 	}
 	
 	private void RefreshButton()
 	{
-		findGangButton.interactable = (Currency.Food.Amount >= foodPrice);
+		findGangButton.interactable = (Lantelin.Currency.Food.Amount >= foodPrice);
 		priceText.text = "" + foodPrice;
 	}
 	
@@ -181,13 +180,13 @@ public class BountyHunterScreen : MonoBehaviour
 	
 	public void FindGangTapped()
 	{
-		if (Currency.Food.Amount >= foodPrice)
+		if (Lantelin.Currency.Food.Amount >= foodPrice)
 		{
 			// Disabled before paying so a second tap cannot spend food twice; RefreshButton
 			// re-enables it after the callback.
 			findGangButton.interactable = false;
 			AudioMaster.Instance.PlayCashManipulation();
-			Currency.Food.SubtractCurrency(foodPrice, FindGangPaid);
+			Lantelin.Currency.Food.SubtractCurrency(foodPrice, FindGangPaid);
 		}
 	}
 	
@@ -312,19 +311,19 @@ public class BountyHunterScreen : MonoBehaviour
 		// Rewards
 		if (BattleTransporter.Instance.RewardGold > 0)
 		{
-			Currency.Gold.Amount += BattleTransporter.Instance.RewardGold * multi;
+			Lantelin.Currency.Gold.Amount += BattleTransporter.Instance.RewardGold * multi;
 			ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.GOLD, BattleTransporter.Instance.RewardGold * multi);
 		}
 		
 		if (BattleTransporter.Instance.RewardDust > 0)
 		{
-			Currency.Dust.Amount += BattleTransporter.Instance.RewardDust * multi;
+			Lantelin.Currency.Dust.Amount += BattleTransporter.Instance.RewardDust * multi;
 			ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.DUST, BattleTransporter.Instance.RewardDust * multi);
 		}
 		
 		if (BattleTransporter.Instance.RewardGems > 0)
 		{
-			Currency.Gems.Amount += BattleTransporter.Instance.RewardGems * multi;
+			Lantelin.Currency.Gems.Amount += BattleTransporter.Instance.RewardGems * multi;
 			ImmortalUI.Instance.rewardPanel.ShowCurrency(CurrencyManager.CURRENCY_TYPE.GEMS, BattleTransporter.Instance.RewardGems * multi);
 		}
 		

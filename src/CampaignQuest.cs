@@ -1,6 +1,5 @@
 using CodeStage.AntiCheat.ObscuredTypes;
 using BrivaVia;
-using BrivaVia.Lantelin;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Analytics;
@@ -141,7 +140,7 @@ public class CampaignQuest : MonoBehaviour
                 {
                     int rewardGold = alreadyRewarded ? Mathf.Min(Mathf.RoundToInt(levelData._GoldReward * alreadyRewardedRewardMult), 3000) : levelData._GoldReward;
 
-                    Currency.Gold.Amount += rewardGold;
+                    Lantelin.Currency.Gold.Amount += rewardGold;
                     ImmortalUI.Instance.rewardPanel.ShowCurrency(BrivaVia.CurrencyManager.CURRENCY_TYPE.GOLD, rewardGold);
                 }
 
@@ -149,7 +148,7 @@ public class CampaignQuest : MonoBehaviour
                 {
                     if (!alreadyRewarded)
                     {
-                        Currency.Gems.Amount += levelData._GemsReward;
+                        Lantelin.Currency.Gems.Amount += levelData._GemsReward;
                         ImmortalUI.Instance.rewardPanel.ShowCurrency(BrivaVia.CurrencyManager.CURRENCY_TYPE.GEMS, levelData._GemsReward);
                     }
                 }
@@ -158,7 +157,7 @@ public class CampaignQuest : MonoBehaviour
                 {
                     int rewardDust = alreadyRewarded ? Mathf.Min(Mathf.RoundToInt(levelData._DustReward * alreadyRewardedRewardMult), 30) : levelData._DustReward;
 
-                    Currency.Dust.Amount += rewardDust;
+                    Lantelin.Currency.Dust.Amount += rewardDust;
                     ImmortalUI.Instance.rewardPanel.ShowCurrency(BrivaVia.CurrencyManager.CURRENCY_TYPE.DUST, rewardDust);
                 }
 

@@ -1,4 +1,3 @@
-using BrivaVia.Lantelin;
 using System;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 using Google2u;
 using BrivaVia;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -106,11 +106,11 @@ public class CardDrawScreen : MonoBehaviour {
     public void Draw1Gold () {
         // Only a local pre-check; the draw happens only after the server confirms the payment in
         // the callback.
-        if (Currency.Gold.Amount >= (int)PlayFabMaster.Instance.CardDraw1PriceGold) {
+        if (Lantelin.Currency.Gold.Amount >= (int)PlayFabMaster.Instance.CardDraw1PriceGold) {
             AudioMaster.Instance.PlayCashManipulation();
             // Blocks input while the payment call is pending and is hidden whatever the result.
             ImmortalUI.Instance.connectionPanel.Show();
-            Currency.Gold.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw1PriceGold, delegate (bool paid) {
+            Lantelin.Currency.Gold.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw1PriceGold, delegate (bool paid) {
                 ImmortalUI.Instance.connectionPanel.Hide();
                 if (paid) {
                     DrawForGold(1);
@@ -125,9 +125,9 @@ public class CardDrawScreen : MonoBehaviour {
     }
 
     public void Draw5Gold () {
-        if (Currency.Gold.Amount >= (int)PlayFabMaster.Instance.CardDraw5PriceGold) {
+        if (Lantelin.Currency.Gold.Amount >= (int)PlayFabMaster.Instance.CardDraw5PriceGold) {
             AudioMaster.Instance.PlayCashManipulation();
-            ImmortalUI.Instance.connectionPanel.Show(); Currency.Gold.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw5PriceGold, delegate (bool paid) {
+            ImmortalUI.Instance.connectionPanel.Show(); Lantelin.Currency.Gold.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw5PriceGold, delegate (bool paid) {
                 ImmortalUI.Instance.connectionPanel.Hide();
                 if (paid) {
                     DrawForGold(5);
@@ -142,9 +142,9 @@ public class CardDrawScreen : MonoBehaviour {
     }
 
     public void Draw1Gems () {
-        if (Currency.Gems.Amount >= (int)PlayFabMaster.Instance.CardDraw1PriceGems) {
+        if (Lantelin.Currency.Gems.Amount >= (int)PlayFabMaster.Instance.CardDraw1PriceGems) {
             AudioMaster.Instance.PlayCashManipulation();
-            ImmortalUI.Instance.connectionPanel.Show(); Currency.Gems.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw1PriceGems, delegate (bool paid) {
+            ImmortalUI.Instance.connectionPanel.Show(); Lantelin.Currency.Gems.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw1PriceGems, delegate (bool paid) {
                 ImmortalUI.Instance.connectionPanel.Hide();
                 if (paid) {
                     DrawForGems(1);
@@ -159,9 +159,9 @@ public class CardDrawScreen : MonoBehaviour {
     }
 
     public void Draw5Gems () {
-        if (Currency.Gems.Amount >= (int)PlayFabMaster.Instance.CardDraw5PriceGems) {
+        if (Lantelin.Currency.Gems.Amount >= (int)PlayFabMaster.Instance.CardDraw5PriceGems) {
             AudioMaster.Instance.PlayCashManipulation();
-            ImmortalUI.Instance.connectionPanel.Show(); Currency.Gems.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw5PriceGems, delegate (bool paid) {
+            ImmortalUI.Instance.connectionPanel.Show(); Lantelin.Currency.Gems.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw5PriceGems, delegate (bool paid) {
                 ImmortalUI.Instance.connectionPanel.Hide();
                 if (paid) {
                     DrawForGems(5);
@@ -176,9 +176,9 @@ public class CardDrawScreen : MonoBehaviour {
     }
 
     public void Draw1Tickets () {
-        if (Currency.Tickets.Amount >= (int)PlayFabMaster.Instance.CardDraw1PriceTickets) {
+        if (Lantelin.Currency.Tickets.Amount >= (int)PlayFabMaster.Instance.CardDraw1PriceTickets) {
             AudioMaster.Instance.PlayCashManipulation();
-            ImmortalUI.Instance.connectionPanel.Show(); Currency.Tickets.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw1PriceTickets, delegate (bool paid) {
+            ImmortalUI.Instance.connectionPanel.Show(); Lantelin.Currency.Tickets.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw1PriceTickets, delegate (bool paid) {
                 ImmortalUI.Instance.connectionPanel.Hide();
                 if (paid) {
                     DrawForTickets(1);
@@ -193,9 +193,9 @@ public class CardDrawScreen : MonoBehaviour {
     }
 
     public void Draw5Tickets () {
-        if (Currency.Tickets.Amount >= (int)PlayFabMaster.Instance.CardDraw5PriceTickets) {
+        if (Lantelin.Currency.Tickets.Amount >= (int)PlayFabMaster.Instance.CardDraw5PriceTickets) {
             AudioMaster.Instance.PlayCashManipulation();
-            ImmortalUI.Instance.connectionPanel.Show(); Currency.Tickets.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw5PriceTickets, delegate (bool paid) {
+            ImmortalUI.Instance.connectionPanel.Show(); Lantelin.Currency.Tickets.SubtractCurrency((int)PlayFabMaster.Instance.CardDraw5PriceTickets, delegate (bool paid) {
                 ImmortalUI.Instance.connectionPanel.Hide();
                 if (paid) {
                     DrawForTickets(5);

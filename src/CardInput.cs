@@ -1,4 +1,3 @@
-using BrivaVia.Lantelin;
 using UnityEngine;
 using UnityEngine.UI;
 

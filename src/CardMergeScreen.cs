@@ -1,4 +1,3 @@
-using BrivaVia.Lantelin;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.Analytics;

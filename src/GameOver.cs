@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using CodeStage.AntiCheat.ObscuredTypes;
-using BrivaVia.Lantelin.Currency;
+using BrivaVia;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;
@@ -88,11 +88,11 @@ public class GameOver : MonoBehaviour
 	{
 		// Checks the balance before charging. The revive only happens in GemsPaid, after
 		// SubtractCurrency reports back.
-		if (Gems.Amount >= ReviveGemPrice)
+		if (Lantelin.Currency.Gems.Amount >= ReviveGemPrice)
 		{
 			EnableButtons(false);
 			PauseCoutdown();
-			Gems.SubtractCurrency(ReviveGemPrice, GemsPaid);
+			Lantelin.Currency.Gems.SubtractCurrency(ReviveGemPrice, GemsPaid);
 		}
 	}
 

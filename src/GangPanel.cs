@@ -1,5 +1,5 @@
 using CodeStage.AntiCheat.ObscuredTypes;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

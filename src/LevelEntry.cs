@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
 using I2.Loc;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using UnityEngine.Analytics;
 
 /// <summary>

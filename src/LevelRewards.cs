@@ -1,4 +1,4 @@
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 
 /// <summary>
 /// Main menu screen that toggles the gems sale banner and the link-Facebook prompt, and raises an

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 
 using PlayFab.ClientModels;
 
-using BrivaVia.Lantelin;
 
 public class NextUpdatePanel : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using BrivaVia.Lantelin;
 
 /// <summary>
 /// Picks price and in-app product by membership level so that the shown price and the purchase

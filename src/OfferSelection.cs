@@ -1,7 +1,7 @@
 using UnityEngine;
 
 using BrivaVia;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using I2.Loc;
 
 

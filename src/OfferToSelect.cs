@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using BrivaVia;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using I2.Loc;
 
 

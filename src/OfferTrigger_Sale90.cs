@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.Analytics;
 
 using BrivaVia;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 
 
 

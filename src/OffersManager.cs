@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using PlayFab.ClientModels;
 
 using BrivaVia;
-using BrivaVia.Lantelin;
 
 
 

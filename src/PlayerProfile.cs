@@ -3,7 +3,6 @@ using UnityEngine.UI;
 
 using PlayFab.ClientModels;
 
-using BrivaVia.Lantelin;
 
 /// <summary>
 /// Profile panel with name editing, an experience bar, gender toggle and debug and bug-report

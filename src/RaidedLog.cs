@@ -1,4 +1,5 @@
 using UnityEngine;
+using BrivaVia;
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
 using PlayFab.ClientModels;

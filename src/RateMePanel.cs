@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 
 
 

@@ -3,10 +3,8 @@ using PlayFab;
 using PlayFab.ClientModels;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
-using BrivaVia.Xml.Data;
 using DarkTonic.MasterAudio;
 using BrivaVia;
-using BrivaVia.Lantelin;
 
 /// <summary>
 /// Shows the rubies waiting in the mine and moves them into player storage when claimed.
@@ -35,7 +33,7 @@ public class RubyMine : MonoBehaviour
 			AudioMaster.Instance.PlayCashManipulation();
 			// The whole mine balance is spent and the callback decides whether the claim went
 			// through.
-			Currency.RubyMine.SubtractCurrency(Currency.RubyMine.Amount, MineClaimed);
+			Lantelin.Currency.RubyMine.SubtractCurrency(Lantelin.Currency.RubyMine.Amount, MineClaimed);
 		}
 	}
 	
@@ -45,8 +43,8 @@ public class RubyMine : MonoBehaviour
 		{
 			// Storage is capped: rubies above the capacity for the current storage level are
 			// dropped, e.g. 900 held + 300 claimed with capacity 1000 leaves 1000.
-			int newRubies = Mathf.Min(Currency.Rubies.Amount + rubiesInMine, PlayFabMaster.Instance.GetRubyStorageCapacity((int)PlayFabMaster.Instance.RubyStorageLvl));
-			Currency.Rubies.Amount = newRubies;
+			int newRubies = Mathf.Min(Lantelin.Currency.Rubies.Amount + rubiesInMine, PlayFabMaster.Instance.GetRubyStorageCapacity((int)PlayFabMaster.Instance.RubyStorageLvl));
+			Lantelin.Currency.Rubies.Amount = newRubies;
 			rubiesInMine = 0;
 			AudioMaster.Instance.PlayCashManipulation();
 		}

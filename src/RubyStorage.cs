@@ -3,10 +3,8 @@ using PlayFab;
 using PlayFab.ClientModels;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
-using BrivaVia.Xml.Data;
 using DarkTonic.MasterAudio;
 using BrivaVia;
-using BrivaVia.Lantelin;
 
 /// <summary>
 /// Splits the player's rubies across carts, filling each cart before the next.
@@ -19,15 +17,15 @@ public class RubyStorage : MonoBehaviour
 	
 	protected void OnEnable()
 	{
-		Currency.Rubies.CurrencyChanged += Refresh;
+		Lantelin.Currency.Rubies.CurrencyChanged += Refresh;
 		Refresh();
 	}
 	
 	protected void OnDisable()
 	{
-		if (Currency != null && Currency.Rubies != null)
+		if (Lantelin.Currency != null && Lantelin.Currency.Rubies != null)
 		{
-			Currency.Rubies.CurrencyChanged -= Refresh;
+			Lantelin.Currency.Rubies.CurrencyChanged -= Refresh;
 		}
 	}
 	
@@ -52,7 +50,7 @@ public class RubyStorage : MonoBehaviour
 		}
 		
 		// Set Rubies in Carts
-		int rest = Mathf.Min(Currency.Rubies.Amount, maxCapacity);
+		int rest = Mathf.Min(Lantelin.Currency.Rubies.Amount, maxCapacity);
 		// Fills carts in order; once rest reaches zero the later carts show zero.
 		for (int i = 0; i < visibleCarts; i++)
 		{
@@ -64,7 +62,7 @@ public class RubyStorage : MonoBehaviour
 		// Update the Storage Bar
 		storageBar.valueMin = 0;
 		storageBar.valueMax = maxCapacity;
-		storageBar.valueCurrent = Mathf.Min(Currency.Rubies.Amount, maxCapacity);
+		storageBar.valueCurrent = Mathf.Min(Lantelin.Currency.Rubies.Amount, maxCapacity);
 		
 		// Update the Level Text
 		lvlText.text = "" + PlayFabMaster.Instance.RubyStorageLvl;

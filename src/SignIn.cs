@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 
 using Google2u;
 

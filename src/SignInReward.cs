@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-using BrivaVia.Lantelin;
 using I2.Loc;
 
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using BrivaVia;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 
 
 
@@ -44,7 +44,7 @@ public class SignInReward_Currency : AbstractSignInReward
         AudioMaster.Instance.PlayCashManipulation();
 
         // A type with no matching icon still grants, but nothing is shown in the slot.
-        Currency.GetCurrency(type).Amount += amount;
+        Lantelin.Currency.GetCurrency(type).Amount += amount;
 
         ImmortalUI.Instance.rewardPanel.ShowCurrency( type, amount );
     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CurrencyManager = BrivaVia.CurrencyManager;
-using Currency = BrivaVia.Lantelin.Currency;
 
 
 

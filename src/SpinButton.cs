@@ -1,4 +1,4 @@
-using BrivaVia.Lantelin;
+using BrivaVia;
 using UnityEngine;
 using UnityEngine.UI;
 using ObscuredTypes = CodeStage.AntiCheat.ObscuredTypes;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using UnityEngine.Analytics;
 
 public class TokenDrawScreen : MonoBehaviour {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
-using BrivaVia.Lantelin;
+using static BrivaVia.Lantelin;
 using UnityEngine;
 using UnityEngine.UI;
 

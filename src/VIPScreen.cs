@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using BrivaVia.Lantelin;
-using Currency = BrivaVia.Lantelin.Currency;
+using static BrivaVia.Lantelin;
 using BrivaVia;
 
 public class VIPScreen : MonoBehaviour {
@@ -43,7 +42,7 @@ public class VIPScreen : MonoBehaviour {
 		vipProgressBar.valueMax = VIPManager.Instance.GetNextLevelRequiredPoints ();
 		// The bar runs from the current level's threshold to the next level's, so it shows
 		// progress inside the current level only.
-		vipProgressBar.valueCurrent = Currency.VIP.Amount;
+		vipProgressBar.valueCurrent = Lantelin.Currency.VIP.Amount;
 
 		maxGO.SetActive ( VIPManager.Instance.VIPLevel >= VIPManager.Instance.VIP_MAX_LVL );
 	}

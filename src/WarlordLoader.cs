@@ -1,4 +1,5 @@
 using UnityEngine;
+using BrivaVia;
 using System.Collections.Generic;
 using PlayFab.ClientModels;
 using System;

@@ -1,7 +1,6 @@
 using CodeStage.AntiCheat.ObscuredTypes;
 using PlayFab;
 using PlayFab.ClientModels;
-using Lantelin;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Lantelin.Firebase;
 using System;
 using UnityEngine;
 

@@ -3,6 +3,7 @@ using UnityEngine;
 using PlayFab;
 using PlayFab.ClientModels;
 using CodeStage.AntiCheat;
+using ObscuredTypes = CodeStage.AntiCheat.ObscuredTypes;
 
 namespace BrivaVia {
     /// <summary>

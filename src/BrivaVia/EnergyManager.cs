@@ -1,4 +1,3 @@
-using Lantelin.Firebase;
 using UnityEngine;
 
 namespace BrivaVia {

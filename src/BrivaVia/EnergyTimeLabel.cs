@@ -1,4 +1,3 @@
-using Lantelin.Firebase;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;

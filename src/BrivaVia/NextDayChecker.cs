@@ -1,5 +1,4 @@
 using PlayFab.ClientModels;
-using Lantelin.Firebase;
 using System;
 using UnityEngine;
 

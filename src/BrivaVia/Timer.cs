@@ -2,12 +2,12 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Edelweiss.Coroutine;
-using Saver = Lantelin.Saver.Lantelin;
 
 namespace BrivaVia
 {
 public class Timer : MonoBehaviour
 {
+    private static AbstractSaver Saver { get { return Lantelin.Saver.Lantelin; } }
     private Dictionary<string, TimerAction> actions;
 	private bool initialized = false;
     

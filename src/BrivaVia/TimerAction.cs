@@ -1,11 +1,11 @@
 using UnityEngine;
 using System;
-using Saver = Lantelin.Saver.Lantelin;
 
 namespace BrivaVia
 {
 public class TimerAction
 {
+    private static AbstractSaver Saver { get { return Lantelin.Saver.Lantelin; } }
     public event Action<int> ActionReady;
     
 

@@ -41,6 +41,8 @@ public class TransferPlayFabAccount : MonoBehaviour {
     private string toPlayerID;
 
     private bool key_playerData = false;
+    private bool key_playerStats = false;
+    private bool key_playerCurrency = false;
 
     private int failedPlayerDataUpdates = 0;
     private bool dataUpdated = false;
