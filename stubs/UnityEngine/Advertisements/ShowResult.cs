@@ -1,0 +1,4 @@
+// Stand-in for Unity Ads' UnityEngine.Advertisements.ShowResult: how a shown ad ended.
+namespace UnityEngine.Advertisements {
+    public enum ShowResult { Failed, Skipped, Finished }
+}
