@@ -150,7 +150,7 @@ namespace UnityEngine {
             for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(object); t = t.BaseType) {
                 bool engine = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
                 foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                    if (!f.IsInitOnly && !f.IsNotSerialized && (engine || f.IsPublic || f.IsDefined(typeof(SerializeField), true))
+                    if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (engine || f.IsPublic || f.IsDefined(typeof(SerializeField), true))
                         && !typeof(Delegate).IsAssignableFrom(f.FieldType))
                         yield return f;
             }
@@ -341,7 +341,12 @@ namespace UnityEngine {
             bool more;
             try { more = co.routine.MoveNext(); } catch (Exception ex) { Debug.LogError(ex); more = false; }
             if (co.done) return;
-            if (!more) { co.done = true; coroutines.Remove(co); return; }
+            if (!more) {
+                co.done = true;
+                coroutines.Remove(co);
+                foreach (Coroutine parent in coroutines.ToArray()) if (parent.wait == co && !parent.done) Step(parent);
+                return;
+            }
             object y = co.routine.Current;
             co.frame = frame;
             co.wait = y;
