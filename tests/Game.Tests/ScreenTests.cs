@@ -27,6 +27,7 @@ namespace Game.Tests {
         public void Exclamation_shows_a_badge_raised_before_it_started_and_follows_it() {
             var exclamation = Headless.Create<Exclamation>("Exclamation");
             var trigger = exclamation.gameObject.AddComponent<BadgeTrigger>();
+            exclamation.model.SetActive(false);
             trigger.Fire(true);
 
             Headless.Frame();
