@@ -125,6 +125,8 @@ namespace PlayFab.StandIn {
             Save();
         }
 
+        public static List<string> GetSharedGroupMembers(string sharedGroupId) { return new List<string>(Group(sharedGroupId)); }
+
         // ---- State ----
 
         static State S {
