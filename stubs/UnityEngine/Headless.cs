@@ -125,7 +125,8 @@ namespace UnityEngine {
                 if (ReferenceEquals(go.transform.parent, null)) Refresh(go);
         }
 
-        // Scene data: null engine-typed serialized fields get a child object, arrays and lists an empty one.
+        // Scene data: null engine-typed serialized fields get a child object, arrays and lists an empty one,
+        // strings "" and [Serializable] classes a new instance, as Unity's serializer gives them.
         static void Fill(Component c) {
             foreach (FieldInfo f in Serialized(c.GetType())) {
                 if (f.GetValue(c) != null) continue;
@@ -134,6 +135,9 @@ namespace UnityEngine {
                 if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
                 else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(t);
                 else if (t == typeof(AnimationCurve)) v = new AnimationCurve();
+                else if (t == typeof(string)) v = "";
+                else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false)
+                         && t.GetConstructor(Type.EmptyTypes) != null) v = Activator.CreateInstance(t);
                 else if (t.Namespace != null && t.Namespace.StartsWith("UnityEngine") && !t.IsAbstract
                          && (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
                          && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component)) {
