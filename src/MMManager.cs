@@ -1,0 +1,35 @@
+using UnityEngine;
+
+/// <summary>
+/// The main menu scene's manager: shows the main screen once the player's state is loaded.
+/// </summary>
+public class MMManager : MonoBehaviour
+{
+    private static MMManager instance;
+    public static MMManager Instance { get { return instance; } }
+
+    public MMGui Gui;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    void OnDestroy()
+    {
+        if (instance == this)
+        {
+            instance = null;
+        }
+    }
+
+    void Start()
+    {
+        PlayFabMaster.Instance.CallAfterEverythingIsLoaded(ShowMainScreen);
+    }
+
+    private void ShowMainScreen()
+    {
+        FindObjectOfType<MainScreen>().Show();
+    }
+}
