@@ -22,10 +22,11 @@ public static partial class GameStart
     {
         if (Object.FindObjectOfType<Lantelin>() == null)
         {
-            PlayFabLogin login = BuildHub();
-            // login starts here until PlayFabMaster takes it over
-            Headless.Later(login.Login);
+            BuildHub();
+            // PlayFabMaster starts the login on its first frame.
+            BuildPlayerState();
         }
+        BuildMainMenu();
     }
 
     /// <summary>
