@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The main menu scene's manager: shows the main screen once the player's state is loaded.
@@ -26,6 +27,11 @@ public class MMManager : MonoBehaviour
     void Start()
     {
         PlayFabMaster.Instance.CallAfterEverythingIsLoaded(ShowMainScreen);
+    }
+
+    public void LoadScene(string sceneName)
+    {
+        SceneManager.LoadScene(sceneName);
     }
 
     private void ShowMainScreen()

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -10,7 +11,11 @@ public static partial class GameStart
     static partial void BuildCardPrefabs(CardFactory factory)
     {
         factory.cardPrefab = Headless.Prefab<CardUI>("Card").gameObject.AddComponent<CardPreview>();
-        factory.battleCardPrefab = Headless.Prefab<CardUI>("BattleCard").gameObject.AddComponent<BattleCard>();
+        factory.battleCardPrefab = BattleCardPrefab();
+        // A battle card reads its ability's sprite even without an ability (empty sprite name).
+        AbilityConfig none = Headless.Create<AbilityConfig>("NoAbility", factory.transform);
+        none.type = string.Empty;
+        factory.abilityConfigs = factory.abilityConfigs.Append(none).ToArray();
     }
 
     static partial void BuildCardScreens(ImmortalUI ui)

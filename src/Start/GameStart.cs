@@ -15,6 +15,8 @@ public static partial class GameStart
     public static void Boot()
     {
         Headless.RegisterScene(MainScene, BuildMain);
+        Headless.RegisterScene(BattleScene, BuildBattle);
+        Headless.RegisterScene(SinglePlayerScene, BuildSinglePlayer);
         SceneManager.LoadScene(MainScene);
     }
 
@@ -25,6 +27,7 @@ public static partial class GameStart
             BuildHub();
             // PlayFabMaster starts the login on its first frame.
             BuildPlayerState();
+            BuildBattleKept();
         }
         BuildMainMenu();
     }

@@ -1,0 +1,49 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// The single-player scene's manager: shows the campaign quest a battle came back to, else the
+/// single-player main screen.
+/// </summary>
+public class SinglePlayerManager : MonoBehaviour
+{
+    private static SinglePlayerManager instance;
+    public static SinglePlayerManager Instance { get { return instance; } }
+
+    public SinglePlayerGui Gui;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    void OnDestroy()
+    {
+        if (instance == this)
+        {
+            instance = null;
+        }
+    }
+
+    void Start()
+    {
+        PlayFabMaster.Instance.CallAfterEverythingIsLoaded(ShowFirstScreen);
+    }
+
+    private void ShowFirstScreen()
+    {
+        if (BattleTransporter.Instance.ReturnToCampaignQuest)
+        {
+            Gui.ShowCampaignQuestScreen(BattleTransporter.Instance.QuestNumber - 1);
+        }
+        else
+        {
+            Gui.ShowMainScreen();
+        }
+    }
+
+    public void LoadScene(string sceneName)
+    {
+        SceneManager.LoadScene(sceneName);
+    }
+}
