@@ -19,9 +19,11 @@ namespace PlayFab.StandIn {
         public BackendException(PlayFabErrorCode code, string message) : base(message) { Code = code; }
     }
 
-    // The saved document; TitleConfig.json holds its title part (TitleData, Currencies, News).
+    // The saved document; TitleConfig.json holds its title part (TitleData, Currencies, News, and
+    // NewPlayerData: the user data a new account starts with, as a title's player-created rule gives it).
     class State {
         public Dictionary<string, string> TitleData = new Dictionary<string, string>();
+        public Dictionary<string, string> NewPlayerData = new Dictionary<string, string>();
         public Dictionary<string, CurrencyConfig> Currencies = new Dictionary<string, CurrencyConfig>();
         public List<NewsItem> News = new List<NewsItem>();
         public Dictionary<string, Player> Players = new Dictionary<string, Player>();
@@ -176,6 +178,7 @@ namespace PlayFab.StandIn {
             do { id = NewId(); } while (S.Players.ContainsKey(id));
             var p = new Player { Id = id };
             foreach (string code in S.Currencies.Keys) Wallet(p, code);
+            foreach (var kv in S.NewPlayerData) p.Data[kv.Key] = new DataRecord { Value = kv.Value, Permission = UserDataPermission.Public, LastUpdated = Now };
             S.Players[id] = p;
             return p;
         }

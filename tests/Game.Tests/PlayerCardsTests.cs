@@ -33,6 +33,7 @@ namespace Game.Tests {
         [Fact]
         public void Moving_a_card_into_the_build_and_back_saves_both_strings() {
             string player = Start();
+            PlayerCards.Instance.Load(string.Empty, string.Empty); // without the new player's cards
             CardDefinition rat = Card("RAT", 0), ogre = Card("OGRE", 2);
             PlayerCards.Instance.AddCardsToDeck(new List<CardDefinition> { rat, ogre }, true);
 
@@ -50,6 +51,7 @@ namespace Game.Tests {
         [Fact]
         public void A_full_build_of_eight_takes_no_ninth_card() {
             Start();
+            PlayerCards.Instance.Load(string.Empty, string.Empty); // without the new player's cards
             for (int i = 0; i < 9; i++) {
                 PlayerCards.Instance.AddCardToDeck(Card("RAT", 0), false);
             }
