@@ -39,7 +39,6 @@ public static partial class GameStart
         GameOver gameOver = Headless.Create<GameOver>("GameOver", ui.transform);
         IntoPanel(gameOver, gameOver.panel);
         gameOver.adButton.transform.SetParent(gameOver.adButtonGO.transform, false);
-        gameOver.panel.SetActive(false);
         ui.gameOver = gameOver;
 
         BattleBar bar = Headless.Create<BattleBar>("BattleBar", ui.transform);

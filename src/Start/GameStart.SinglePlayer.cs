@@ -132,7 +132,6 @@ public static partial class GameStart
             quest.panel.SetActive(false);
             screen.quests[q - 1] = quest;
         }
-        screen.panel.SetActive(false);
         return screen;
     }
 
@@ -170,7 +169,6 @@ public static partial class GameStart
         rewards.xpRewardText.transform.SetParent(rewards.xpGO.transform, false);
         entry.levelRewards = rewards;
         IntoPanel(entry, entry.panel);
-        entry.panel.SetActive(false);
         return entry;
     }
 }
