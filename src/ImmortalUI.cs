@@ -12,6 +12,7 @@ public partial class ImmortalUI : MonoBehaviour
     private static ImmortalUI instance;
     public static ImmortalUI Instance { get { return instance; } }
 
+    public LoginScreen loginScreen;
     public ConnectingPanel connectionPanel;
     public ConnectingPanel connectionSoftPanel;
     public ConnectionError connectionError;

@@ -1,8 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// The main menu's screens that other objects reach through MMManager.Instance.Gui.
+/// The main menu's screens (its children), shown once the player's state is loaded; other objects
+/// reach some of them through MMManager.Instance.Gui.
 /// </summary>
 public class MMGui : MonoBehaviour
 {
+    public RateMePanel rateMePanel;
 }

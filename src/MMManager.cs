@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The main menu scene's manager: shows the main screen once the player's state is loaded.
+/// The main menu scene's manager: shows the main menu (its Gui) and the main screen once the
+/// player's state is loaded.
 /// </summary>
 public class MMManager : MonoBehaviour
 {
@@ -30,6 +31,7 @@ public class MMManager : MonoBehaviour
 
     private void ShowMainScreen()
     {
-        FindObjectOfType<MainScreen>().Show();
+        Gui.gameObject.SetActive(true);
+        Gui.GetComponentInChildren<MainScreen>().Show();
     }
 }

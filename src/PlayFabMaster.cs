@@ -80,6 +80,7 @@ public class PlayFabMaster : MonoBehaviour
         login.OnAccountBannedEvent += AccountBanned;
         dataLoader.PFLoadDone += EverythingLoaded;
 
+        ImmortalUI.Instance.loginScreen.Show();
         ImmortalUI.Instance.connectionPanel.Show();
         login.Login();
     }
@@ -153,6 +154,7 @@ public class PlayFabMaster : MonoBehaviour
             menuButton.Cheater = cheater;
         }
 
+        ImmortalUI.Instance.loginScreen.Hide();
         ImmortalUI.Instance.connectionPanel.Hide();
 
         if (!everythingLoaded)

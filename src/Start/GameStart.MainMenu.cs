@@ -49,6 +49,8 @@ public static partial class GameStart
         ImmortalUI ui = Headless.Create<ImmortalUI>("ImmortalUI");
         Transform root = ui.transform;
         PanelHolding(ui.loginMessagePanel, ui.loginMessageTitle, ui.loginMessageBody);
+        ui.loginScreen = Headless.Create<LoginScreen>("LoginScreen", root);
+        PanelHolding(ui.loginScreen.panel, Label(ScriptLocalization.Login.LogoText1));
 
         ui.connectionPanel = Headless.Create<ConnectingPanel>("ConnectionPanel", root);
         ui.connectionPanel.progress = ui.connectionPanel.progressGO.AddComponent<EnergyBar>();
@@ -160,19 +162,20 @@ public static partial class GameStart
     }
 
     /// <summary>
-    /// The main menu scene: its manager and the main screen with the player's name, level and
-    /// currencies.
+    /// The main menu scene: its manager, and under its Gui (shown once the player's state is
+    /// loaded) the main screen with the player's name, level and currencies, the world log line,
+    /// the news, and the VIP, next-update and rate-me panels.
     /// </summary>
     static void BuildMainMenu()
     {
         MMManager manager = Headless.Create<MMManager>("MMManager");
-        manager.Gui = Headless.Create<MMGui>("MMGui", manager.transform);
+        MMGui gui = manager.Gui = Headless.Create<MMGui>("MMGui", manager.transform);
+        Transform menu = gui.transform;
 
-        MainScreen mainScreen = Headless.Create<MainScreen>("MainScreen");
+        MainScreen mainScreen = Headless.Create<MainScreen>("MainScreen", menu);
         mainScreen.gemsSaleBannerGO.SetActive(false);
         mainScreen.linkFacebookGO.SetActive(false);
         Transform screen = mainScreen.transform;
-
         Headless.Create<Text>("PlayerName", screen).gameObject.AddComponent<PlayerNameLabel>();
         Headless.Create<Text>("PlayerLevel", screen).gameObject.AddComponent<PlayerLevelLabel>();
         CurrencyText("Gold", screen).gold = true;
@@ -181,6 +184,26 @@ public static partial class GameStart
         CurrencyText("Tickets", screen).tickets = true;
         CurrencyText("Dust", screen).dust = true;
         CurrencyText("Rubies", screen).rubies = true;
+        WorldLoggerDisplayer worldLog = Headless.Create<WorldLoggerDisplayer>("WorldLoggerDisplayer", screen);
+        worldLog.oneLineLog.transform.SetParent(worldLog.oneLineGO.transform, false);
+        worldLog.allLinesLog.transform.SetParent(worldLog.allLinesGO.transform, false);
+
+        NewsPanel news = Headless.Create<NewsPanel>("NewsPanel", menu);
+        PanelHolding(news.newsPanel, news.subjectText, news.bodyText, news.timestampText);
+
+        VIPScreen vip = Headless.Create<VIPScreen>("VIPScreen", menu);
+        vip.vipProgressBar = Headless.Create<EnergyBar>("VIPProgressBar", vip.panel.transform);
+        PanelHolding(vip.panel, vip.currentVIPText, vip.maxGO.transform, vip.vipDescTitle, vip.ownedVIP.transform, vip.vipDescPoints,
+            vip.previousVIPLevelDescriptionButton, vip.nextVIPLevelDescriptionButton);
+
+        NextUpdatePanel nextUpdate = Headless.Create<NextUpdatePanel>("NextUpdatePanel", menu);
+        nextUpdate.progressBar = Headless.Create<EnergyBar>("ProgressBar", nextUpdate.panel.transform);
+        PanelHolding(nextUpdate.panel, nextUpdate.descriptionText);
+
+        RateMePanel rateMe = gui.rateMePanel = Headless.Create<RateMePanel>("RateMePanel", menu);
+        PanelHolding(rateMe.panel, rateMe.gemsRewardText);
+
+        gui.gameObject.SetActive(false);
     }
 
     static CurrencyLabel CurrencyText(string name, Transform parent)

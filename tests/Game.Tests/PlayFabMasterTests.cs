@@ -38,7 +38,7 @@ namespace Game.Tests {
             Headless.Reset();
             GameStart.Boot();
             bool mainScreenShown = false;
-            Object.FindObjectOfType<MainScreen>().MainScreenShown += () => mainScreenShown = true;
+            MMManager.Instance.Gui.GetComponentInChildren<MainScreen>(true).MainScreenShown += () => mainScreenShown = true;
             Headless.Settle();
 
             Assert.Equal(player, Master.PlayerID);
@@ -51,9 +51,9 @@ namespace Game.Tests {
             Assert.Equal(777, (int)Master.CardDraw1PriceGold);
             Assert.True(Master.IsSaleOn());
             Assert.True(mainScreenShown);
-            Assert.Equal("Alice", Shown("MainScreen/PlayerName"));
-            Assert.Equal("7", Shown("MainScreen/PlayerLevel"));
-            Assert.Equal("500", Shown("MainScreen/Gems/text"));
+            Assert.Equal("Alice", Shown("MMManager/MMGui/MainScreen/PlayerName"));
+            Assert.Equal("7", Shown("MMManager/MMGui/MainScreen/PlayerLevel"));
+            Assert.Equal("500", Shown("MMManager/MMGui/MainScreen/Gems/text"));
         }
 
         [Fact]
