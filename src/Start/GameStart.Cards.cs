@@ -1,9 +1,11 @@
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The start's part for what shows a card face (CardPreview needs CardDescriptionScreen, which
 /// needs BattleCard): the card prefabs, the reward panel and the card description screen. This
-/// file joins the build with the battle classes.
+/// file joins the build with the battle classes (which add what their prefab needs).
 /// </summary>
 public static partial class GameStart
 {
@@ -16,12 +18,30 @@ public static partial class GameStart
     static partial void BuildCardScreens(ImmortalUI ui)
     {
         RewardPanel reward = ui.rewardPanel = Headless.Create<RewardPanel>("RewardPanel", ui.transform);
+        GameObject[] rewards = { reward.reward_Gold, reward.reward_Gems, reward.reward_Food, reward.reward_FreeSpins, reward.reward_Dust,
+            reward.reward_Ruby, reward.reward_Tickets, reward.reward_TicketShreds, reward.reward_VIP, reward.reward_XP, reward.reward_Valor };
+        Text[] amounts = { reward.amount_Gold, reward.amount_Gems, reward.amount_Food, reward.amount_FreeSpins, reward.amount_Dust,
+            reward.amount_Ruby, reward.amount_Tickets, reward.amount_TicketShreds, reward.amount_VIP, reward.amount_XP, reward.amount_Valor };
+        for (int i = 0; i < rewards.Length; i++)
+        {
+            amounts[i].transform.SetParent(rewards[i].transform, false);
+            rewards[i].transform.SetParent(reward.rewardSlideIn.transform, false);
+        }
         reward.cardFace = Headless.Create<CardUI>("CardFace", reward.cardGO.transform).gameObject.AddComponent<CardPreview>();
         reward.tokenFace = Headless.Create<TokenUI>("TokenFace", reward.tokenGO.transform).gameObject.AddComponent<TokenPreview>();
-        reward.panel.SetActive(false);
+        PanelHolding(reward.rewardScaleUp, reward.cardGO.transform, reward.tokenGO.transform, reward.tokenNameText);
+        PanelHolding(reward.panel, reward.rewardSlideIn.transform, reward.rewardScaleUp.transform, reward.rewardTappableButton);
 
         CardDescriptionScreen description = ui.cardDescriptionScreen = Headless.Create<CardDescriptionScreen>("CardDescriptionScreen", ui.transform);
-        description.cardFace = Headless.Create<CardUI>("CardFace", description.panel.transform).gameObject.AddComponent<CardPreview>();
+        description.cardFace = Headless.Create<CardUI>("CardFace", description.transform).gameObject.AddComponent<CardPreview>();
+        foreach (FieldInfo field in typeof(CardDescriptionScreen).GetFields())
+        {
+            Component part = field.GetValue(description) as Component ?? (field.GetValue(description) as GameObject)?.transform;
+            if (part != null && part.gameObject != description.panel)
+            {
+                part.transform.SetParent(description.panel.transform, false);
+            }
+        }
         description.panel.SetActive(false);
     }
 }
