@@ -9,7 +9,7 @@ public class MoveOnBCurve : MonoBehaviour
 {
     public AbstractBCurve curve;
     public float duration = 1f;
-    public bool backwards;
+    private bool backwards;
 
     private float progress;
     private Action arrived;
