@@ -148,12 +148,6 @@ public class PlayFabMaster : MonoBehaviour
             checker.StartOngoingCheck();
         }
 
-        bool cheater = cheaterFlag || loginStatus.SOFT_BANNED || loginStatus.BEHAVIOUR == LOGIN_STAUS.PLAYER_BEHAVIOUR.CHEATER;
-        foreach (MenuButton menuButton in FindObjectsOfType<MenuButton>())
-        {
-            menuButton.Cheater = cheater;
-        }
-
         ImmortalUI.Instance.loginScreen.Hide();
         ImmortalUI.Instance.connectionPanel.Hide();
 
@@ -166,6 +160,14 @@ public class PlayFabMaster : MonoBehaviour
             {
                 action();
             }
+        }
+
+        // The login's behaviour and soft-ban results (and the saved flag) lock the menu buttons
+        // that do not allow cheaters.
+        bool cheater = cheaterFlag || loginStatus.SOFT_BANNED || loginStatus.BEHAVIOUR == LOGIN_STAUS.PLAYER_BEHAVIOUR.CHEATER;
+        foreach (MenuButton menuButton in FindObjectsOfType<MenuButton>())
+        {
+            menuButton.Cheater = cheater;
         }
     }
 
