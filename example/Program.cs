@@ -32,7 +32,8 @@ public static class Program
                     else
                     {
                         int number;
-                        object argument = int.TryParse(words[3], out number) ? (object)number : words[3];
+                        bool flag;
+                        object argument = int.TryParse(words[3], out number) ? (object)number : bool.TryParse(words[3], out flag) ? (object)flag : words[3];
                         target.SendMessage(words[2], argument, SendMessageOptions.RequireReceiver);
                     }
                     break;

@@ -6,5 +6,6 @@ using UnityEngine;
 /// </summary>
 public class MMGui : MonoBehaviour
 {
+    public CardBuildScreen cardBuildScreen;
     public RateMePanel rateMePanel;
 }

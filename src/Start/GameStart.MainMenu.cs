@@ -202,6 +202,7 @@ public static partial class GameStart
 
         RateMePanel rateMe = gui.rateMePanel = Headless.Create<RateMePanel>("RateMePanel", menu);
         PanelHolding(rateMe.panel, rateMe.gemsRewardText);
+        BuildCardJobs(gui, screen);
 
         gui.gameObject.SetActive(false);
     }
