@@ -14,7 +14,7 @@ public static partial class GameStart
     /// <summary>
     /// The player level that unlocks each of the build's eight slots.
     /// </summary>
-    public static readonly int[] BuildSlotUnlockLevels = { 1, 1, 1, 1, 3, 5, 8, 12 };
+    public static readonly int[] BuildSlotUnlockLevels = { 1, 1, 1, 1, 5, 10, 15, 20 };
 
     static void BuildCardJobs(MMGui gui, Transform mainScreen)
     {

@@ -262,7 +262,7 @@ namespace Game.Tests {
             string player = StartWith(p => {
                 Backend.SetUserData(p, "CardDeck", "RAT,0,;OGRE,0,;");
                 Backend.SetUserData(p, "CardBuild", "");
-                Backend.SetUserData(p, "PlayerLevel", "3");
+                Backend.SetUserData(p, "PlayerLevel", "5");
             });
             Send("CardBuildScreen", "Show");
             CardBuildSlot[] slots = Screen<CardBuildScreen>().slots;
