@@ -125,6 +125,7 @@ public static partial class GameStart
             Label(Localize.MainTranslation, slot.lockedGO);
             Label(ScriptLocalization.MM_EditDeck.TapToAdd, slot.emptyGO);
             Label(ScriptLocalization.MM_EditDeck.EditButton, slot.editSlotGO);
+            slot.editSlotGO.SetActive(false);
             PanelHolding(slot.filledGO, slot.cardHolder, slot.editSlotGO.transform);
             PanelHolding(slot.unlockedGO, slot.emptyGO.transform, slot.filledGO.transform);
         }

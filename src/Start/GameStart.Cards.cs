@@ -47,6 +47,11 @@ public static partial class GameStart
                 part.transform.SetParent(description.panel.transform, false);
             }
         }
+        PanelHolding(description.armorGO, description.armorText, description.armorDescription);
+        PanelHolding(description.shieldGO, description.shieldText, description.shieldDescription);
+        PanelHolding(description.thornsGO, description.thornsText, description.thornsDescription);
+        PanelHolding(description.lifeLeechGO, description.lifeLeechText, description.lifeLeechDescription);
+        PanelHolding(description.tauntBreakerGO, description.tauntBreakerDescription);
         description.panel.SetActive(false);
     }
 }
