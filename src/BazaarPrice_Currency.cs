@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CurrencyManager = BrivaVia.CurrencyManager;
+using BrivaVia;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using CurrencyManager = BrivaVia.CurrencyManager;
+using static BrivaVia.Lantelin;
 
 
 

@@ -40,7 +40,7 @@ public static partial class GameStart
         hub.utils = Headless.Create<LantelinUtils>("LantelinUtils", root);
         hub.saver = Headless.Create<SaverManager>("SaverManager", root);
         hub.saver.Lantelin = Headless.Create<SaverPlayerPrefs>("SaverPlayerPrefs", hub.saver.transform);
-        hub.timer = Headless.Create<Timer>("Timer", root);
+        hub.timer = Headless.Create<BrivaVia.Timer>("Timer", root);
         hub.stats = BuildStats(root);
         hub.currency = BuildCurrencies(root, hub.stats);
         hub.energy = Headless.Create<EnergyManager>("EnergyManager", root);
