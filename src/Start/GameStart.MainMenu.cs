@@ -1,0 +1,214 @@
+using System.Collections.Generic;
+using System.Reflection;
+using BrivaVia;
+using Google2u;
+using I2.Loc;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The start's part for the player's state and the main menu: PlayFabMaster with its loader and
+/// saver, ImmortalUI with its panels, the player's cards and tokens, the factories with their
+/// prefabs and configs, the other objects kept across scenes, and the main menu scene's objects.
+/// </summary>
+public static partial class GameStart
+{
+    /// <summary>
+    /// Built once, with the first Main scene; each object keeps itself across scenes.
+    /// PlayFabMaster starts the login on its first frame.
+    /// </summary>
+    static void BuildPlayerState()
+    {
+        PlayFabMaster master = Headless.Create<PlayFabMaster>("PlayFabMaster");
+        master.dataLoader = Headless.Create<PlayFabDataLoader>("PlayFabDataLoader", master.transform);
+        master.dataSaver = Headless.Create<PlayFabDataSaver>("PlayFabDataSaver", master.transform);
+
+        BuildImmortalUI();
+
+        Headless.Create<PlayerCards>("PlayerCards").dataSaver = master.dataSaver;
+        Headless.Create<PlayerTokens>("PlayerTokens").dataSaver = master.dataSaver;
+        BuildCardFactory();
+        BuildTokenFactory();
+
+        AudioMaster audio = Headless.Create<AudioMaster>("AudioMaster");
+        foreach (FieldInfo field in typeof(AudioMaster).GetFields())
+        {
+            if (field.FieldType == typeof(AudioClip))
+            {
+                field.SetValue(audio, new AudioClip { name = field.Name });
+            }
+        }
+
+        Headless.Create<VIPManager>("VIPManager");
+        Headless.Create<WorldLoggerDWL>("WorldLoggerDWL");
+        Headless.Create<PlayerData>("PlayerData");
+    }
+
+    static void BuildImmortalUI()
+    {
+        ImmortalUI ui = Headless.Create<ImmortalUI>("ImmortalUI");
+        Transform root = ui.transform;
+        PanelHolding(ui.loginMessagePanel, ui.loginMessageTitle, ui.loginMessageBody);
+
+        ui.connectionPanel = Headless.Create<ConnectingPanel>("ConnectionPanel", root);
+        ui.connectionPanel.progress = ui.connectionPanel.progressGO.AddComponent<EnergyBar>();
+        PanelHolding(ui.connectionPanel.panel, ui.connectionPanel.progressGO.transform);
+        ui.connectionSoftPanel = Headless.Create<ConnectingPanel>("ConnectionSoftPanel", root);
+        ui.connectionSoftPanel.progress = ui.connectionSoftPanel.progressGO.AddComponent<EnergyBar>();
+        PanelHolding(ui.connectionSoftPanel.panel, ui.connectionSoftPanel.progressGO.transform);
+
+        ui.connectionError = Headless.Create<ConnectionError>("ConnectionError", root);
+        PanelHolding(ui.connectionError.panel, Label(ScriptLocalization.ImmortalUI.ConnectionError));
+        ui.newDayPanel = Headless.Create<NewDayPanel>("NewDayPanel", root);
+        PanelHolding(ui.newDayPanel.panel, Label(ScriptLocalization.ImmortalUI.NewDay));
+        ui.newLevelPanel = Headless.Create<NewLevelPanel>("NewLevelPanel", root);
+        PanelHolding(ui.newLevelPanel.panel, Label(ScriptLocalization.ImmortalUI.NewLevelReached));
+
+        ConfirmationScreen confirmation = ui.confirmationScreen = Headless.Create<ConfirmationScreen>("ConfirmationScreen", root);
+        PanelHolding(confirmation.panel, confirmation.questionText);
+        StuffShopScreen stuffShop = ui.stuffShopScreen = Headless.Create<StuffShopScreen>("StuffShopScreen", root);
+        PanelHolding(stuffShop.panel, stuffShop.titleText, stuffShop.descriptionText);
+        PlayerView playerView = ui.playerView = Headless.Create<PlayerView>("PlayerView", root);
+        PanelHolding(playerView.panel, playerView.nameText, playerView.levelText, playerView.cardsText);
+
+        CardSelectionScreen cardSelection = ui.cardSelectionScreen = Headless.Create<CardSelectionScreen>("CardSelectionScreen", root);
+        CardRarityView rarityView = cardSelection.rarityView = Headless.Create<CardRarityView>("CardRarityView", root);
+        rarityView.cardSelectorPrefab = Headless.Prefab<CardSelector>("CardSelector");
+        PanelHolding(rarityView.panel, rarityView.cardHolder, rarityView.content, rarityView.background,
+            Label(ScriptLocalization.ImmortalUI_CardSelection.NoCardsHere, rarityView.noCardsText));
+        PanelHolding(cardSelection.panel, rarityView.transform);
+
+        TokenSelectionScreen tokenSelection = ui.tokenSelectionScreen = Headless.Create<TokenSelectionScreen>("TokenSelectionScreen", root);
+        PanelHolding(tokenSelection.panel, tokenSelection.titleText, tokenSelection.tokenHolder,
+            Label(ScriptLocalization.ImmortalUI_TokenSelection.NoTokensHere, tokenSelection.noTokensText));
+        TokenDescriptionScreen tokenDescription = ui.tokenDescriptionScreen = Headless.Create<TokenDescriptionScreen>("TokenDescriptionScreen", root);
+        PanelHolding(tokenDescription.panel, tokenDescription.nameText, tokenDescription.lvlText, tokenDescription.effectText);
+
+        BuildCardScreens(ui);
+    }
+
+    /// <summary>
+    /// The screens that show a card face, in a file that joins the build with the battle classes.
+    /// </summary>
+    static partial void BuildCardScreens(ImmortalUI ui);
+
+    /// <summary>
+    /// One CardConfig per card type and one AbilityConfig per ability sprite name of the card
+    /// table, each with a blank sprite.
+    /// </summary>
+    static void BuildCardFactory()
+    {
+        CardFactory factory = Headless.Create<CardFactory>("CardFactory");
+        List<CardConfig> cardConfigs = new List<CardConfig>();
+        List<AbilityConfig> abilityConfigs = new List<AbilityConfig>();
+        HashSet<string> seen = new HashSet<string>();
+        foreach (CardsRow row in Cards.Instance.Rows)
+        {
+            if (seen.Add("card " + row._Type))
+            {
+                CardConfig config = Headless.Create<CardConfig>(row._Type, factory.transform);
+                config.type = row._Type;
+                config.portraitSprite = new Sprite { name = row._Type };
+                cardConfigs.Add(config);
+            }
+            if (!string.IsNullOrEmpty(row._Ability_Sprite) && seen.Add("ability " + row._Ability_Sprite))
+            {
+                AbilityConfig config = Headless.Create<AbilityConfig>(row._Ability_Sprite, factory.transform);
+                config.type = row._Ability_Sprite;
+                config.abilitySprite = new Sprite { name = row._Ability_Sprite };
+                abilityConfigs.Add(config);
+            }
+        }
+        factory.cardConfigs = cardConfigs.ToArray();
+        factory.abilityConfigs = abilityConfigs.ToArray();
+        BuildCardPrefabs(factory);
+    }
+
+    static partial void BuildCardPrefabs(CardFactory factory);
+
+    /// <summary>
+    /// One TokenConfig per token type, its icons after the stats the type's tokens change, and
+    /// the token prefab.
+    /// </summary>
+    static void BuildTokenFactory()
+    {
+        TokenFactory factory = Headless.Create<TokenFactory>("TokenFactory");
+        List<TokenConfig> configs = new List<TokenConfig>();
+        HashSet<string> seen = new HashSet<string>();
+        foreach (TokensRow row in Tokens.Instance.Rows)
+        {
+            if (!seen.Add(row._Type))
+            {
+                continue;
+            }
+            TokenConfig config = Headless.Create<TokenConfig>(row._Type, factory.transform);
+            config.type = row._Type;
+            config.showSwordIcon = row._DmgAdd > 0;
+            config.showDoubleSwordIcon = row._DmgMult > 1f;
+            config.showHeartIcon = row._HPAdd > 0;
+            config.showDoubleHeartIcon = row._HPMult > 1f;
+            config.showFlagIcon = row._InitiativeAdd > 0;
+            config.showDoubleFlagIcon = row._InitiativeMult > 1f;
+            config.showArmorIcon = row._ArmorAdd > 0;
+            config.showThornsIcon = row._ThornsAdd > 0;
+            configs.Add(config);
+        }
+        factory.tokenConfigs = configs.ToArray();
+
+        TokenUI token = Headless.Prefab<TokenUI>("Token");
+        factory.tokenPrefab = token.gameObject.AddComponent<TokenPreview>();
+    }
+
+    /// <summary>
+    /// The main menu scene: its manager and the main screen with the player's name, level and
+    /// currencies.
+    /// </summary>
+    static void BuildMainMenu()
+    {
+        MMManager manager = Headless.Create<MMManager>("MMManager");
+        manager.Gui = Headless.Create<MMGui>("MMGui", manager.transform);
+
+        MainScreen mainScreen = Headless.Create<MainScreen>("MainScreen");
+        mainScreen.gemsSaleBannerGO.SetActive(false);
+        mainScreen.linkFacebookGO.SetActive(false);
+        Transform screen = mainScreen.transform;
+
+        Headless.Create<Text>("PlayerName", screen).gameObject.AddComponent<PlayerNameLabel>();
+        Headless.Create<Text>("PlayerLevel", screen).gameObject.AddComponent<PlayerLevelLabel>();
+        CurrencyText("Gold", screen).gold = true;
+        CurrencyText("Gems", screen).gems = true;
+        Headless.Create<Text>("Food", screen).gameObject.AddComponent<FoodLabel>();
+        CurrencyText("Tickets", screen).tickets = true;
+        CurrencyText("Dust", screen).dust = true;
+        CurrencyText("Rubies", screen).rubies = true;
+    }
+
+    static CurrencyLabel CurrencyText(string name, Transform parent)
+    {
+        CurrencyLabel label = Headless.Create<CurrencyLabel>(name, parent);
+        label.gems = false;
+        return label;
+    }
+
+    /// <summary>
+    /// Puts the parts under the panel, so that they show only while it does, and hides it.
+    /// </summary>
+    static void PanelHolding(GameObject panel, params Component[] parts)
+    {
+        foreach (Component part in parts)
+        {
+            part.transform.SetParent(panel.transform, false);
+        }
+        panel.SetActive(false);
+    }
+
+    /// <summary>
+    /// A text (on the given object, or a new one) showing the given words.
+    /// </summary>
+    static Text Label(string words, GameObject on = null)
+    {
+        Text text = on == null ? new GameObject("Text").AddComponent<Text>() : on.AddComponent<Text>();
+        text.text = words;
+        return text;
+    }
+}
