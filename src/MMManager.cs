@@ -28,6 +28,11 @@ public class MMManager : MonoBehaviour
         PlayFabMaster.Instance.CallAfterEverythingIsLoaded(ShowMainScreen);
     }
 
+    public void LoadSocial()
+    {
+        UnityEngine.SceneManagement.SceneManager.LoadScene(GameStart.SocialScene);
+    }
+
     private void ShowMainScreen()
     {
         FindObjectOfType<MainScreen>().Show();

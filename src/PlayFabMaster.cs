@@ -167,8 +167,20 @@ public class PlayFabMaster : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// A new game day: the login reward, new bazaar deals and the ad spin come back, the spin price
+    /// starts over, the sign-in path moves on, the daily stats start from zero, and the new-day
+    /// panel shows before the listeners hear of it.
+    /// </summary>
     private void GameDayStarted()
     {
+        dataSaver.UpdateData_LoginRewardEnabled(true);
+        dataSaver.UpdateGenerateNewBazaarDeals(true);
+        dataSaver.UpdateAdSpinEnabled(true);
+        dataSaver.UpdateSpinsSpinned(0);
+        Lantelin.SignUp.DailyRewardPath.SetNextDay();
+        Lantelin.Stats.ResetDaily();
+        ImmortalUI.Instance.newDayPanel.Show();
         if (NewDayStarted != null)
         {
             NewDayStarted();
@@ -225,6 +237,7 @@ public class PlayFabMaster : MonoBehaviour
     public bool ArenaRewardClaimed { get; private set; }
     public bool AdSpinEnabled { get; private set; }
     public bool LoginRewardEnabled { get; private set; }
+    public int SpinsSpinned { get { return spinsSpinned; } }
     public ObscuredInt SpinPriceGems { get { return spinPriceGemsInit + spinPriceGemsAdd * spinsSpinned; } }
     public ObscuredInt CardDraw1PriceGold { get; private set; }
     public ObscuredInt CardDraw5PriceGold { get; private set; }

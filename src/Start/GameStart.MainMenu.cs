@@ -181,6 +181,7 @@ public static partial class GameStart
         CurrencyText("Tickets", screen).tickets = true;
         CurrencyText("Dust", screen).dust = true;
         CurrencyText("Rubies", screen).rubies = true;
+        BuildExtras(manager.Gui, mainScreen);
     }
 
     static CurrencyLabel CurrencyText(string name, Transform parent)

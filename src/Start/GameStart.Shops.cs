@@ -1,0 +1,200 @@
+using System;
+using BrivaVia;
+using UnityEngine;
+using CURRENCY = BrivaVia.CurrencyManager.CURRENCY_TYPE;
+
+/// <summary>
+/// The start's part for the shops of the main menu: the bazaar, the casino, the daily sign-in,
+/// the login reward and the time-limited offers with the in-app merchant. Their rewards show in
+/// the reward panel, so this file joins the build with it.
+/// </summary>
+public static partial class GameStart
+{
+    static partial void BuildShops(MMGui gui, Transform root)
+    {
+        if (InAppMerchant.Instance == null)
+        {
+            InAppMerchant merchant = Keep(Headless.Create<InAppMerchant>("InAppMerchant"));
+            merchant.products = new[] {
+                new InAppProduct { id = "gems_sale90", gems = 1000 },
+                new InAppProduct { id = "myth2nd_tier1", cards = 1, cardRarity = CARD_RARITY.MYTHICAL },
+                new InAppProduct { id = "myth2nd_tier2", cards = 1, cardRarity = CARD_RARITY.MYTHICAL },
+                new InAppProduct { id = "myth2nd_tier3", cards = 1, cardRarity = CARD_RARITY.MYTHICAL },
+            };
+        }
+
+        gui.bazaarScreen = BuildBazaar();
+        BuildCasino();
+        BuildSignIn();
+        Headless.Create<LoginRewardButton>("LoginRewardButton", root);
+        BuildOffers(gui, root);
+    }
+
+    static BazaarScreen BuildBazaar()
+    {
+        BazaarScreen bazaar = Headless.Create<BazaarScreen>("BazaarScreen");
+        bazaar.deals = Headless.Create<CenterHorizontalLayout>("Deals", bazaar.panel.transform);
+        bazaar.panel.SetActive(false);
+        bazaar.bazaarDeals = new[] {
+            DealWeight(Deal(1, "VideoGold", CurrencyItem(CURRENCY.GOLD, 1000), VideoPrice), 2f),
+            DealWeight(Deal(2, "VideoFood", CurrencyItem(CURRENCY.FOOD, 20), VideoPrice), 1f),
+            DealWeight(Deal(3, "GemsGold", CurrencyItem(CURRENCY.GOLD, 5000), CurrencyPrice(CURRENCY.GEMS, 50, true)), 2f),
+            DealWeight(Deal(4, "GoldFood", CurrencyItem(CURRENCY.FOOD, 50), CurrencyPrice(CURRENCY.GOLD, 2000, false)), 2f),
+            DealWeight(Deal(5, "GemsCard", CardItem(CARD_RARITY.RARE), CurrencyPrice(CURRENCY.GEMS, 100, true)), 1f),
+            DealWeight(Deal(6, "GoldToken", d => Add(d, typeof(BazaarItem_Token)), CurrencyPrice(CURRENCY.GOLD, 3000, false)), 1f),
+            DealWeight(Deal(7, "GemsFreeSpins", CurrencyItem(CURRENCY.FREE_SPINS, 3), CurrencyPrice(CURRENCY.GEMS, 30, true)), 1f),
+        };
+        SpecialBazaarDealer_CurrencyBand dealer = Headless.Create<SpecialBazaarDealer_CurrencyBand>("SpecialDealer", bazaar.transform);
+        dealer.deal = Deal(8, "BandGemsEpic", CardItem(CARD_RARITY.EPIC), CurrencyPrice(CURRENCY.GEMS, 100, true));
+        bazaar.specialDealers = new AbstractSpecialBazaarDealer[] { dealer };
+        return bazaar;
+    }
+
+    static BazaarDealItem DealWeight(BazaarDeal deal, float weight)
+    {
+        return new BazaarDealItem { item = deal, weight = weight };
+    }
+
+    /// <summary>
+    /// A deal template: the deal, what it grants and what it costs, on one object.
+    /// </summary>
+    static BazaarDeal Deal(int id, string name, Action<BazaarDeal> item, Action<BazaarDeal> price)
+    {
+        BazaarDeal deal = Headless.Prefab<BazaarDeal>("Deal_" + name);
+        deal.DealID = id;
+        deal.dealName = name;
+        item(deal);
+        price(deal);
+        return deal;
+    }
+
+    static Action<BazaarDeal> CurrencyItem(CURRENCY type, int amount)
+    {
+        return d => {
+            BazaarItem_Currency item = (BazaarItem_Currency)Add(d, typeof(BazaarItem_Currency));
+            item.currencyType = type;
+            item.currencyAmount = amount;
+        };
+    }
+
+    static Action<BazaarDeal> CardItem(CARD_RARITY rarity)
+    {
+        return d => ((BazaarItem_Card)Add(d, typeof(BazaarItem_Card))).rarity = rarity;
+    }
+
+    static Action<BazaarDeal> CurrencyPrice(CURRENCY type, int amount, bool confirm)
+    {
+        return d => {
+            BazaarPrice_Currency price = (BazaarPrice_Currency)Add(d, typeof(BazaarPrice_Currency));
+            price.currencyType = type;
+            price.currencyAmount = amount;
+            price.confirmationNeeded = confirm;
+        };
+    }
+
+    static void VideoPrice(BazaarDeal deal)
+    {
+        Add(deal, typeof(BazaarPrice_Video));
+    }
+
+    /// <summary>
+    /// The wheel spins on the screen's own object, so it stops and pays even if the panel closes.
+    /// </summary>
+    static void BuildCasino()
+    {
+        CasinoScreen casino = Headless.Create<CasinoScreen>("CasinoScreen");
+        casino.spin = Headless.Create<Spin>("Spin", casino.transform);
+        casino.spin.spinWheel = Headless.Create<CenterHorizontalLayout>("SpinWheel", casino.spin.transform);
+        casino.spin.enabled = false;
+        Headless.Create<SpinButton>("SpinButton", casino.panel.transform);
+        casino.panel.SetActive(false);
+        casino.spinRewards = new[] {
+            SpinWeight(SpinCurrency(CURRENCY.GOLD, 500, 2000), 4f),
+            SpinWeight(SpinCurrency(CURRENCY.GEMS, 5, 20), 2f),
+            SpinWeight(SpinCurrency(CURRENCY.FOOD, 10, 30), 3f),
+            SpinWeight(SpinCurrency(CURRENCY.FREE_SPINS, 1, 2), 1f),
+            SpinWeight(SpinCurrency(CURRENCY.DUST, 100, 500), 3f),
+            SpinWeight(SpinCard(CARD_RARITY.RARE), 1f),
+            SpinWeight(Headless.Prefab<SpinReward_RandomToken>("Spin_Token"), 1f),
+        };
+    }
+
+    static SpinRewardWeight SpinWeight(AbstractSpinReward reward, float weight)
+    {
+        return new SpinRewardWeight { item = reward, weight = weight };
+    }
+
+    static AbstractSpinReward SpinCurrency(CURRENCY type, int min, int max)
+    {
+        SpinReward_Currency reward = Headless.Prefab<SpinReward_Currency>("Spin_" + type);
+        reward.currency = type;
+        reward.minValue = min;
+        reward.maxValue = max;
+        return reward;
+    }
+
+    static AbstractSpinReward SpinCard(CARD_RARITY rarity)
+    {
+        SpinReward_RandomCard reward = Headless.Prefab<SpinReward_RandomCard>("Spin_Card");
+        reward.rarity = rarity;
+        return reward;
+    }
+
+    /// <summary>
+    /// A week of sign-in rewards, Day1 to Day7.
+    /// </summary>
+    static void BuildSignIn()
+    {
+        SignInScreen signIn = Headless.Create<SignInScreen>("SignInScreen");
+        signIn.rewards = new SignInReward[7];
+        for (int i = 0; i < 7; i++)
+        {
+            signIn.rewards[i] = Headless.Create<SignInReward>("Day" + (i + 1), signIn.panel.transform);
+        }
+        SignInCurrency(signIn.rewards[0], CURRENCY.GOLD, 1000);
+        SignInCurrency(signIn.rewards[1], CURRENCY.GEMS, 20);
+        SignInCurrency(signIn.rewards[2], CURRENCY.DUST, 500);
+        Add(signIn.rewards[3], typeof(SignInReward_Token));
+        SignInCurrency(signIn.rewards[4], CURRENCY.TICKETS, 2);
+        SignInCurrency(signIn.rewards[5], CURRENCY.GOLD, 5000);
+        Add(signIn.rewards[6], typeof(SignInReward_Card));
+        signIn.panel.SetActive(false);
+    }
+
+    static void SignInCurrency(SignInReward day, CURRENCY type, int amount)
+    {
+        SignInReward_Currency reward = (SignInReward_Currency)Add(day, typeof(SignInReward_Currency));
+        reward.type = type;
+        reward.amount = amount;
+    }
+
+    /// <summary>
+    /// The offers' panels and buy buttons; the 90% sale is offered from level 1.
+    /// </summary>
+    static void BuildOffers(MMGui gui, Transform root)
+    {
+        OffersManager offers = gui.offersManager = Headless.Create<OffersManager>("OffersManager");
+        offers.offerSelection = Headless.Create<OfferSelection>("OfferSelection", offers.transform);
+        offers.offerSelection.offerToSelectPrefab = Headless.Prefab<OfferToSelect>("OfferToSelect");
+        offers.offerSelection.panel.SetActive(false);
+
+        offers.offerSale90 = Headless.Create<OfferSale90>("OfferSale90", offers.transform);
+        Headless.Create<OfferSale90BuyButton>("OfferSale90BuyButton", offers.offerSale90.panel.transform).inAppID = "gems_sale90";
+        offers.offerSale90.panel.SetActive(false);
+
+        offers.offerCard2ndMyth = Headless.Create<OfferCard2ndMyth>("OfferCard2ndMyth", offers.transform);
+        OfferCard2ndMythBuyButton buy = offers.offerCard2ndMyth.buyButton =
+            Headless.Create<OfferCard2ndMythBuyButton>("OfferCard2ndMythBuyButton", offers.offerCard2ndMyth.panel.transform);
+        buy.tier1_price = "$4.99";
+        buy.tier1_inAppID = "myth2nd_tier1";
+        buy.tier2_price = "$9.99";
+        buy.tier2_inAppID = "myth2nd_tier2";
+        buy.tier3_price = "$19.99";
+        buy.tier3_inAppID = "myth2nd_tier3";
+        offers.offerCard2ndMyth.panel.SetActive(false);
+
+        gui.mmOfferButton = Headless.Create<MMOfferButton>("MMOfferButton", root);
+        Headless.Create<OfferTrigger_Sale90>("OfferTrigger_Sale90").minPlayerLevel = 1;
+        Headless.Create<OfferTrigger_Card2ndMyth>("OfferTrigger_Card2ndMyth");
+    }
+}
