@@ -80,6 +80,7 @@ public class PlayFabMaster : MonoBehaviour
         login.OnAccountBannedEvent += AccountBanned;
         dataLoader.PFLoadDone += EverythingLoaded;
 
+        ImmortalUI.Instance.loginScreen.Show();
         ImmortalUI.Instance.connectionPanel.Show();
         login.Login();
     }
@@ -147,12 +148,7 @@ public class PlayFabMaster : MonoBehaviour
             checker.StartOngoingCheck();
         }
 
-        bool cheater = cheaterFlag || loginStatus.SOFT_BANNED || loginStatus.BEHAVIOUR == LOGIN_STAUS.PLAYER_BEHAVIOUR.CHEATER;
-        foreach (MenuButton menuButton in FindObjectsOfType<MenuButton>())
-        {
-            menuButton.Cheater = cheater;
-        }
-
+        ImmortalUI.Instance.loginScreen.Hide();
         ImmortalUI.Instance.connectionPanel.Hide();
 
         if (!everythingLoaded)
@@ -164,6 +160,13 @@ public class PlayFabMaster : MonoBehaviour
             {
                 action();
             }
+        }
+
+        // after the queue, which shows the main menu with its buttons
+        bool cheater = cheaterFlag || loginStatus.SOFT_BANNED || loginStatus.BEHAVIOUR == LOGIN_STAUS.PLAYER_BEHAVIOUR.CHEATER;
+        foreach (MenuButton menuButton in FindObjectsOfType<MenuButton>())
+        {
+            menuButton.Cheater = cheater;
         }
     }
 

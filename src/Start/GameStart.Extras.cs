@@ -15,6 +15,9 @@ public static partial class GameStart
 {
     public const string SocialScene = "Social";
 
+    /// <summary>
+    /// The screens go under the main menu (gui), the menu buttons and labels on the main screen.
+    /// </summary>
     static void BuildExtras(MMGui gui, MainScreen mainScreen)
     {
         if (Lantelin.Achievements.Achievements.Length == 0)
@@ -24,22 +27,9 @@ public static partial class GameStart
         Transform root = mainScreen.transform;
 
         BuildBadges(root, mainScreen);
-        CodeRedeemerPanel codes = Headless.Create<CodeRedeemerPanel>("CodeRedeemerPanel");
+        CodeRedeemerPanel codes = Headless.Create<CodeRedeemerPanel>("CodeRedeemerPanel", gui.transform);
         PanelHolding(codes.redeeemResultGO, codes.redeeemResultText);
         PanelHolding(codes.panel, codes.redeeemResultGO.transform, codes.redeemButton, codes.codeInput);
-        RateMePanel rateMe = Headless.Create<RateMePanel>("RateMePanel");
-        PanelHolding(rateMe.panel, rateMe.gemsRewardText);
-
-        // the news are asked for once the player is logged in, when the main menu comes up
-        NewsPanel news = Headless.Create<NewsPanel>("NewsPanel");
-        PanelHolding(news.newsPanel, news.subjectText, news.bodyText, news.timestampText);
-        news.gameObject.SetActive(false);
-        UnityEngine.Object.FindObjectOfType<PlayFabMaster>().CallAfterEverythingIsLoaded(() => news.gameObject.SetActive(true));
-
-        WorldLoggerDisplayer worldLog = Headless.Create<WorldLoggerDisplayer>("WorldLoggerDisplayer", root);
-        PanelHolding(worldLog.oneLineGO, worldLog.oneLineLog);
-        PanelHolding(worldLog.allLinesGO, worldLog.allLinesLog);
-
         Headless.Create<EnergyLabel>("EnergyLabel", root);
         Headless.Create<EnergyTimeLabel>("EnergyTimeLabel", root);
 
@@ -50,14 +40,14 @@ public static partial class GameStart
         social.connectedColor = Color.white;
         social.notConnectedColor = Color.gray;
 
-        BuildShops(gui, root);
+        BuildShops(gui, mainScreen);
     }
 
     /// <summary>
     /// The bazaar, the casino, the daily sign-in, the login reward and the offers, in a file that
     /// joins the build with the reward panel.
     /// </summary>
-    static partial void BuildShops(MMGui gui, Transform root);
+    static partial void BuildShops(MMGui gui, MainScreen mainScreen);
 
     /// <summary>
     /// Built with the first main menu; each object is kept across scenes. The achievements are
@@ -127,7 +117,7 @@ public static partial class GameStart
     static void BuildBadges(Transform root, MainScreen mainScreen)
     {
         StatsManager stats = Lantelin.Stats;
-        DailyQuestsScreen dailyQuests = Headless.Create<DailyQuestsScreen>("DailyQuestsScreen");
+        DailyQuestsScreen dailyQuests = Headless.Create<DailyQuestsScreen>("DailyQuestsScreen", mainScreen.transform.parent);
         dailyQuests.quests = new[] {
             new DailyQuest { stat = stats.battlesWon, goal = 3 },
             new DailyQuest { stat = stats.cardsDrawn, goal = 5 },
@@ -139,7 +129,7 @@ public static partial class GameStart
         Badge<ExclamationTrigger_Casino>(root, "CasinoMenu", false);
         Headless.Create<MenuButton>("BazaarMenu", root).allowCheaters = false;
         ExclamationTrigger_Achievements achievements = Badge<ExclamationTrigger_Achievements>(root, "AchievementsMenu", true);
-        achievements.achievementScreen = Headless.Create<AchievementScreen>("AchievementScreen");
+        achievements.achievementScreen = Headless.Create<AchievementScreen>("AchievementScreen", mainScreen.transform.parent);
         achievements.mainScreen = mainScreen;
         ExclamationTrigger_DailyQuest quests = Badge<ExclamationTrigger_DailyQuest>(root, "DailyQuestsMenu", true);
         quests.dailyQuests = dailyQuests;

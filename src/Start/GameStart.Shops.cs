@@ -10,8 +10,9 @@ using CURRENCY = BrivaVia.CurrencyManager.CURRENCY_TYPE;
 /// </summary>
 public static partial class GameStart
 {
-    static partial void BuildShops(MMGui gui, Transform root)
+    static partial void BuildShops(MMGui gui, MainScreen mainScreen)
     {
+        Transform menu = gui.transform;
         if (InAppMerchant.Instance == null)
         {
             InAppMerchant merchant = Keep(Headless.Create<InAppMerchant>("InAppMerchant"));
@@ -23,16 +24,16 @@ public static partial class GameStart
             };
         }
 
-        gui.bazaarScreen = BuildBazaar();
-        BuildCasino();
-        BuildSignIn();
-        Headless.Create<LoginRewardButton>("LoginRewardButton", root);
-        BuildOffers(gui, root);
+        gui.bazaarScreen = BuildBazaar(menu);
+        BuildCasino(menu);
+        BuildSignIn(menu);
+        Headless.Create<LoginRewardButton>("LoginRewardButton", mainScreen.transform);
+        BuildOffers(gui, mainScreen.transform);
     }
 
-    static BazaarScreen BuildBazaar()
+    static BazaarScreen BuildBazaar(Transform menu)
     {
-        BazaarScreen bazaar = Headless.Create<BazaarScreen>("BazaarScreen");
+        BazaarScreen bazaar = Headless.Create<BazaarScreen>("BazaarScreen", menu);
         bazaar.deals = Headless.Create<CenterHorizontalLayout>("Deals", bazaar.panel.transform);
         bazaar.panel.SetActive(false);
         bazaar.bazaarDeals = new[] {
@@ -100,9 +101,9 @@ public static partial class GameStart
     /// <summary>
     /// The wheel spins on the screen's own object, so it stops and pays even if the panel closes.
     /// </summary>
-    static void BuildCasino()
+    static void BuildCasino(Transform menu)
     {
-        CasinoScreen casino = Headless.Create<CasinoScreen>("CasinoScreen");
+        CasinoScreen casino = Headless.Create<CasinoScreen>("CasinoScreen", menu);
         casino.spin = Headless.Create<Spin>("Spin", casino.transform);
         casino.spin.spinWheel = Headless.Create<CenterHorizontalLayout>("SpinWheel", casino.spin.transform);
         casino.spin.enabled = false;
@@ -143,9 +144,9 @@ public static partial class GameStart
     /// <summary>
     /// A week of sign-in rewards, Day1 to Day7.
     /// </summary>
-    static void BuildSignIn()
+    static void BuildSignIn(Transform menu)
     {
-        SignInScreen signIn = Headless.Create<SignInScreen>("SignInScreen");
+        SignInScreen signIn = Headless.Create<SignInScreen>("SignInScreen", menu);
         signIn.rewards = new SignInReward[7];
         for (int i = 0; i < 7; i++)
         {
@@ -173,7 +174,7 @@ public static partial class GameStart
     /// </summary>
     static void BuildOffers(MMGui gui, Transform root)
     {
-        OffersManager offers = gui.offersManager = Headless.Create<OffersManager>("OffersManager");
+        OffersManager offers = gui.offersManager = Headless.Create<OffersManager>("OffersManager", gui.transform);
         offers.offerSelection = Headless.Create<OfferSelection>("OfferSelection", offers.transform);
         offers.offerSelection.offerToSelectPrefab = Headless.Prefab<OfferToSelect>("OfferToSelect");
         offers.offerSelection.panel.SetActive(false);
@@ -194,7 +195,7 @@ public static partial class GameStart
         offers.offerCard2ndMyth.panel.SetActive(false);
 
         gui.mmOfferButton = Headless.Create<MMOfferButton>("MMOfferButton", root);
-        Headless.Create<OfferTrigger_Sale90>("OfferTrigger_Sale90").minPlayerLevel = 1;
-        Headless.Create<OfferTrigger_Card2ndMyth>("OfferTrigger_Card2ndMyth");
+        Headless.Create<OfferTrigger_Sale90>("OfferTrigger_Sale90", gui.transform).minPlayerLevel = 1;
+        Headless.Create<OfferTrigger_Card2ndMyth>("OfferTrigger_Card2ndMyth", gui.transform);
     }
 }

@@ -9,6 +9,8 @@ using Xunit;
 namespace Game.Tests {
     // Jobs 3, 23, 24, 27, 31-33 and 36-39 through the start.
     public class MainMenuExtrasTests : MainMenuTest {
+        const string Menu = "MMManager/MMGui/";
+
         static bool Badge(string menu) {
             return GameObject.Find(menu).GetComponent<Exclamation>().model.activeSelf;
         }
@@ -96,10 +98,10 @@ namespace Game.Tests {
         [Fact]
         public void Rate_me_pays_its_gems_once_rated_and_an_excited_player_is_asked() {
             Start();
-            Assert.False(Shown("RateMePanel/panel"));
+            Assert.False(Shown(Menu + "RateMePanel/panel"));
             PlayerPrefs.SetInt("excitementRateMe", 1);
             Restart();
-            Assert.True(Shown("RateMePanel/panel"));
+            Assert.True(Shown(Menu + "RateMePanel/panel"));
             int gems = Balance("GE");
 
             Send("RateMePanel", "RateMeTapped");
@@ -108,18 +110,18 @@ namespace Game.Tests {
 
             PlayerPrefs.SetInt("excitementRateMe", 1);
             Restart();
-            Assert.False(Shown("RateMePanel/panel"));
+            Assert.False(Shown(Menu + "RateMePanel/panel"));
         }
 
         [Fact]
         public void News_show_once_a_session() {
             Start();
-            Assert.Equal("Welcome, warlord", Find<Text>("NewsPanel/newsPanel/subjectText").text);
+            Assert.Equal("Welcome, warlord", Find<Text>(Menu + "NewsPanel/newsPanel/subjectText").text);
             Send("NewsPanel", "Hide");
 
             SceneManager.LoadScene(GameStart.MainScene);
             Headless.Settle();
-            Assert.False(Shown("NewsPanel/newsPanel"));
+            Assert.False(Shown(Menu + "NewsPanel/newsPanel"));
         }
 
         [Fact]
@@ -127,41 +129,41 @@ namespace Game.Tests {
             GameStart.Boot();
             Backend.SetTitleData("WorldLog", "p1,Ann drew Rat 0;p2,Bob finished quest 1;");
             Headless.Settle();
-            Assert.Equal("Ann drew Rat 0", Find<Text>("MainScreen/WorldLoggerDisplayer/oneLineGO/oneLineLog").text);
+            Assert.Equal("Ann drew Rat 0", Find<Text>(Menu + "MainScreen/WorldLoggerDisplayer/oneLineGO/oneLineLog").text);
 
             Send("WorldLoggerDisplayer", "ShowMore");
-            Assert.Equal("Ann drew Rat 0\nBob finished quest 1\n", Find<Text>("MainScreen/WorldLoggerDisplayer/allLinesGO/allLinesLog").text);
+            Assert.Equal("Ann drew Rat 0\nBob finished quest 1\n", Find<Text>(Menu + "MainScreen/WorldLoggerDisplayer/allLinesGO/allLinesLog").text);
         }
 
         [Fact]
         public void Energy_labels_show_the_local_energy() {
             Start();
-            Assert.Equal("5/5", Find<Text>("MainScreen/EnergyLabel/text").text);
-            Assert.Equal("MAX", Find<Text>("MainScreen/EnergyTimeLabel/text").text);
+            Assert.Equal("5/5", Find<Text>(Menu + "MainScreen/EnergyLabel/text").text);
+            Assert.Equal("MAX", Find<Text>(Menu + "MainScreen/EnergyTimeLabel/text").text);
 
             Lantelin.Energy.Food.CurrentAmount -= 2;
             Headless.Run(1.1f);
-            Assert.Equal("3/5", Find<Text>("MainScreen/EnergyLabel/text").text);
-            Assert.NotEqual("MAX", Find<Text>("MainScreen/EnergyTimeLabel/text").text);
+            Assert.Equal("3/5", Find<Text>(Menu + "MainScreen/EnergyLabel/text").text);
+            Assert.NotEqual("MAX", Find<Text>(Menu + "MainScreen/EnergyTimeLabel/text").text);
         }
 
         [Fact]
         public void The_link_Facebook_prompt_shows_until_the_account_is_linked() {
             Start();
-            Assert.True(Shown("MainScreen/linkFacebookGO"));
+            Assert.True(Shown(Menu + "MainScreen/linkFacebookGO"));
             Backend.SetUserData(player, "Lantelin_LinkerFacebook_linked", "true");
             Restart();
-            Assert.False(Shown("MainScreen/linkFacebookGO"));
+            Assert.False(Shown(Menu + "MainScreen/linkFacebookGO"));
         }
 
         [Fact]
         public void The_social_button_connects_the_chat_and_then_opens_the_social_scene() {
             Start();
-            Assert.True(Shown("MainScreen/MMSocialButton/notConnectedGO"));
+            Assert.True(Shown(Menu + "MainScreen/MMSocialButton/notConnectedGO"));
 
             Send("MMSocialButton", "Tapped");
             Assert.True(ChatClientPhotonManager.Instance.Initialized);
-            Assert.False(Shown("MainScreen/MMSocialButton/notConnectedGO"));
+            Assert.False(Shown(Menu + "MainScreen/MMSocialButton/notConnectedGO"));
 
             Send("MMSocialButton", "Tapped");
             Assert.Null(MMManager.Instance);
