@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The main menu scene's manager: shows the main menu (its Gui) and the main screen once the
@@ -29,9 +30,14 @@ public class MMManager : MonoBehaviour
         PlayFabMaster.Instance.CallAfterEverythingIsLoaded(ShowMainScreen);
     }
 
+    public void LoadScene(string sceneName)
+    {
+        SceneManager.LoadScene(sceneName);
+    }
+
     public void LoadSocial()
     {
-        UnityEngine.SceneManagement.SceneManager.LoadScene(GameStart.SocialScene);
+        SceneManager.LoadScene(GameStart.SocialScene);
     }
 
     private void ShowMainScreen()

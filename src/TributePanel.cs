@@ -1,18 +1,17 @@
-using BrivaVia;
 using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Shows the gold and XP tribute bonuses the player has earned in the campaign.
+/// The tribute bonuses the campaign's levels have raised (gold and XP).
 /// </summary>
 public class TributePanel : MonoBehaviour
 {
-    public Text goldTributeText;
-    public Text xpTributeText;
+    public Text goldBonusText;
+    public Text xpBonusText;
 
     public void Refresh()
     {
-        goldTributeText.text = Lantelin.Utils.GetFormatedAmount(PlayFabMaster.Instance.GoldTributeBonus);
-        xpTributeText.text = Lantelin.Utils.GetFormatedAmount(PlayFabMaster.Instance.XpTributeBonus);
+        goldBonusText.text = "+" + PlayFabMaster.Instance.GoldTributeBonus;
+        xpBonusText.text = "+" + PlayFabMaster.Instance.XpTributeBonus;
     }
 }

@@ -3,12 +3,14 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Rewarded videos through Unity Ads, kept across scenes.
+/// Rewarded videos through Unity Ads. Kept across scenes.
 /// </summary>
 public class UnityAdsManager : MonoBehaviour
 {
     private static UnityAdsManager instance;
     public static UnityAdsManager Instance { get { return instance; } }
+
+    public string placementId = "rewardedVideo";
 
     void Awake()
     {
@@ -26,11 +28,16 @@ public class UnityAdsManager : MonoBehaviour
 
     public bool IsAdReady()
     {
-        return Advertisement.IsReady();
+        return Advertisement.IsReady(placementId);
     }
 
-    public void ShowAd(Action<ShowResult> onDone)
+    /// <summary>
+    /// Plays a rewarded video; the callback gets how it ended.
+    /// </summary>
+    public void ShowAd(Action<ShowResult> callback)
     {
-        Advertisement.Show(new ShowOptions { resultCallback = onDone });
+        ShowOptions options = new ShowOptions();
+        options.resultCallback = callback;
+        Advertisement.Show(placementId, options);
     }
 }

@@ -23,7 +23,7 @@ namespace Game.Tests {
             Assert.True(Badge("CasinoMenu"));        // the title's 3 free spins
             Assert.False(Badge("AchievementsMenu"));
             Assert.False(Badge("DailyQuestsMenu"));
-            Assert.True(Badge("DeckMenu"));          // an empty build at level 1
+            Assert.False(Badge("DeckMenu"));         // the starting build fills the slots of level 1
             Assert.True(Find<MenuButton>("CasinoMenu").button.interactable);
 
             Backend.SetBalance(player, "FS", 0);
@@ -41,6 +41,8 @@ namespace Game.Tests {
             Assert.Equal("True", Data("LoginRewardEnabled"));
             Backend.SetUserData(player, "LoginRewardEnabled", "False");
             Backend.SetUserData(player, "GenerateNewBazaarDeals", "False");
+            Backend.SetUserData(player, "BazaarDealIDs", "3;3;3;3;3;3;3;3");
+            Backend.SetUserData(player, "BazaarDealSoldOuts", "True;False;False;False;False;False;False;False");
             Backend.SetUserData(player, "AdSpinEnabled", "False");
             Backend.SetUserData(player, "SpinsSpinned", "4");
             Backend.SetUserData(player, "SignUp_DailyRewardPath_lastRewardClaimed", "0");
@@ -50,6 +52,7 @@ namespace Game.Tests {
             Restart();
             Assert.False(PlayFabMaster.Instance.LoginRewardEnabled);
             Assert.False(Shown("ImmortalUI/NewDayPanel/panel"));
+            Assert.Equal("3;3;3;3;3;3;3;3", Data("BazaarDealIDs"));
 
             RestartNextDay();
             Assert.True(Shown("ImmortalUI/NewDayPanel/panel"));
@@ -57,7 +60,9 @@ namespace Game.Tests {
             Assert.True(PlayFabMaster.Instance.AdSpinEnabled);
             Assert.Equal(10, (int)PlayFabMaster.Instance.SpinPriceGems);
             Assert.Equal("True", Data("LoginRewardEnabled"));
-            Assert.Equal("True", Data("GenerateNewBazaarDeals"));
+            Assert.Equal("False", Data("GenerateNewBazaarDeals"));
+            Assert.NotEqual("3", Data("BazaarDealIDs").Split(';')[0]);  // new deals, the first for a video
+            Assert.DoesNotContain("True", Data("BazaarDealSoldOuts"));
             Assert.Equal("True", Data("AdSpinEnabled"));
             Assert.Equal("0", Data("SpinsSpinned"));
             Assert.Equal("1", Data("SignUp_DailyRewardPath_currentReward"));
