@@ -68,12 +68,11 @@ public static partial class GameStart
         Keep(Headless.Create<CustomData>("CustomData")).customDataUrl = DataUrl("CustomData.json");
 
         StatsManager stats = Lantelin.Stats;
-        Transform achievements = Lantelin.Achievements.transform;
         Lantelin.Achievements.Achievements = new AbstractAchievement[] {
-            Achievement("Warrior", achievements, stats.battlesWon, 10, 50, 100),
-            Achievement("Collector", achievements, stats.cardsDrawn, 10, 100, 500),
-            Achievement("Spender", achievements, stats.gemsSpent, 100, 1000, 10000),
-            Achievement("Alchemist", achievements, stats.cardsMerged, 5, 50, 200),
+            Achievement(stats.battlesWon, 10, 50, 100),
+            Achievement(stats.cardsDrawn, 10, 100, 500),
+            Achievement(stats.gemsSpent, 100, 1000, 10000),
+            Achievement(stats.cardsMerged, 5, 50, 200),
         };
 
         // a week of sign-in rewards, then the week starts over
@@ -93,18 +92,20 @@ public static partial class GameStart
     }
 
     /// <summary>
-    /// Tiers at the given limits of the stat's overall value, paying 10, 20, 30 ... gems.
+    /// "<stat>Achievement", with tiers at the given limits of the stat's overall value paying 10,
+    /// 20, 30 ... gems, named and described by the stat's Achievements terms.
     /// </summary>
-    static Achievement_Int Achievement(string name, Transform parent, Stat_Int stat, params int[] limits)
+    static Achievement_Int Achievement(Stat_Int stat, params int[] limits)
     {
-        Achievement_Int achievement = Headless.Create<Achievement_Int>(name, parent);
+        string name = stat.gameObject.name;
+        Achievement_Int achievement = Headless.Create<Achievement_Int>(name + "Achievement", Lantelin.Achievements.transform);
         achievement.sourceStat = stat;
         achievement.tiers = new Tier_Int[limits.Length];
         for (int i = 0; i < limits.Length; i++)
         {
             achievement.tiers[i] = new Tier_Int {
-                name = name, description = name + " {LIMIT}", limit = limits[i],
-                rewardCurrency = Lantelin.Currency.Gems, rewardAmount = 10 * (i + 1)
+                name = "Achievements/" + name + "_Name_" + (i + 1), description = "Achievements/" + name + "_Desc",
+                limit = limits[i], rewardCurrency = Lantelin.Currency.Gems, rewardAmount = 10 * (i + 1)
             };
         }
         return achievement;

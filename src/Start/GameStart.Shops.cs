@@ -73,6 +73,11 @@ public static partial class GameStart
     {
         return d => {
             BazaarItem_Currency item = (BazaarItem_Currency)Add(d, typeof(BazaarItem_Currency));
+            PanelHolding(item.currencyIcon_gold, item.amountText_Gold);
+            PanelHolding(item.currencyIcon_gems, item.amountText_Gems);
+            PanelHolding(item.currencyIcon_food, item.amountText_Food);
+            PanelHolding(item.currencyIcon_freeSpin, item.amountText_FreeSpins);
+            PanelHolding(item.currencyIcon_dust, item.amountText_Dust);
             item.currencyType = type;
             item.currencyAmount = amount;
         };
@@ -87,6 +92,9 @@ public static partial class GameStart
     {
         return d => {
             BazaarPrice_Currency price = (BazaarPrice_Currency)Add(d, typeof(BazaarPrice_Currency));
+            PanelHolding(price.currencyIcon_gold, price.amountText_Gold);
+            PanelHolding(price.currencyIcon_gems, price.amountText_Gems);
+            PanelHolding(price.currencyIcon_food, price.amountText_Food);
             price.currencyType = type;
             price.currencyAmount = amount;
             price.confirmationNeeded = confirm;
@@ -98,16 +106,15 @@ public static partial class GameStart
         Add(deal, typeof(BazaarPrice_Video));
     }
 
-    /// <summary>
-    /// The wheel spins on the screen's own object, so it stops and pays even if the panel closes.
-    /// </summary>
     static void BuildCasino(Transform menu)
     {
         CasinoScreen casino = Headless.Create<CasinoScreen>("CasinoScreen", menu);
-        casino.spin = Headless.Create<Spin>("Spin", casino.transform);
+        casino.spin = Headless.Create<Spin>("Spin", casino.panel.transform);
         casino.spin.spinWheel = Headless.Create<CenterHorizontalLayout>("SpinWheel", casino.spin.transform);
         casino.spin.enabled = false;
-        Headless.Create<SpinButton>("SpinButton", casino.panel.transform);
+        SpinButton spinButton = Headless.Create<SpinButton>("SpinButton", casino.panel.transform);
+        PanelHolding(spinButton.freeSpinGO, spinButton.freeSpinText);
+        PanelHolding(spinButton.gemsSpinGO, spinButton.gemsPriceText);
         casino.panel.SetActive(false);
         casino.spinRewards = new[] {
             SpinWeight(SpinCurrency(CURRENCY.GOLD, 500, 2000), 4f),
@@ -152,6 +159,7 @@ public static partial class GameStart
         {
             signIn.rewards[i] = Headless.Create<SignInReward>("Day" + (i + 1), signIn.panel.transform);
         }
+        PanelHolding(signIn.panel, signIn.dayText);
         SignInCurrency(signIn.rewards[0], CURRENCY.GOLD, 1000);
         SignInCurrency(signIn.rewards[1], CURRENCY.GEMS, 20);
         SignInCurrency(signIn.rewards[2], CURRENCY.DUST, 500);
@@ -159,12 +167,15 @@ public static partial class GameStart
         SignInCurrency(signIn.rewards[4], CURRENCY.TICKETS, 2);
         SignInCurrency(signIn.rewards[5], CURRENCY.GOLD, 5000);
         Add(signIn.rewards[6], typeof(SignInReward_Card));
-        signIn.panel.SetActive(false);
     }
 
     static void SignInCurrency(SignInReward day, CURRENCY type, int amount)
     {
         SignInReward_Currency reward = (SignInReward_Currency)Add(day, typeof(SignInReward_Currency));
+        PanelHolding(reward.goldGO, reward.goldText);
+        PanelHolding(reward.gemsGO, reward.gemsText);
+        PanelHolding(reward.dustGO, reward.dustText);
+        PanelHolding(reward.ticketsGO, reward.ticketsText);
         reward.type = type;
         reward.amount = amount;
     }
@@ -177,11 +188,11 @@ public static partial class GameStart
         OffersManager offers = gui.offersManager = Headless.Create<OffersManager>("OffersManager", gui.transform);
         offers.offerSelection = Headless.Create<OfferSelection>("OfferSelection", offers.transform);
         offers.offerSelection.offerToSelectPrefab = Headless.Prefab<OfferToSelect>("OfferToSelect");
-        offers.offerSelection.panel.SetActive(false);
+        PanelHolding(offers.offerSelection.panel, offers.offerSelection.offersParent);
 
         offers.offerSale90 = Headless.Create<OfferSale90>("OfferSale90", offers.transform);
         Headless.Create<OfferSale90BuyButton>("OfferSale90BuyButton", offers.offerSale90.panel.transform).inAppID = "gems_sale90";
-        offers.offerSale90.panel.SetActive(false);
+        PanelHolding(offers.offerSale90.panel, offers.offerSale90.expireText);
 
         offers.offerCard2ndMyth = Headless.Create<OfferCard2ndMyth>("OfferCard2ndMyth", offers.transform);
         OfferCard2ndMythBuyButton buy = offers.offerCard2ndMyth.buyButton =
@@ -192,9 +203,10 @@ public static partial class GameStart
         buy.tier2_inAppID = "myth2nd_tier2";
         buy.tier3_price = "$19.99";
         buy.tier3_inAppID = "myth2nd_tier3";
-        offers.offerCard2ndMyth.panel.SetActive(false);
+        PanelHolding(offers.offerCard2ndMyth.panel, offers.offerCard2ndMyth.expireText);
 
-        gui.mmOfferButton = Headless.Create<MMOfferButton>("MMOfferButton", root);
+        MMOfferButton offerButton = gui.mmOfferButton = Headless.Create<MMOfferButton>("MMOfferButton", root);
+        PanelHolding(offerButton.model, offerButton.expireText);
         Headless.Create<OfferTrigger_Sale90>("OfferTrigger_Sale90", gui.transform).minPlayerLevel = 1;
         Headless.Create<OfferTrigger_Card2ndMyth>("OfferTrigger_Card2ndMyth", gui.transform);
     }

@@ -81,10 +81,10 @@ namespace Game.Tests {
             Assert.True(Badge("AchievementsMenu"));
             int gems = Balance("GE");
 
-            Send("Warrior", "Claim");
-            Send("Warrior", "Claim");
+            Send("BattlesWonAchievement", "Claim");
+            Send("BattlesWonAchievement", "Claim");
             Assert.Equal(gems + 10, Balance("GE"));
-            Assert.Equal("1;False", Data("Achievement_Warrior_compressed"));
+            Assert.Equal("1;False", Data("Achievement_BattlesWonAchievement_compressed"));
             Object.FindObjectOfType<MainScreen>().Show();
             Assert.False(Badge("AchievementsMenu"));  // the next tier asks for 50
         }
