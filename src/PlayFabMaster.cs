@@ -162,7 +162,8 @@ public class PlayFabMaster : MonoBehaviour
             }
         }
 
-        // after the queue, which shows the main menu with its buttons
+        // The login's behaviour and soft-ban results (and the saved flag) lock the menu buttons
+        // that do not allow cheaters.
         bool cheater = cheaterFlag || loginStatus.SOFT_BANNED || loginStatus.BEHAVIOUR == LOGIN_STAUS.PLAYER_BEHAVIOUR.CHEATER;
         foreach (MenuButton menuButton in FindObjectsOfType<MenuButton>())
         {
