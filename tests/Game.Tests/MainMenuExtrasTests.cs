@@ -101,6 +101,25 @@ namespace Game.Tests {
         }
 
         [Fact]
+        public void A_code_already_redeemed_or_unknown_is_refused_with_its_reason() {
+            Start();
+            Backend.SetUserData(player, "Lantelin_CodeRedeemer_redeemedCodeVersions", "1;");
+            Restart();
+            int gems = Balance("GE");
+            Send("CodeRedeemerPanel", "Show");
+
+            Send("codeInput", "set_text", "WELCOME");
+            Send("CodeRedeemerPanel", "RedeemTapped");
+            Text result = Find<Text>(Menu + "CodeRedeemerPanel/panel/redeeemResultGO/redeeemResultText");
+            Assert.Equal("Code already redeemed", result.text);
+
+            Send("codeInput", "set_text", "NOPE");
+            Send("CodeRedeemerPanel", "RedeemTapped");
+            Assert.Equal("Not a valid code", result.text);
+            Assert.Equal(gems, Balance("GE"));
+        }
+
+        [Fact]
         public void Rate_me_pays_its_gems_once_rated_and_an_excited_player_is_asked() {
             Start();
             Assert.False(Shown(Menu + "RateMePanel/panel"));
