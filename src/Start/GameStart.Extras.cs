@@ -8,8 +8,8 @@ using UnityEngine.UI;
 /// <summary>
 /// The main menu's extras: badges and locks, achievements, daily quests, code redeem, rate-me,
 /// news, world log, energy labels, the social button, and the shops (GameStart.Shops.cs); and,
-/// with the first main menu, what they use across scenes: the ads, the chat connection, the
-/// messages, the custom data, the achievements and the splash.
+/// with the first main menu, what they use across scenes: the chat connection, the messages, the
+/// custom data, the achievements and the splash.
 /// </summary>
 public static partial class GameStart
 {
@@ -55,7 +55,6 @@ public static partial class GameStart
     /// </summary>
     static void BuildKeptExtras()
     {
-        Keep(Headless.Create<UnityAdsManager>("UnityAdsManager"));
         Keep(Headless.Create<ChatClientPhotonManager>("ChatClientPhotonManager"));
         Headless.RegisterScene(SocialScene, () => { }); // the chat's own screens are not among these scripts
 
