@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.UI components: each holds the values the scripts set; nothing is drawn.
+// Stand-in for Unity's UnityEngine.UI components (and UnityEngine.Events.UnityEvent): each holds the values the scripts set; nothing is drawn.
 namespace UnityEngine.UI {
     public abstract class UIBehaviour : MonoBehaviour { }
 
@@ -28,11 +28,20 @@ namespace UnityEngine.UI {
         public bool isOn { get; set; }
     }
 
+    // As Unity's: a new value is clamped to the bounds (re-clamped when they change) and a change calls onValueChanged.
     public class Slider : Selectable {
-        float current;
-        public float minValue { get; set; }
-        public float maxValue { get; set; } = 1;
-        public float value { get { return current; } set { current = Mathf.Clamp(value, minValue, maxValue); } }
+        public class SliderEvent : Events.UnityEvent<float> { }
+        float current, min, max = 1;
+        public SliderEvent onValueChanged { get; set; } = new SliderEvent();
+        public float minValue { get { return min; } set { min = value; Set(current); } }
+        public float maxValue { get { return max; } set { max = value; Set(current); } }
+        public float value { get { return current; } set { Set(value); } }
+        void Set(float v) {
+            v = Mathf.Clamp(v, min, max);
+            if (v == current) return;
+            current = v;
+            onValueChanged.Invoke(v);
+        }
     }
 
     public class InputField : Selectable {
@@ -54,5 +63,15 @@ namespace UnityEngine.UI {
 
     public class GridLayoutGroup : LayoutGroup {
         public Vector2 cellSize { get; set; } = new Vector2(100, 100);
+    }
+}
+
+namespace UnityEngine.Events {
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public class UnityEvent<T0> {
+        readonly System.Collections.Generic.List<UnityAction<T0>> calls = new System.Collections.Generic.List<UnityAction<T0>>();
+        public void AddListener(UnityAction<T0> call) { calls.Add(call); }
+        public void Invoke(T0 arg0) { foreach (UnityAction<T0> call in calls.ToArray()) call(arg0); }
     }
 }
