@@ -1,6 +1,5 @@
 using EnhancedUI.EnhancedScroller;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// The "Admin" scene (reached with MMManager.LoadScene("Admin")): the admin main screen, the three
@@ -15,7 +14,7 @@ public static partial class GameStart
         manager.Gui = Headless.Create<AdminGui>("AdminGui");
         manager.Gui.mainScreen = Headless.Create<MainScreen_Admin>("MainScreen_Admin");
         AdminPlayerView playerView = Headless.Create<AdminPlayerView>("AdminPlayerView");
-        AdminPanel(playerView.panel, playerView.nameText, playerView.levelText, playerView.cardsText, playerView.playerIDText);
+        PanelHolding(playerView.panel, playerView.nameText, playerView.levelText, playerView.cardsText, playerView.playerIDText);
         manager.Gui.adminPlayerView = playerView;
 
         LeaderboardsScreen boards = Headless.Create<LeaderboardsScreen>("LeaderboardsScreen");
@@ -23,17 +22,17 @@ public static partial class GameStart
         boards.vipController = AdminLeaderboard("VIPLeaderboard", boards, cell);
         boards.valorController = AdminLeaderboard("ValorLeaderboard", boards, cell);
         boards.gemsOnHandController = AdminLeaderboard("GemsOnHandLeaderboard", boards, cell);
-        AdminPanel(boards.panel);
+        PanelHolding(boards.panel);
 
         SharedGroupsScreen groups = Headless.Create<SharedGroupsScreen>("SharedGroupsScreen");
-        AdminPanel(groups.panel, groups.newSharedGroupInputField, groups.listMembersSharedGroupInputField,
+        PanelHolding(groups.panel, groups.newSharedGroupInputField, groups.listMembersSharedGroupInputField,
             groups.addSharedGroupInputField, groups.addMemberInputField);
 
         TransferAccountScreen transfer = Headless.Create<TransferAccountScreen>("TransferAccountScreen");
-        AdminPanel(transfer.panel, transfer.fromPlayerIDInput, transfer.toPlayerIDInput,
+        PanelHolding(transfer.panel, transfer.fromPlayerIDInput, transfer.toPlayerIDInput,
             transfer.transferSuccessGO.transform, transfer.transferFailGO.transform);
-        AdminLabel(transfer.transferSuccessGO, "Account transferred");
-        AdminLabel(transfer.transferFailGO, "Transfer failed");
+        PanelHolding(transfer.transferSuccessGO, Label("Account transferred"));
+        PanelHolding(transfer.transferFailGO, Label("Transfer failed"));
 
         ArenaScreen arena = Headless.Create<ArenaScreen>("ArenaScreen");
         arena.arenaRewardMaxRank = 100;
@@ -43,7 +42,7 @@ public static partial class GameStart
         ArenaRewardInfoPanel rewardInfo = Headless.Create<ArenaRewardInfoPanel>("ArenaRewardInfoPanel");
         rewardInfo.arena = arena;
         rewardInfo.rankSlider.onValueChanged.AddListener(rewardInfo.SliderChanged);
-        AdminPanel(rewardInfo.panel, rewardInfo.rewardTitleRankText, rewardInfo.rewardGemsText, rewardInfo.rewardGoldText,
+        PanelHolding(rewardInfo.panel, rewardInfo.rewardTitleRankText, rewardInfo.rewardGemsText, rewardInfo.rewardGoldText,
             rewardInfo.rankMaxText, rewardInfo.rankSlider);
     }
 
@@ -54,23 +53,5 @@ public static partial class GameStart
         controller.scroller = Headless.Create<EnhancedScroller>("scroller", controller.transform);
         controller.cellViewPrefab = cell;
         return controller;
-    }
-
-    /// <summary>
-    /// Puts the widgets in the panel and hides it.
-    /// </summary>
-    private static void AdminPanel(GameObject panel, params Component[] widgets)
-    {
-        foreach (Component widget in widgets)
-        {
-            widget.transform.SetParent(panel.transform, false);
-        }
-        panel.SetActive(false);
-    }
-
-    private static void AdminLabel(GameObject go, string text)
-    {
-        Headless.Create<Text>("label", go.transform).text = text;
-        go.SetActive(false);
     }
 }

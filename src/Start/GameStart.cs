@@ -15,6 +15,7 @@ public static partial class GameStart
     public static void Boot()
     {
         Headless.RegisterScene(MainScene, BuildMain);
+        Headless.RegisterScene("Admin", BuildAdmin);
         SceneManager.LoadScene(MainScene);
     }
 
@@ -22,10 +23,11 @@ public static partial class GameStart
     {
         if (Object.FindObjectOfType<Lantelin>() == null)
         {
-            PlayFabLogin login = BuildHub();
-            // login starts here until PlayFabMaster takes it over
-            Headless.Later(login.Login);
+            BuildHub();
+            // PlayFabMaster starts the login on its first frame.
+            BuildPlayerState();
         }
+        BuildMainMenu();
     }
 
     /// <summary>
