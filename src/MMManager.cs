@@ -30,14 +30,14 @@ public class MMManager : MonoBehaviour
         PlayFabMaster.Instance.CallAfterEverythingIsLoaded(ShowMainScreen);
     }
 
+    public void LoadScene(string sceneName)
+    {
+        SceneManager.LoadScene(sceneName);
+    }
+
     private void ShowMainScreen()
     {
         Gui.gameObject.SetActive(true);
         Gui.GetComponentInChildren<MainScreen>().Show();
-    }
-
-    public void LoadScene(string sceneName)
-    {
-        SceneManager.LoadScene(sceneName);
     }
 }

@@ -16,6 +16,8 @@ public static partial class GameStart
     {
         Headless.RegisterScene(MainScene, BuildMain);
         Headless.RegisterScene("Admin", BuildAdmin);
+        Headless.RegisterScene(BattleScene, BuildBattle);
+        Headless.RegisterScene(SinglePlayerScene, BuildSinglePlayer);
         SceneManager.LoadScene(MainScene);
     }
 
@@ -26,6 +28,7 @@ public static partial class GameStart
             BuildHub();
             // PlayFabMaster starts the login on its first frame.
             BuildPlayerState();
+            BuildBattleKept();
         }
         BuildMainMenu();
     }
