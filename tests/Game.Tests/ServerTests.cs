@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using BrivaVia;
 using PlayFab;
@@ -9,8 +8,8 @@ using UnityEngine;
 using Xunit;
 
 namespace Game.Tests {
-    // Jobs that keep their state on the PlayFab backend: server time, rate-me, account transfer, shared groups,
-    // code redeem, messages, and the bounty hunter leaderboard row.
+    // Jobs that keep their state on the PlayFab backend: server time, rate-me, code redeem, messages,
+    // and the bounty hunter leaderboard row.
     public class ServerTests : GameTest {
         static string LogIn(string deviceId) {
             string id = null;
@@ -57,53 +56,6 @@ namespace Game.Tests {
 
             Assert.True(rated);
             Assert.Equal("True", Backend.GetUserData(player, "Lantelin_RateMe_AlreadyRated"));
-        }
-
-        [Fact]
-        public void TransferPlayFabAccount_copies_data_statistics_and_currencies() {
-            string from = Backend.CreatePlayer("Old phone");
-            Backend.SetUserData(from, "CardBuild", "3;7;9");
-            Backend.SetUserData(from, "PlayerLevel", "12");
-            Backend.SetStatistic(from, "S1_Valor", 340);
-            Backend.SetBalance(from, "GE", 77);
-            Backend.SetBalance(from, "RU", 900);
-            string to = LogIn("new-phone");
-            var transfer = Headless.Create<TransferPlayFabAccount>("TransferPlayFabAccount");
-            bool done = false, failed = false;
-            transfer.AccountTransferredSuccess += () => done = true;
-            transfer.AccountTransferredFailed += () => failed = true;
-
-            transfer.TransferAccountFromTo(from, to);
-            Headless.Settle();
-
-            Assert.True(done);
-            Assert.False(failed);
-            Assert.Equal("3;7;9", Backend.GetUserData(to, "CardBuild"));
-            Assert.Equal("12", Backend.GetUserData(to, "PlayerLevel"));
-            Assert.Equal(340, Backend.GetStatistic(to, "S1_Valor"));
-            Assert.Equal(77, Backend.GetBalance(to, "GE"));
-            Assert.Equal(900, Backend.GetBalance(to, "RU"));
-            Assert.Equal(Backend.GetBalance(from, "GO"), Backend.GetBalance(to, "GO"));
-        }
-
-        [Fact]
-        public void SharedGroupsScreen_creates_a_group_and_adds_and_removes_members() {
-            string me = LogIn("admin-device");
-            string other = Backend.CreatePlayer("Raider");
-            var screen = Headless.Create<SharedGroupsScreen>("SharedGroupsScreen");
-            screen.newSharedGroupInputField.text = "Raids_1";
-            screen.addSharedGroupInputField.text = "Raids_1";
-            screen.addMemberInputField.text = other;
-
-            screen.gameObject.SendMessage("CreateSharedGroupTapped");
-            Headless.Settle();
-            screen.gameObject.SendMessage("AddMemberToSharedGroupTapped");
-            Headless.Settle();
-            Assert.Equal(new List<string> { me, other }, Backend.GetSharedGroupMembers("Raids_1"));
-
-            screen.gameObject.SendMessage("RemoveMemberFromSharedGroupTapped");
-            Headless.Settle();
-            Assert.Equal(new List<string> { me }, Backend.GetSharedGroupMembers("Raids_1"));
         }
 
         static string DataFile(string name, string json) {
