@@ -8,4 +8,7 @@ public class MMGui : MonoBehaviour
 {
     public CardBuildScreen cardBuildScreen;
     public RateMePanel rateMePanel;
+    public BazaarScreen bazaarScreen;
+    public OffersManager offersManager;
+    public MMOfferButton mmOfferButton;
 }

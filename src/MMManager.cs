@@ -35,6 +35,11 @@ public class MMManager : MonoBehaviour
         SceneManager.LoadScene(sceneName);
     }
 
+    public void LoadSocial()
+    {
+        SceneManager.LoadScene(GameStart.SocialScene);
+    }
+
     private void ShowMainScreen()
     {
         Gui.gameObject.SetActive(true);

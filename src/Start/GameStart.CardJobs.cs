@@ -144,9 +144,8 @@ public static partial class GameStart
         inventory.inventoryPrefab_RandomCard = Headless.Prefab<InventoryItem_RandomCard>("RandomCard");
         inventory.itemsSpacing = new Vector3(150f, 0f, 0f);
 
-        CodeRedeemerPanel redeemer = backpack.redeemerPanel = Headless.Create<CodeRedeemerPanel>("CodeRedeemerPanel", backpack.transform);
-        PanelHolding(redeemer.redeeemResultGO, redeemer.redeeemResultText);
-        PanelHoldingAll(redeemer, redeemer.panel);
+        // The main menu's code redeemer (the extras build it) pays its rewards through the backpack.
+        backpack.redeemerPanel = menu.Find("CodeRedeemerPanel").GetComponent<CodeRedeemerPanel>();
         PanelHoldingAll(backpack, backpack.panel);
     }
 

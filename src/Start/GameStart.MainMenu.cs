@@ -202,8 +202,9 @@ public static partial class GameStart
 
         RateMePanel rateMe = gui.rateMePanel = Headless.Create<RateMePanel>("RateMePanel", menu);
         PanelHolding(rateMe.panel, rateMe.gemsRewardText);
-        BuildCardJobs(gui, screen);
 
+        BuildExtras(gui, mainScreen);
+        BuildCardJobs(gui, screen);
         gui.gameObject.SetActive(false);
     }
 

@@ -15,6 +15,7 @@ public static partial class GameStart
     public static void Boot()
     {
         Headless.RegisterScene(MainScene, BuildMain);
+        Headless.RegisterScene("Admin", BuildAdmin);
         Headless.RegisterScene(BattleScene, BuildBattle);
         Headless.RegisterScene(SinglePlayerScene, BuildSinglePlayer);
         SceneManager.LoadScene(MainScene);
@@ -44,7 +45,7 @@ public static partial class GameStart
         hub.utils = Headless.Create<LantelinUtils>("LantelinUtils", root);
         hub.saver = Headless.Create<SaverManager>("SaverManager", root);
         hub.saver.Lantelin = Headless.Create<SaverPlayerPrefs>("SaverPlayerPrefs", hub.saver.transform);
-        hub.timer = Headless.Create<Timer>("Timer", root);
+        hub.timer = Headless.Create<BrivaVia.Timer>("Timer", root);
         hub.stats = BuildStats(root);
         hub.currency = BuildCurrencies(root, hub.stats);
         hub.energy = Headless.Create<EnergyManager>("EnergyManager", root);

@@ -342,6 +342,16 @@ namespace Game.Tests {
             Assert.Null(GameObject.Find(gold));
         }
 
+        [Fact]
+        public void A_redeemed_codes_gems_are_paid_through_the_backpack() {
+            string player = Start();
+            Send("CodeRedeemerPanel", "Show");
+            Send("codeInput", "set_text", "WELCOME");
+            Send("CodeRedeemerPanel", "RedeemTapped");
+
+            Assert.Equal(600, Balance(player, "GE"));
+        }
+
         // ---- VIP and profile ----
 
         [Fact]
