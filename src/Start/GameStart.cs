@@ -15,6 +15,7 @@ public static partial class GameStart
     public static void Boot()
     {
         Headless.RegisterScene(MainScene, BuildMain);
+        Headless.RegisterScene("Admin", BuildAdmin);
         Headless.RegisterScene(BattleScene, BuildBattle);
         Headless.RegisterScene(SinglePlayerScene, BuildSinglePlayer);
         SceneManager.LoadScene(MainScene);
