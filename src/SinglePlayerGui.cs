@@ -8,6 +8,7 @@ public class SinglePlayerGui : MonoBehaviour
     public MainScreen_SinglePlayer mainScreen;
     public MapScreen mapScreen;
     public CampaignQuestScreen campaignQuestScreen;
+    public BountyHunterScreen bountyHunterScreen;
 
     public void ShowMainScreen()
     {
@@ -30,10 +31,17 @@ public class SinglePlayerGui : MonoBehaviour
         campaignQuestScreen.Show(questIndex);
     }
 
+    public void ShowBountyHunterScreen()
+    {
+        HideAll();
+        bountyHunterScreen.Show();
+    }
+
     private void HideAll()
     {
         mainScreen.Hide();
         mapScreen.Hide();
         campaignQuestScreen.Hide();
+        bountyHunterScreen.Hide();
     }
 }

@@ -36,6 +36,10 @@ public class SinglePlayerManager : MonoBehaviour
         {
             Gui.ShowCampaignQuestScreen(BattleTransporter.Instance.QuestNumber - 1);
         }
+        else if (BattleTransporter.Instance.ReturnToBountyHunter)
+        {
+            Gui.ShowBountyHunterScreen();
+        }
         else
         {
             Gui.ShowMainScreen();

@@ -31,6 +31,7 @@ public static partial class GameStart
 
         gui.mapScreen = BuildMapScreen(gui.transform, background);
         gui.campaignQuestScreen = BuildCampaignQuestScreen(gui.transform, background);
+        gui.bountyHunterScreen = BuildBountyHunterScreen(gui.transform, background);
     }
 
     private static BackgroundChanger Background(Component screen, Image background, string sprite)

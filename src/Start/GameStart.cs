@@ -18,6 +18,7 @@ public static partial class GameStart
         Headless.RegisterScene("Admin", BuildAdmin);
         Headless.RegisterScene(BattleScene, BuildBattle);
         Headless.RegisterScene(SinglePlayerScene, BuildSinglePlayer);
+        Headless.RegisterScene(MultiPlayerScene, BuildMultiPlayer);
         SceneManager.LoadScene(MainScene);
     }
 
