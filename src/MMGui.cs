@@ -7,4 +7,7 @@ using UnityEngine;
 public class MMGui : MonoBehaviour
 {
     public RateMePanel rateMePanel;
+    public BazaarScreen bazaarScreen;
+    public OffersManager offersManager;
+    public MMOfferButton mmOfferButton;
 }

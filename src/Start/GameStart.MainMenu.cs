@@ -203,6 +203,7 @@ public static partial class GameStart
         RateMePanel rateMe = gui.rateMePanel = Headless.Create<RateMePanel>("RateMePanel", menu);
         PanelHolding(rateMe.panel, rateMe.gemsRewardText);
 
+        BuildExtras(gui, mainScreen);
         gui.gameObject.SetActive(false);
     }
 
