@@ -312,12 +312,12 @@ public class GangAlgorithm
     }
 
     /// <summary>
-    /// A power of 0 (a deck of only common or uncommon cards) gives negative infinity here. That
-    /// value then flows into the linear reward amounts.
+    /// A power of 0 (a deck of only common or uncommon cards) counts as 1, so it gives 0 and the
+    /// base reward amounts.
     /// </summary>
     private static float GetCardsPowerLog(int power)
     {
-        return Mathf.Log(power, 3);
+        return Mathf.Log(Mathf.Max(power, 1), 3);
     }
 
     private static void CreateCurrencyRewards(GangRewardBean bean, float powerLog)
