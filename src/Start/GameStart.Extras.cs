@@ -135,7 +135,7 @@ public static partial class GameStart
         quests.dailyQuests = dailyQuests;
         quests.mainScreen = mainScreen;
         ExclamationTrigger_DeckNotFull deck = Badge<ExclamationTrigger_DeckNotFull>(root, "DeckMenu", true);
-        deck.cardUnlockLevel = new[] { 1, 1, 1, 1, 5, 10, 15, 20 };
+        deck.cardUnlockLevel = BuildSlotUnlockLevels;
         deck.mainScreen = mainScreen;
         ExclamationTrigger_Multiplayer multiplayer = Badge<ExclamationTrigger_Multiplayer>(root, "MultiplayerMenu", true);
         multiplayer.arenaTrigger = Badge<ExclamationTrigger_ArenaReward>(multiplayer.transform, "ArenaMenu", true);
