@@ -162,8 +162,15 @@ public class PlayFabMaster : MonoBehaviour
             }
         }
 
-        // The login's behaviour and soft-ban results (and the saved flag) lock the menu buttons
-        // that do not allow cheaters.
+        LockCheaterButtons();
+    }
+
+    /// <summary>
+    /// The login's behaviour and soft-ban results (and the saved flag) lock the menu buttons that
+    /// do not allow cheaters, also those of a menu shown again later.
+    /// </summary>
+    private void LockCheaterButtons()
+    {
         bool cheater = cheaterFlag || loginStatus.SOFT_BANNED || loginStatus.BEHAVIOUR == LOGIN_STAUS.PLAYER_BEHAVIOUR.CHEATER;
         foreach (MenuButton menuButton in FindObjectsOfType<MenuButton>())
         {
@@ -196,6 +203,7 @@ public class PlayFabMaster : MonoBehaviour
         if (everythingLoaded)
         {
             action();
+            LockCheaterButtons();
         }
         else
         {

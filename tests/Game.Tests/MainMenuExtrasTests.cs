@@ -33,6 +33,12 @@ namespace Game.Tests {
             Assert.False(Find<MenuButton>("CasinoMenu").button.interactable);
             Assert.False(Find<MenuButton>("BazaarMenu").button.interactable);
             Assert.True(Find<MenuButton>("SignInMenu").button.interactable);
+
+            SceneManager.LoadScene("SinglePlayer");
+            Headless.Settle();
+            SceneManager.LoadScene("Main");
+            Headless.Settle();
+            Assert.False(Find<MenuButton>("BazaarMenu").button.interactable);
         }
 
         [Fact]
