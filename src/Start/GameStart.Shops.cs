@@ -44,6 +44,7 @@ public static partial class GameStart
             DealWeight(Deal(5, "GemsCard", CardItem(CARD_RARITY.RARE), CurrencyPrice(CURRENCY.GEMS, 100, true)), 1f),
             DealWeight(Deal(6, "GoldToken", d => Add(d, typeof(BazaarItem_Token)), CurrencyPrice(CURRENCY.GOLD, 3000, false)), 1f),
             DealWeight(Deal(7, "GemsFreeSpins", CurrencyItem(CURRENCY.FREE_SPINS, 3), CurrencyPrice(CURRENCY.GEMS, 30, true)), 1f),
+            DealWeight(Deal(9, "GemsRaidsShield", d => Add(d, typeof(BazaarItem_RaidsShield)), CurrencyPrice(CURRENCY.GEMS, 50, true)), 1f),
         };
         SpecialBazaarDealer_CurrencyBand dealer = Headless.Create<SpecialBazaarDealer_CurrencyBand>("SpecialDealer", bazaar.transform);
         dealer.deal = Deal(8, "BandGemsEpic", CardItem(CARD_RARITY.EPIC), CurrencyPrice(CURRENCY.GEMS, 100, true));
