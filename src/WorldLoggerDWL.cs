@@ -51,12 +51,12 @@ public class WorldLoggerDWL : MonoBehaviour
 
     private void LogCard(string how, CardDefinition cd)
     {
-        Log(how + " " + CardDefinition.GetCardsName(cd) + " " + cd.Lvl);
+        Log(how + " " + CardDefinition.GetCardsName(cd) + " level " + (cd.Lvl + 1));
     }
 
     private void LogToken(string how, TokenDefinition td)
     {
-        Log(how + " " + TokenDefinition.GetTokenRow(td)._Name + " " + td.Lvl);
+        Log(how + " " + TokenDefinition.GetTokenRow(td)._Name + " level " + (td.Lvl + 1));
     }
 
     /// <summary>
