@@ -39,10 +39,13 @@ namespace Game.Tests {
         }
 
         [Fact]
-        public void A_title_version_above_the_client_fails_the_version_check() {
+        public void A_title_version_above_the_client_fails_the_version_check_and_stops_at_its_message() {
             Backend.SetTitleData("version_Android", "2");
             Start();
             Assert.False(status.Value.VERSION_OK);
+            Assert.True(ImmortalUI.Instance.loginMessagePanel.activeSelf);
+            Assert.Equal(I2.Loc.ScriptLocalization.Login.OldVersionTitle, ImmortalUI.Instance.loginMessageTitle.text);
+            Assert.Null(PlayFabMaster.Instance.PlayerID);
         }
 
         [Fact]

@@ -115,18 +115,5 @@ namespace Game.Tests {
             Assert.Equal(1, queued);
         }
 
-        [Fact]
-        public void A_title_version_above_the_clients_stops_at_its_message() {
-            Backend.SetTitleData("version_Android", "2");
-            GameStart.Boot();
-            bool loaded = false;
-            Master.CallAfterEverythingIsLoaded(() => loaded = true);
-            Headless.Settle();
-
-            Assert.True(ImmortalUI.Instance.loginMessagePanel.activeSelf);
-            Assert.Equal(ScriptLocalization.Login.OldVersionTitle, ImmortalUI.Instance.loginMessageTitle.text);
-            Assert.False(loaded);
-            Assert.Null(Master.PlayerID);
-        }
     }
 }

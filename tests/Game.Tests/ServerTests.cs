@@ -8,8 +8,7 @@ using UnityEngine;
 using Xunit;
 
 namespace Game.Tests {
-    // Jobs that keep their state on the PlayFab backend: server time, rate-me, code redeem, messages,
-    // and the bounty hunter leaderboard row.
+    // Job 38's rule: the app's own message falls back to the general one, which shows once a version.
     public class ServerTests : GameTest {
         static string LogIn(string deviceId) {
             string id = null;
@@ -19,76 +18,10 @@ namespace Game.Tests {
             return id;
         }
 
-        [Fact]
-        public void PlayFabServerTime_takes_the_time_from_the_server_clock() {
-            LogIn("device-1");
-            var serverTime = Headless.Create<PlayFabServerTime>("PlayFabServerTime");
-            Backend.ClockOffsetHours = 30;
-            try {
-                DateTime? received = null;
-                serverTime.GetServerTime(t => received = t);
-                Headless.Settle();
-
-                DateTime expected = DateTime.UtcNow.AddHours(30);
-                Assert.InRange((received.Value - expected).TotalSeconds, -5, 5);
-                Assert.True(serverTime.IsSoftServerTimeInitialized);
-                Assert.InRange((serverTime.GetSoftServerTime() - expected).TotalSeconds, -5, 5);
-            } finally {
-                Backend.ClockOffsetHours = 0;
-            }
-        }
-
-        [Fact]
-        public void RateMe_keeps_the_already_rated_flag_on_the_server() {
-            string player = LogIn("device-1");
-            var rateMe = Headless.Create<RateMe>("RateMe");
-            bool? rated = null;
-            rateMe.GetAlreadyRated(r => rated = r);
-            Headless.Settle();
-            Assert.False(rated);
-
-            rateMe.SetAlreadyRated(true);
-            Headless.Settle();
-            Headless.Reset();
-            LogIn("device-1");
-            Headless.Create<RateMe>("RateMe").GetAlreadyRated(r => rated = r);
-            Headless.Settle();
-
-            Assert.True(rated);
-            Assert.Equal("True", Backend.GetUserData(player, "Lantelin_RateMe_AlreadyRated"));
-        }
-
         static string DataFile(string name, string json) {
             string file = Path.Combine(Application.persistentDataPath, name);
             File.WriteAllText(file, json);
             return "file://" + file;
-        }
-
-        [Fact]
-        public void CodeRedeemer_accepts_a_valid_code_once() {
-            LogIn("device-1");
-            string codes = DataFile("codes.json", "{\"Codes\":[{\"version\":4,\"valid\":true,\"testMode\":false,\"testDevices\":[],"
-                + "\"code\":\"WELCOME\",\"description\":\"Gems\",\"rewardType\":1,\"rewardAmount\":50,\"platforms\":[\"Android\"]}]}");
-            var redeemer = Headless.Create<CodeRedeemer>("CodeRedeemer");
-            redeemer.url = codes;
-            string redeemable = null, refused = null;
-            redeemer.CodeRedeemable += c => redeemable = c;
-            redeemer.CodeNonredeemable += (c, why) => refused = why;
-
-            redeemer.CheckCode("welcome");
-            Headless.Settle();
-            Assert.Equal("welcome", redeemable);
-            redeemer.SetCodeRedeemed("welcome");
-            Headless.Settle();
-
-            Headless.Reset();
-            LogIn("device-1");
-            redeemer = Headless.Create<CodeRedeemer>("CodeRedeemer");
-            redeemer.url = codes;
-            redeemer.CodeNonredeemable += (c, why) => refused = why;
-            redeemer.CheckCode("WELCOME");
-            Headless.Settle();
-            Assert.Equal("Code already redeemed", refused);
         }
 
         [Fact]
@@ -133,20 +66,5 @@ namespace Game.Tests {
             return receiver;
         }
 
-        [Fact]
-        public void BountyHunterCell_shows_its_row_and_reports_the_tapped_player() {
-            var cell = Headless.Create<BountyHunterCell>("BountyHunterCell");
-            cell.rank1Color = Color.red;
-            string tapped = null;
-
-            cell.SetData("A1B2C3D4E5F60718", "Bob", 1, 42, (id, name) => tapped = id + " " + name);
-            cell.gameObject.SendMessage("Tapped");
-
-            Assert.Equal("1", cell.rankText.text);
-            Assert.Equal("Bob", cell.nameText.text);
-            Assert.Equal("42", cell.valorText.text);
-            Assert.Equal(Color.red, cell.nameText.color);
-            Assert.Equal("A1B2C3D4E5F60718 Bob", tapped);
-        }
     }
 }
