@@ -37,7 +37,7 @@ public static partial class GameStart
         ui.enemyBackupSlots = BackupSlots(ui.transform, "EnemyBackup", 4f);
 
         GameOver gameOver = Headless.Create<GameOver>("GameOver", ui.transform);
-        IntoPanel(gameOver, gameOver.panel);
+        PanelHoldingAll(gameOver, gameOver.panel);
         gameOver.adButton.transform.SetParent(gameOver.adButtonGO.transform, false);
         ui.gameOver = gameOver;
 

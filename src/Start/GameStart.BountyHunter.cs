@@ -45,7 +45,7 @@ public static partial class GameStart
         PanelHolding(dobler.panel, dobler.normal_goldAmount, dobler.normal_gemsAmount, dobler.normal_dustAmount, dobler.normal_xpAmount,
             dobler.double_goldAmount, dobler.double_gemsAmount, dobler.double_dustAmount, dobler.double_xpAmount);
 
-        IntoPanel(screen, screen.panel);
+        PanelHoldingAll(screen, screen.panel);
         return screen;
     }
 

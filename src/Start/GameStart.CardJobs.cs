@@ -195,19 +195,5 @@ public static partial class GameStart
         Label("Lady", gender.ladyGO);
         PanelHoldingAll(profile, profile.panel);
     }
-
-    /// <summary>
-    /// Puts every other child of the screen's object under its panel, and hides the panel.
-    /// </summary>
-    static void PanelHoldingAll(Component screen, GameObject panel)
-    {
-        foreach (Transform child in screen.transform)
-        {
-            if (child != panel.transform)
-            {
-                child.SetParent(panel.transform, false);
-            }
-        }
-        panel.SetActive(false);
-    }
 }
+

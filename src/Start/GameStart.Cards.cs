@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -39,19 +38,11 @@ public static partial class GameStart
 
         CardDescriptionScreen description = ui.cardDescriptionScreen = Headless.Create<CardDescriptionScreen>("CardDescriptionScreen", ui.transform);
         description.cardFace = Headless.Create<CardUI>("CardFace", description.transform).gameObject.AddComponent<CardPreview>();
-        foreach (FieldInfo field in typeof(CardDescriptionScreen).GetFields())
-        {
-            Component part = field.GetValue(description) as Component ?? (field.GetValue(description) as GameObject)?.transform;
-            if (part != null && part.gameObject != description.panel)
-            {
-                part.transform.SetParent(description.panel.transform, false);
-            }
-        }
+        PanelHoldingAll(description, description.panel);
         PanelHolding(description.armorGO, description.armorText, description.armorDescription);
         PanelHolding(description.shieldGO, description.shieldText, description.shieldDescription);
         PanelHolding(description.thornsGO, description.thornsText, description.thornsDescription);
         PanelHolding(description.lifeLeechGO, description.lifeLeechText, description.lifeLeechDescription);
         PanelHolding(description.tauntBreakerGO, description.tauntBreakerDescription);
-        description.panel.SetActive(false);
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using BrivaVia;
 using UnityEngine;
 using UnityEngine.UI;
@@ -146,28 +145,8 @@ public static partial class GameStart
     {
         MenuButton button = Headless.Create<MenuButton>(name, parent);
         button.allowCheaters = allowCheaters;
-        Add(button, typeof(Exclamation));
-        return (T)Add(button, typeof(T));
-    }
-
-    /// <summary>
-    /// Adds a component beside another and gives it the scene data Headless.Create gives: a child
-    /// object for each engine-typed public field still null.
-    /// </summary>
-    static Component Add(Component host, Type type)
-    {
-        Component c = host.gameObject.AddComponent(type);
-        foreach (FieldInfo f in type.GetFields())
-        {
-            Type t = f.FieldType;
-            if (f.GetValue(c) == null && (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && t.Namespace != null && t.Namespace.StartsWith("UnityEngine")))
-            {
-                GameObject child = new GameObject(f.Name);
-                child.transform.SetParent(host.transform, false);
-                f.SetValue(c, t == typeof(GameObject) ? child : (object)child.AddComponent(t));
-            }
-        }
-        return c;
+        Headless.Add<Exclamation>(button.gameObject);
+        return Headless.Add<T>(button.gameObject);
     }
 
     /// <summary>

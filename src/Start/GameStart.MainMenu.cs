@@ -228,6 +228,23 @@ public static partial class GameStart
     }
 
     /// <summary>
+    /// Puts every other child of the screen's object (but its background changer) under its panel,
+    /// and hides the panel.
+    /// </summary>
+    static void PanelHoldingAll(Component screen, GameObject panel)
+    {
+        List<Component> parts = new List<Component>();
+        foreach (Transform child in screen.transform)
+        {
+            if (child != panel.transform && child.GetComponent<BackgroundChanger>() == null)
+            {
+                parts.Add(child);
+            }
+        }
+        PanelHolding(panel, parts.ToArray());
+    }
+
+    /// <summary>
     /// A text (on the given object, or a new one) showing the given words.
     /// </summary>
     static Text Label(string words, GameObject on = null)

@@ -77,7 +77,7 @@ public static partial class GameStart
         PanelHolding(buyShield.panel, buyShield.buyButton, buyShield.priceText);
         BuildRaidsMarket(t);
 
-        IntoPanel(screen, screen.panel);
+        PanelHoldingAll(screen, screen.panel);
         return screen;
     }
 
@@ -173,7 +173,7 @@ public static partial class GameStart
         foreach (GameObject go in search.attackGOs) go.transform.SetParent(search.button.transform, false);
 
         screen.warlordLoader = Headless.Create<WarlordLoader>("WarlordLoader", t);
-        IntoPanel(screen, screen.panel);
+        PanelHoldingAll(screen, screen.panel);
         return screen;
     }
 }

@@ -42,9 +42,9 @@ public static partial class GameStart
             DealWeight(Deal(3, "GemsGold", CurrencyItem(CURRENCY.GOLD, 5000), CurrencyPrice(CURRENCY.GEMS, 50, true)), 2f),
             DealWeight(Deal(4, "GoldFood", CurrencyItem(CURRENCY.FOOD, 50), CurrencyPrice(CURRENCY.GOLD, 2000, false)), 2f),
             DealWeight(Deal(5, "GemsCard", CardItem(CARD_RARITY.RARE), CurrencyPrice(CURRENCY.GEMS, 100, true)), 1f),
-            DealWeight(Deal(6, "GoldToken", d => Add(d, typeof(BazaarItem_Token)), CurrencyPrice(CURRENCY.GOLD, 3000, false)), 1f),
+            DealWeight(Deal(6, "GoldToken", d => Headless.Add<BazaarItem_Token>(d.gameObject), CurrencyPrice(CURRENCY.GOLD, 3000, false)), 1f),
             DealWeight(Deal(7, "GemsFreeSpins", CurrencyItem(CURRENCY.FREE_SPINS, 3), CurrencyPrice(CURRENCY.GEMS, 30, true)), 1f),
-            DealWeight(Deal(9, "GemsRaidsShield", d => Add(d, typeof(BazaarItem_RaidsShield)), CurrencyPrice(CURRENCY.GEMS, 50, true)), 1f),
+            DealWeight(Deal(9, "GemsRaidsShield", d => Headless.Add<BazaarItem_RaidsShield>(d.gameObject), CurrencyPrice(CURRENCY.GEMS, 50, true)), 1f),
         };
         SpecialBazaarDealer_CurrencyBand dealer = Headless.Create<SpecialBazaarDealer_CurrencyBand>("SpecialDealer", bazaar.transform);
         dealer.deal = Deal(8, "BandGemsEpic", CardItem(CARD_RARITY.EPIC), CurrencyPrice(CURRENCY.GEMS, 100, true));
@@ -73,7 +73,7 @@ public static partial class GameStart
     static Action<BazaarDeal> CurrencyItem(CURRENCY type, int amount)
     {
         return d => {
-            BazaarItem_Currency item = (BazaarItem_Currency)Add(d, typeof(BazaarItem_Currency));
+            BazaarItem_Currency item = Headless.Add<BazaarItem_Currency>(d.gameObject);
             PanelHolding(item.currencyIcon_gold, item.amountText_Gold);
             PanelHolding(item.currencyIcon_gems, item.amountText_Gems);
             PanelHolding(item.currencyIcon_food, item.amountText_Food);
@@ -86,13 +86,13 @@ public static partial class GameStart
 
     static Action<BazaarDeal> CardItem(CARD_RARITY rarity)
     {
-        return d => ((BazaarItem_Card)Add(d, typeof(BazaarItem_Card))).rarity = rarity;
+        return d => Headless.Add<BazaarItem_Card>(d.gameObject).rarity = rarity;
     }
 
     static Action<BazaarDeal> CurrencyPrice(CURRENCY type, int amount, bool confirm)
     {
         return d => {
-            BazaarPrice_Currency price = (BazaarPrice_Currency)Add(d, typeof(BazaarPrice_Currency));
+            BazaarPrice_Currency price = Headless.Add<BazaarPrice_Currency>(d.gameObject);
             PanelHolding(price.currencyIcon_gold, price.amountText_Gold);
             PanelHolding(price.currencyIcon_gems, price.amountText_Gems);
             PanelHolding(price.currencyIcon_food, price.amountText_Food);
@@ -104,7 +104,7 @@ public static partial class GameStart
 
     static void VideoPrice(BazaarDeal deal)
     {
-        Add(deal, typeof(BazaarPrice_Video));
+        Headless.Add<BazaarPrice_Video>(deal.gameObject);
     }
 
     static void BuildCasino(Transform menu)
@@ -164,15 +164,15 @@ public static partial class GameStart
         SignInCurrency(signIn.rewards[0], CURRENCY.GOLD, 1000);
         SignInCurrency(signIn.rewards[1], CURRENCY.GEMS, 20);
         SignInCurrency(signIn.rewards[2], CURRENCY.DUST, 500);
-        Add(signIn.rewards[3], typeof(SignInReward_Token));
+        Headless.Add<SignInReward_Token>(signIn.rewards[3].gameObject);
         SignInCurrency(signIn.rewards[4], CURRENCY.TICKETS, 2);
         SignInCurrency(signIn.rewards[5], CURRENCY.GOLD, 5000);
-        Add(signIn.rewards[6], typeof(SignInReward_Card));
+        Headless.Add<SignInReward_Card>(signIn.rewards[6].gameObject);
     }
 
     static void SignInCurrency(SignInReward day, CURRENCY type, int amount)
     {
-        SignInReward_Currency reward = (SignInReward_Currency)Add(day, typeof(SignInReward_Currency));
+        SignInReward_Currency reward = Headless.Add<SignInReward_Currency>(day.gameObject);
         PanelHolding(reward.goldGO, reward.goldText);
         PanelHolding(reward.gemsGO, reward.gemsText);
         PanelHolding(reward.dustGO, reward.dustText);

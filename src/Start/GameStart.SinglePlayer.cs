@@ -42,23 +42,6 @@ public static partial class GameStart
         return changer;
     }
 
-    /// <summary>
-    /// Puts a screen's parts (the scene helper makes them beside its panel) under the panel, so
-    /// that they show only with it, and hides it.
-    /// </summary>
-    private static void IntoPanel(Component screen, GameObject panel)
-    {
-        List<Component> parts = new List<Component>();
-        foreach (Transform child in screen.transform)
-        {
-            if (child != panel.transform && child.GetComponent<BackgroundChanger>() == null)
-            {
-                parts.Add(child);
-            }
-        }
-        PanelHolding(panel, parts.ToArray());
-    }
-
     private static MapScreen BuildMapScreen(Transform parent, Image background)
     {
         MapScreen map = Headless.Create<MapScreen>("MapScreen", parent);
@@ -113,7 +96,7 @@ public static partial class GameStart
     private static CampaignQuestScreen BuildCampaignQuestScreen(Transform parent, Image background)
     {
         CampaignQuestScreen screen = Headless.Create<CampaignQuestScreen>("CampaignQuestScreen", parent);
-        IntoPanel(screen, screen.panel);
+        PanelHoldingAll(screen, screen.panel);
         screen.levelEntry = BuildLevelEntry(screen.transform);
         screen.quests = new CampaignQuest[Quests];
         for (int q = 1; q <= Quests; q++)
@@ -169,7 +152,7 @@ public static partial class GameStart
         rewards.dustRewardText.transform.SetParent(rewards.dustGO.transform, false);
         rewards.xpRewardText.transform.SetParent(rewards.xpGO.transform, false);
         entry.levelRewards = rewards;
-        IntoPanel(entry, entry.panel);
+        PanelHoldingAll(entry, entry.panel);
         return entry;
     }
 }

@@ -81,15 +81,19 @@ namespace UnityEngine {
         public static void RegisterScene(string name, Action build) { scenes[name] = build; }
 
         public static T Create<T>(string name, Transform parent = null) where T : Component {
+            GameObject go = new GameObject(name);
+            if (!ReferenceEquals(parent, null)) go.transform.SetParent(parent, false);
+            return Add<T>(go);
+        }
+
+        // The scene helper for a component beside others on an existing object: the same scene data as Create.
+        public static T Add<T>(GameObject go) where T : Component {
             building++;
-            T c;
             try {
-                GameObject go = new GameObject(name);
-                if (!ReferenceEquals(parent, null)) go.transform.SetParent(parent, false);
-                c = go.AddComponent<T>();
+                T c = go.AddComponent<T>();
                 Fill(c);
+                return c;
             } finally { EndBuild(); }
-            return c;
         }
 
         public static T Prefab<T>(string name) where T : Component {
