@@ -9,16 +9,10 @@ namespace Game.Tests {
     // Jobs 11, 12, 34 and 35: the admin scene's leaderboards, account transfer and shared groups, and the
     // arena's reward info, reached from the main menu as a player does.
     public class AdminTests : GameTest {
-        static void Send(string target, string method, object arg = null) {
-            GameObject.Find(target).SendMessage(method, arg);
-            Headless.Settle();
-        }
-
         static string StartAdmin() {
-            GameStart.Boot();
-            Headless.Settle();
+            string player = StartGame();
             Send("MMManager", "LoadScene", "Admin");
-            return Backend.LoggedInPlayerId;
+            return player;
         }
 
         static string Text(string path) {

@@ -14,23 +14,12 @@ namespace Game.Tests {
         const string Build = "WIZARD,0,;GOLEM,0,;WYVERN,0,;";
 
         void StartAtBountyHunter(int food = 100) {
-            GameStart.Boot();
-            Headless.Settle();
-            player = Backend.LoggedInPlayerId;
-            Backend.SetUserData(player, "CardBuild", Build);
-            Backend.SetBalance(player, "FO", food);
-            Headless.Reset();
-            GameStart.Boot();
-            Headless.Settle();
+            player = StartGameWith(p => {
+                Backend.SetUserData(p, "CardBuild", Build);
+                Backend.SetBalance(p, "FO", food);
+            });
             Send("MMManager", "LoadScene", "SinglePlayer");
             Send("SinglePlayerGui", "ShowBountyHunterScreen");
-        }
-
-        static void Send(string name, string method, object arg = null) {
-            GameObject go = GameObject.Find(name);
-            Assert.True(go != null, name + " not found");
-            if (arg == null) go.SendMessage(method); else go.SendMessage(method, arg);
-            Headless.Settle();
         }
 
         static GangPanel Gang { get { return GameObject.Find("GangPanel").GetComponent<GangPanel>(); } }

@@ -10,25 +10,6 @@ namespace Game.Tests {
     // The main menu's card and token jobs (draw, merge, imbue, deck build, descriptions), the backpack,
     // the VIP rank and the profile, played through the start as typed commands would.
     public class CardJobsTests : GameTest {
-        static string Start() {
-            GameStart.Boot();
-            Headless.Settle();
-            return Backend.LoggedInPlayerId;
-        }
-
-        // The player's saved state set on the backend, then the game started again to load it.
-        static string StartWith(Action<string> arrange) {
-            string player = Start();
-            arrange(player);
-            Headless.Reset();
-            return Start();
-        }
-
-        static void Send(string target, string method, object argument = null) {
-            GameObject.Find(target).SendMessage(method, argument);
-            Headless.Settle();
-        }
-
         static T Screen<T>() where T : Component { return UnityEngine.Object.FindObjectOfType<T>(); }
 
         static string Deck(string player) { return Backend.GetUserData(player, "CardDeck"); }
@@ -40,7 +21,7 @@ namespace Game.Tests {
 
         [Fact]
         public void The_first_5x_gem_draw_costs_the_titles_price_holds_a_legendary_and_saves_the_cards() {
-            string player = StartWith(p => Backend.SetTitleData("CardDraw5PriceGems", "200"));
+            string player = StartGameWith(p => Backend.SetTitleData("CardDraw5PriceGems", "200"));
             Send("CardDrawScreen", "Show");
             Assert.True(Screen<CardDrawScreen>().gemsDrawLegendaryText.activeSelf);
 
@@ -58,7 +39,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_card_draw_the_player_cannot_afford_takes_nothing() {
-            string player = StartWith(p => Backend.SetBalance(p, "GO", 999));
+            string player = StartGameWith(p => Backend.SetBalance(p, "GO", 999));
             Send("CardDrawScreen", "Show");
             Send("CardDrawScreen", "Draw1Gold");
 
@@ -71,7 +52,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_token_draw_for_tickets_puts_a_token_in_the_bag_and_shows_it() {
-            string player = Start();
+            string player = StartGame();
             Send("TokenDrawScreen", "Show");
             Send("TokenDrawScreen", "DrawTickets");
 
@@ -84,7 +65,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_token_draw_the_player_cannot_afford_takes_nothing() {
-            string player = StartWith(p => Backend.SetBalance(p, "GE", 29));
+            string player = StartGameWith(p => Backend.SetBalance(p, "GE", 29));
             Send("TokenDrawScreen", "Show");
             Send("TokenDrawScreen", "DrawGems");
 
@@ -95,7 +76,7 @@ namespace Game.Tests {
         // ---- card merge ----
 
         static string StartWithDeck(string deck, int dust = 5000) {
-            return StartWith(p => { Backend.SetUserData(p, "CardDeck", deck); Backend.SetBalance(p, "DU", dust); });
+            return StartGameWith(p => { Backend.SetUserData(p, "CardDeck", deck); Backend.SetBalance(p, "DU", dust); });
         }
 
         [Fact]
@@ -161,7 +142,7 @@ namespace Game.Tests {
         // ---- token merge ----
 
         static string StartWithBag(string bag, string deck = "") {
-            return StartWith(p => {
+            return StartGameWith(p => {
                 Backend.SetUserData(p, "TokensInBag", bag);
                 Backend.SetUserData(p, "CardDeck", deck);
                 Backend.SetUserData(p, "CardBuild", "");
@@ -241,7 +222,7 @@ namespace Game.Tests {
 
         [Fact]
         public void An_imbue_without_enough_dust_opens_the_stuff_shop() {
-            string player = StartWith(p => {
+            string player = StartGameWith(p => {
                 Backend.SetUserData(p, "CardDeck", "RAT,0,;");
                 Backend.SetUserData(p, "CardBuild", "");
                 Backend.SetUserData(p, "TokensInBag", "POWER,0;");
@@ -259,7 +240,7 @@ namespace Game.Tests {
 
         [Fact]
         public void Cards_put_in_the_builds_unlocked_slots_are_saved_when_the_screen_closes() {
-            string player = StartWith(p => {
+            string player = StartGameWith(p => {
                 Backend.SetUserData(p, "CardDeck", "RAT,0,;OGRE,0,;");
                 Backend.SetUserData(p, "CardBuild", "");
                 Backend.SetUserData(p, "PlayerLevel", "5");
@@ -287,7 +268,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_card_face_and_a_token_face_show_their_descriptions() {
-            StartWith(p => {
+            StartGameWith(p => {
                 Backend.SetUserData(p, "CardBuild", "RAT,0,POWER@0;");
                 Backend.SetUserData(p, "TokensInBag", "MIGHT,1;MIGHT,1;");
             });
@@ -317,7 +298,7 @@ namespace Game.Tests {
         [Fact]
         public void Backpack_items_are_consumed_on_the_backend_and_grant_their_gems_gold_or_card() {
             string gems = null, gold = null, card = null;
-            string player = StartWith(p => {
+            string player = StartGameWith(p => {
                 Backend.SetBalance(p, "VP", 300);
                 gems = Backend.GiveItem(p, "gems_pack", "InAppGems;100", 2);
                 gold = Backend.GiveItem(p, "gold_pack", "Gold;500", 1);
@@ -344,7 +325,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_redeemed_codes_gems_are_paid_through_the_backpack() {
-            string player = Start();
+            string player = StartGame();
             Send("CodeRedeemerPanel", "Show");
             Send("codeInput", "set_text", "WELCOME");
             Send("CodeRedeemerPanel", "RedeemTapped");
@@ -356,7 +337,7 @@ namespace Game.Tests {
 
         [Fact]
         public void The_VIP_level_follows_the_VIP_points_on_the_rank_icon_and_the_VIP_screen() {
-            StartWith(p => Backend.SetBalance(p, "VP", 350));
+            StartGameWith(p => Backend.SetBalance(p, "VP", 350));
             RankIcon rank = Screen<RankIcon>();
             Assert.Equal(new[] { "VIP2" }, rank.rankIcons.Where(icon => icon.activeSelf).Select(icon => icon.name));
 
@@ -376,7 +357,7 @@ namespace Game.Tests {
 
         [Fact]
         public void The_profile_saves_the_name_and_the_gender_and_sends_a_bug_report() {
-            string player = Start();
+            string player = StartGame();
             Send("PlayerProfile", "Show");
             Send("PlayerProfile", "SubmitName", "Alice");
             Send("PlayerProfile", "GenderToggleTapped");
@@ -390,7 +371,7 @@ namespace Game.Tests {
             Assert.Equal("False", Backend.GetUserData(player, "IsLord"));
 
             Headless.Reset();
-            Start();
+            StartGame();
             Assert.Equal("Alice", PlayFabMaster.Instance.PlayerName);
             Assert.False(PlayFabMaster.Instance.IsLord);
         }

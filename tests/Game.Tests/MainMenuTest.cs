@@ -17,9 +17,7 @@ namespace Game.Tests {
         }
 
         protected void Start() {
-            GameStart.Boot();
-            Headless.Settle();
-            player = Backend.LoggedInPlayerId;
+            player = StartGame();
         }
 
         protected void Restart() {
@@ -31,11 +29,6 @@ namespace Game.Tests {
         protected void RestartNextDay() {
             Backend.ClockOffsetHours += 6;
             Restart();
-        }
-
-        protected static void Send(string name, string method, object argument = null) {
-            GameObject.Find(name).SendMessage(method, argument);
-            Headless.Settle();
         }
 
         protected static T Find<T>(string name) where T : Component {

@@ -10,12 +10,6 @@ namespace Game.Tests {
     // From the start to the main menu: the player's state loaded into PlayFabMaster, its updates, the
     // everything-loaded queue, and the login's and the connection's errors.
     public class PlayFabMasterTests : GameTest {
-        static string Start() {
-            GameStart.Boot();
-            Headless.Settle();
-            return Backend.LoggedInPlayerId;
-        }
-
         static PlayFabMaster Master { get { return PlayFabMaster.Instance; } }
 
         static string Shown(string path) {
@@ -24,7 +18,7 @@ namespace Game.Tests {
 
         [Fact]
         public void The_loaded_values_equal_the_backends_and_the_main_menu_shows_them() {
-            string player = Start();
+            string player = StartGame();
             Master.UpdatePlayerName("Alice");
             Headless.Settle();
             Backend.SetUserData(player, "PlayerLevel", "7");
@@ -72,7 +66,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_setter_raises_its_event_and_the_update_saves_the_value() {
-            string player = Start();
+            string player = StartGame();
             int changes = 0;
             Master.LoginRewardChanged += () => changes++;
 
@@ -85,7 +79,7 @@ namespace Game.Tests {
 
         [Fact]
         public void Exp_reaching_the_level_exp_raises_the_level_and_both_are_saved() {
-            string player = Start();
+            string player = StartGame();
             int raisedTo = 0;
             Master.PlayerLevelChanged += level => raisedTo = level;
 
@@ -101,7 +95,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_PlayFab_error_shows_the_error_panel_then_logs_in_again_without_rerunning_the_queue() {
-            Start();
+            StartGame();
             int logins = 0, queued = 0;
             Lantelin.Account.Login.OnLoginSuccessEvent += status => logins++;
             Master.CallAfterEverythingIsLoaded(() => queued++);

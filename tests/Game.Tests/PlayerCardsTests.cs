@@ -7,32 +7,26 @@ using Xunit;
 namespace Game.Tests {
     // The card and token data layer: the player's collection saved and read back, the card set's picks.
     public class PlayerCardsTests : GameTest {
-        static string Start() {
-            GameStart.Boot();
-            Headless.Settle();
-            return Backend.LoggedInPlayerId;
-        }
-
         static CardDefinition Card(string type, int lvl, params TokenDefinition[] tokens) {
             return CardDefinition.FromData(type, lvl, tokens);
         }
 
         [Fact]
         public void Cards_saved_to_the_deck_come_back_as_the_same_cards_after_a_restart() {
-            string player = Start();
+            string player = StartGame();
             var cards = new List<CardDefinition> { Card("RAT", 1, TokenDefinition.FromData("POWER", 2)), Card("OGRE", 0) };
             PlayerCards.Instance.AddCardsToDeck(cards, true);
             Headless.Settle();
             Assert.Equal("RAT,1,POWER@2;OGRE,0,;", Backend.GetUserData(player, "CardDeck"));
 
             Headless.Reset();
-            Start();
+            StartGame();
             Assert.Equal(cards, PlayerCards.Instance.CardDeck);
         }
 
         [Fact]
         public void Moving_a_card_into_the_build_and_back_saves_both_strings() {
-            string player = Start();
+            string player = StartGame();
             PlayerCards.Instance.Load(string.Empty, string.Empty); // without the new player's cards
             CardDefinition rat = Card("RAT", 0), ogre = Card("OGRE", 2);
             PlayerCards.Instance.AddCardsToDeck(new List<CardDefinition> { rat, ogre }, true);
@@ -50,7 +44,7 @@ namespace Game.Tests {
 
         [Fact]
         public void A_full_build_of_eight_takes_no_ninth_card() {
-            Start();
+            StartGame();
             PlayerCards.Instance.Load(string.Empty, string.Empty); // without the new player's cards
             for (int i = 0; i < 9; i++) {
                 PlayerCards.Instance.AddCardToDeck(Card("RAT", 0), false);

@@ -20,13 +20,6 @@ namespace Game.Tests {
             return Backend.LoggedInPlayerId;
         }
 
-        static void Send(string name, string method, object arg = null) {
-            GameObject go = GameObject.Find(name);
-            Assert.True(go != null, name + " not found");
-            if (arg == null) go.SendMessage(method); else go.SendMessage(method, arg);
-            Headless.Settle();
-        }
-
         // The object at "<object name>/<path below it>", if active.
         static GameObject Active(string path) {
             string[] parts = path.Split('/', 2);
