@@ -44,5 +44,6 @@ public class MMManager : MonoBehaviour
     {
         Gui.gameObject.SetActive(true);
         Gui.GetComponentInChildren<MainScreen>().Show();
+        PlayFabMaster.Instance.LockCheaterButtons();
     }
 }

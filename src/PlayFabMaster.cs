@@ -167,9 +167,9 @@ public class PlayFabMaster : MonoBehaviour
 
     /// <summary>
     /// The login's behaviour and soft-ban results (and the saved flag) lock the menu buttons that
-    /// do not allow cheaters, also those of a menu shown again later.
+    /// do not allow cheaters; MMManager calls it again for a menu shown again later.
     /// </summary>
-    private void LockCheaterButtons()
+    public void LockCheaterButtons()
     {
         bool cheater = cheaterFlag || loginStatus.SOFT_BANNED || loginStatus.BEHAVIOUR == LOGIN_STAUS.PLAYER_BEHAVIOUR.CHEATER;
         foreach (MenuButton menuButton in FindObjectsOfType<MenuButton>())
@@ -203,7 +203,6 @@ public class PlayFabMaster : MonoBehaviour
         if (everythingLoaded)
         {
             action();
-            LockCheaterButtons();
         }
         else
         {
