@@ -239,10 +239,15 @@ public class PlayFabMaster : MonoBehaviour
     public string PlayerName { get; private set; } = "Player";
     public int PlayerLevel { get; private set; } = 1;
     public ObscuredInt Exp { get; private set; }
+    public ObscuredInt LevelExp { get { return ExpToLevelUp(PlayerLevel); } }
+
     /// <summary>
-    /// Exp needed for the next level: 1000 per level held.
+    /// Exp needed to rise from a level to the next: 1000 per level held.
     /// </summary>
-    public ObscuredInt LevelExp { get { return 1000 * PlayerLevel; } }
+    private static int ExpToLevelUp(int level)
+    {
+        return 1000 * level;
+    }
     public bool IsLord { get; private set; } = true;
     public string ArenaSeason { get; private set; } = string.Empty;
     public bool ArenaRewardClaimed { get; private set; }
@@ -417,9 +422,9 @@ public class PlayFabMaster : MonoBehaviour
     public void UpdateData_PlayerExp(int exp)
     {
         int level = PlayerLevel;
-        while (exp >= 1000 * level)
+        while (exp >= ExpToLevelUp(level))
         {
-            exp -= 1000 * level;
+            exp -= ExpToLevelUp(level);
             level++;
         }
 
