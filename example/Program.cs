@@ -45,6 +45,8 @@ public static class Program
                 case "screen":
                     foreach (Text text in UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.isActiveAndEnabled && !string.IsNullOrEmpty(t.text)))
                         Console.WriteLine(Path(text.transform) + ": " + text.text);
+                    foreach (Renderer renderer in UnityEngine.Object.FindObjectsOfType<Renderer>().Where(r => r.material.mainTexture != null))
+                        Console.WriteLine(Path(renderer.transform) + ": [" + renderer.material.mainTexture.name + "]");
                     continue;
                 case "quit":
                     Headless.Quit();

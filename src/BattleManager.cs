@@ -241,6 +241,8 @@ public class BattleManager : MonoBehaviour
         {
             card.NextTurnAbility();
         }
+        // a card reborn in the turn is a new one
+        NameCards();
         turnRunning = false;
     }
 

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The main menu's screens (its children), shown once the player's state is loaded; other objects
-/// reach some of them through MMManager.Instance.Gui.
+/// reach some of them through MMManager.Instance.Gui. The menu buttons of the features the title
+/// can switch off are closed by MMManager.
 /// </summary>
 public class MMGui : MonoBehaviour
 {
@@ -11,4 +12,10 @@ public class MMGui : MonoBehaviour
     public BazaarScreen bazaarScreen;
     public OffersManager offersManager;
     public MMOfferButton mmOfferButton;
+    public MenuButton casinoMenu;
+    public MenuButton bazaarMenu;
+    public MenuButton backpackMenu;
+    public MenuButton achievementsMenu;
+    public MenuButton arenaMenu;
+    public MenuButton raidsMenu;
 }

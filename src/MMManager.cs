@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The main menu scene's manager: shows the main menu (its Gui) and the main screen once the
-/// player's state is loaded.
+/// player's state is loaded, with the menu buttons of the features the title switched off closed.
 /// </summary>
 public class MMManager : MonoBehaviour
 {
@@ -45,5 +45,12 @@ public class MMManager : MonoBehaviour
         Gui.gameObject.SetActive(true);
         Gui.GetComponentInChildren<MainScreen>().Show();
         PlayFabMaster.Instance.LockCheaterButtons();
+        PlayFabMaster master = PlayFabMaster.Instance;
+        Gui.casinoMenu.Closed = !master.CasinoEnabled;
+        Gui.bazaarMenu.Closed = !master.BazaarEnabled;
+        Gui.backpackMenu.Closed = !master.BackpackEnabled;
+        Gui.achievementsMenu.Closed = !master.AchievementsEnabled;
+        Gui.arenaMenu.Closed = !master.ArenaEnabled;
+        Gui.raidsMenu.Closed = !master.RaidsEnabled;
     }
 }

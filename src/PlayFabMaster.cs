@@ -33,7 +33,6 @@ public class PlayFabMaster : MonoBehaviour
     private LOGIN_STAUS loginStatus;
 
     // Values no caller reads back yet; kept as the loader and saver set them.
-    private bool casinoEnabled, bazaarEnabled, backpackEnabled, achievementsEnabled, arenaEnabled, raidsEnabled, bountyHunterEnabled;
     private int evolutionRarePriceGold, evolutionRarePriceGems, evolutionEpicPriceGold, evolutionEpicPriceGems, evolutionLegendaryPriceGold, evolutionLegendaryPriceGems;
     private string gemsSaleDescription1, gemsSaleDescription2;
     private string cardDeckString = string.Empty, cardBuildString = string.Empty, tokensInBagString = string.Empty;
@@ -249,6 +248,16 @@ public class PlayFabMaster : MonoBehaviour
         return 1000 * level;
     }
     public bool IsLord { get; private set; } = true;
+    /// <summary>
+    /// The title's feature switches; a closed feature's menu button is not interactable.
+    /// </summary>
+    public bool CasinoEnabled { get; private set; } = true;
+    public bool BazaarEnabled { get; private set; } = true;
+    public bool BackpackEnabled { get; private set; } = true;
+    public bool AchievementsEnabled { get; private set; } = true;
+    public bool ArenaEnabled { get; private set; } = true;
+    public bool RaidsEnabled { get; private set; } = true;
+    public bool BountyHunterEnabled { get; private set; } = true;
     public string ArenaSeason { get; private set; } = string.Empty;
     public bool ArenaRewardClaimed { get; private set; }
     public bool AdSpinEnabled { get; private set; }
@@ -475,13 +484,13 @@ public class PlayFabMaster : MonoBehaviour
 
     public void _SetSpinPriceGemsInit(int price) { spinPriceGemsInit = price; }
     public void _SetSpinPriceGemsAdd(int price) { spinPriceGemsAdd = price; }
-    public void _SetCasinoEnabled(bool enabled) { casinoEnabled = enabled; }
-    public void _SetBazaarEnabled(bool enabled) { bazaarEnabled = enabled; }
-    public void _SetBackpackEnabled(bool enabled) { backpackEnabled = enabled; }
-    public void _SetAchievementsEnabled(bool enabled) { achievementsEnabled = enabled; }
-    public void _SetArenaEnabled(bool enabled) { arenaEnabled = enabled; }
-    public void _SetRaidsEnabled(bool enabled) { raidsEnabled = enabled; }
-    public void _SetBountyHunterEnabled(bool enabled) { bountyHunterEnabled = enabled; }
+    public void _SetCasinoEnabled(bool enabled) { CasinoEnabled = enabled; }
+    public void _SetBazaarEnabled(bool enabled) { BazaarEnabled = enabled; }
+    public void _SetBackpackEnabled(bool enabled) { BackpackEnabled = enabled; }
+    public void _SetAchievementsEnabled(bool enabled) { AchievementsEnabled = enabled; }
+    public void _SetArenaEnabled(bool enabled) { ArenaEnabled = enabled; }
+    public void _SetRaidsEnabled(bool enabled) { RaidsEnabled = enabled; }
+    public void _SetBountyHunterEnabled(bool enabled) { BountyHunterEnabled = enabled; }
     public void _SetCardDraw1PriceGems(int price) { CardDraw1PriceGems = price; }
     public void _SetCardDraw5PriceGems(int price) { CardDraw5PriceGems = price; }
     public void _SetCardDraw1PriceGold(int price) { CardDraw1PriceGold = price; }

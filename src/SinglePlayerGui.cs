@@ -9,6 +9,7 @@ public class SinglePlayerGui : MonoBehaviour
     public MapScreen mapScreen;
     public CampaignQuestScreen campaignQuestScreen;
     public BountyHunterScreen bountyHunterScreen;
+    public MenuButton bountyHunterMenu;
 
     public void ShowMainScreen()
     {

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The single-player scene's manager: shows the campaign quest a battle came back to, else the
-/// single-player main screen.
+/// single-player main screen; the bounty hunter's menu button is closed while the title switches it off.
 /// </summary>
 public class SinglePlayerManager : MonoBehaviour
 {
@@ -32,6 +32,7 @@ public class SinglePlayerManager : MonoBehaviour
 
     private void ShowFirstScreen()
     {
+        Gui.bountyHunterMenu.Closed = !PlayFabMaster.Instance.BountyHunterEnabled;
         if (BattleTransporter.Instance.ReturnToCampaignQuest)
         {
             Gui.ShowCampaignQuestScreen(BattleTransporter.Instance.QuestNumber - 1);

@@ -25,7 +25,7 @@ public static partial class GameStart
         }
         Transform root = mainScreen.transform;
 
-        BuildBadges(root, mainScreen);
+        BuildBadges(gui, mainScreen);
         CodeRedeemerPanel codes = Headless.Create<CodeRedeemerPanel>("CodeRedeemerPanel", gui.transform);
         PanelHolding(codes.redeeemResultGO, codes.redeeemResultText);
         PanelHolding(codes.panel, codes.redeeemResultGO.transform, codes.redeemButton, codes.codeInput);
@@ -63,6 +63,8 @@ public static partial class GameStart
         messages.messangerAppSpecific.messageUrl = DataUrl("MessageApp.json");
         messages.messangerAll = Headless.Create<Messenger>("MessengerAll", messages.transform);
         messages.messangerAll.messageUrl = DataUrl("MessageAll.json");
+        // the game's own message screen is not among these scripts: a new message is printed
+        messages.NewMessageDetected += () => Debug.Log("Message: " + messages.CurrentMessenger.Data.subject + "\n" + messages.CurrentMessenger.Data.body);
         Keep(Headless.Create<CustomData>("CustomData")).customDataUrl = DataUrl("CustomData.json");
 
         StatsManager stats = Lantelin.Stats;
@@ -77,9 +79,12 @@ public static partial class GameStart
         Lantelin.SignUp.DailyRewardPath.rewardPathLength = 7;
         Lantelin.SignUp.DailyRewardPath.cyclic = true;
 
-        // the splash images of Data/Splash (Data/Misc.json) over the login, each fading in from black
+        // the splash images of Data/Splash (Data/Misc.json) over the login, each fading in from black;
+        // the splash goes once they have shown
         SplashLoader splash = Headless.Create<SplashLoader>("Splash");
         splash.GetComponent<SplashDisplayer>().meshRenderer = Headless.Create<MeshRenderer>("Screen", splash.transform);
+        splash.GetComponent<SplashDisplayer>().doneTargetMethod = "SplashDone";
+        splash.gameObject.AddComponent<SplashEnd>();
         splash.GetComponent<ScreenFader>().fadeCurve = new AnimationCurve(new Keyframe(0f, 1f), new Keyframe(0.25f, 0f));
     }
 
@@ -110,11 +115,12 @@ public static partial class GameStart
     }
 
     /// <summary>
-    /// The menu buttons with their badges (an Exclamation with its trigger); the casino and the
-    /// bazaar are closed to cheaters.
+    /// The menu buttons with their badges (an Exclamation with its trigger, its model a "!"); the
+    /// casino and the bazaar are closed to cheaters.
     /// </summary>
-    static void BuildBadges(Transform root, MainScreen mainScreen)
+    static void BuildBadges(MMGui gui, MainScreen mainScreen)
     {
+        Transform root = mainScreen.transform;
         StatsManager stats = Lantelin.Stats;
         DailyQuestsScreen dailyQuests = Headless.Create<DailyQuestsScreen>("DailyQuestsScreen", mainScreen.transform.parent);
         dailyQuests.quests = new[] {
@@ -125,9 +131,12 @@ public static partial class GameStart
 
         Badge<ExclamationTrigger_LoginReward>(root, "LoginRewardMenu", true);
         Badge<ExclamationTrigger_SignIn>(root, "SignInMenu", true);
-        Badge<ExclamationTrigger_Casino>(root, "CasinoMenu", false);
-        Headless.Create<MenuButton>("BazaarMenu", root).allowCheaters = false;
+        gui.casinoMenu = Badge<ExclamationTrigger_Casino>(root, "CasinoMenu", false).GetComponent<MenuButton>();
+        gui.bazaarMenu = Headless.Create<MenuButton>("BazaarMenu", root);
+        gui.bazaarMenu.allowCheaters = false;
+        gui.backpackMenu = Headless.Create<MenuButton>("BackpackMenu", root);
         ExclamationTrigger_Achievements achievements = Badge<ExclamationTrigger_Achievements>(root, "AchievementsMenu", true);
+        gui.achievementsMenu = achievements.GetComponent<MenuButton>();
         achievements.achievementScreen = Headless.Create<AchievementScreen>("AchievementScreen", mainScreen.transform.parent);
         achievements.mainScreen = mainScreen;
         ExclamationTrigger_DailyQuest quests = Badge<ExclamationTrigger_DailyQuest>(root, "DailyQuestsMenu", true);
@@ -139,13 +148,15 @@ public static partial class GameStart
         ExclamationTrigger_Multiplayer multiplayer = Badge<ExclamationTrigger_Multiplayer>(root, "MultiplayerMenu", true);
         multiplayer.arenaTrigger = Badge<ExclamationTrigger_ArenaReward>(multiplayer.transform, "ArenaMenu", true);
         multiplayer.raidsTrigger = Badge<ExclamationTrigger_RubiesToClaim>(multiplayer.transform, "RaidsMenu", true);
+        gui.arenaMenu = multiplayer.arenaTrigger.GetComponent<MenuButton>();
+        gui.raidsMenu = multiplayer.raidsTrigger.GetComponent<MenuButton>();
     }
 
     static T Badge<T>(Transform parent, string name, bool allowCheaters) where T : AbstractExclamationTrigger
     {
         MenuButton button = Headless.Create<MenuButton>(name, parent);
         button.allowCheaters = allowCheaters;
-        Headless.Add<Exclamation>(button.gameObject);
+        Label("!", Headless.Add<Exclamation>(button.gameObject).model);
         return Headless.Add<T>(button.gameObject);
     }
 

@@ -174,7 +174,7 @@ public static partial class GameStart
 
         MainScreen mainScreen = Headless.Create<MainScreen>("MainScreen", menu);
         mainScreen.gemsSaleBannerGO.SetActive(false);
-        mainScreen.linkFacebookGO.SetActive(false);
+        Label(ScriptLocalization.Get("MM/LinkFacebook"), mainScreen.linkFacebookGO).gameObject.SetActive(false);
         Transform screen = mainScreen.transform;
         Headless.Create<Text>("PlayerName", screen).gameObject.AddComponent<PlayerNameLabel>();
         Headless.Create<Text>("PlayerLevel", screen).gameObject.AddComponent<PlayerLevelLabel>();

@@ -27,6 +27,7 @@ public static partial class GameStart
         gui.mainScreen = Headless.Create<MainScreen_SinglePlayer>("MainScreen_SinglePlayer", gui.transform);
         gui.mainScreen.backgroundChanger = Background(gui.mainScreen, background, "SinglePlayer");
         gui.mainScreen.tributePanel = Headless.Create<TributePanel>("TributePanel", gui.mainScreen.panel.transform);
+        gui.bountyHunterMenu = Headless.Create<MenuButton>("BountyHunterMenu", gui.mainScreen.panel.transform);
         gui.mainScreen.panel.SetActive(false);
 
         gui.mapScreen = BuildMapScreen(gui.transform, background);

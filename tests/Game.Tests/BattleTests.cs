@@ -63,5 +63,14 @@ namespace Game.Tests {
             Assert.Equal(16 - 4, HP(ui.playerBattleSlots[0]));
             Assert.Equal(13 - 5 - 2, HP(ui.enemyBattleSlots[0]));
         }
+
+        [Fact]
+        public void A_card_reborn_in_a_turn_answers_to_its_slots_name_before_the_next_turn() {
+            BattleUI ui = Battle("PHOENIX,0,;", "DEATHBRINGER,0,;DEATHBRINGER,0,;DEATHBRINGER,0,;");
+            Turn(ui);
+            BattleCard reborn = ui.playerBattleSlots[0].BattleCard;
+            Assert.Equal("WISP", reborn.CardDefinition.Type);
+            Assert.Same(reborn.gameObject, GameObject.Find("Hero1"));
+        }
     }
 }

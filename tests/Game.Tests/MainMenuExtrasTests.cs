@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using BrivaVia;
 using PlayFab.StandIn;
@@ -205,9 +206,11 @@ namespace Game.Tests {
             Start();
             Assert.Equal(new[] { "hello" }, Find<CustomData>("CustomData").Data.custom_strings);
 
-            Send("MessageReceiver", "CheckNewMessages");
-            MessageReceiver receiver = Find<MessageReceiver>("MessageReceiver");
-            Assert.Equal("Welcome, warlord", receiver.CurrentMessenger.Data.subject);
+            StringWriter printed = new StringWriter();
+            TextWriter console = System.Console.Out;
+            System.Console.SetOut(printed);
+            try { Send("MessageReceiver", "CheckNewMessages"); } finally { System.Console.SetOut(console); }
+            Assert.Contains("Welcome, warlord\nThe arena season S1 has begun.", printed.ToString());
         }
 
         [Fact]
@@ -222,7 +225,21 @@ namespace Game.Tests {
             Headless.Run(1f);
             Assert.Equal(0f, fader.color.a);
             Headless.Run(1f);
-            Assert.False(fader.enabled);
+            Assert.False(Shown("Splash"));
+        }
+
+        [Fact]
+        public void A_feature_the_title_switches_off_has_its_menu_button_closed() {
+            Start();
+            Backend.SetTitleData("CasinoEnabled", "false");
+            Backend.SetTitleData("BountyHunterEnabled", "false");
+            Restart();
+            Assert.False(Find<MenuButton>("CasinoMenu").button.interactable);
+            Assert.True(Find<MenuButton>("BazaarMenu").button.interactable);
+
+            SceneManager.LoadScene("SinglePlayer");
+            Headless.Settle();
+            Assert.False(Find<MenuButton>("BountyHunterMenu").button.interactable);
         }
     }
 }
