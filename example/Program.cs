@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Does the engine's part: loads the first scene through the game's start, runs frames, and reads
-/// one command a line from standard input (send, wait, screen, quit).
+/// one command a line from standard input (send, tap, wait, screen, quit).
 /// </summary>
 public static class Program
 {
@@ -37,6 +37,13 @@ public static class Program
                         target.SendMessage(words[2], argument, SendMessageOptions.RequireReceiver);
                     }
                     break;
+                case "tap":
+                    if (words.Length < 2) { Console.WriteLine("usage: tap <object>"); continue; }
+                    GameObject tapped = GameObject.Find(words[1]);
+                    Button button = tapped == null ? null : tapped.GetComponent<Button>();
+                    if (button == null || !button.isActiveAndEnabled || !button.interactable) { Console.WriteLine("nothing to tap at " + words[1]); continue; }
+                    button.onClick.Invoke();
+                    break;
                 case "wait":
                     float seconds;
                     if (words.Length < 2 || !float.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out seconds)) { Console.WriteLine("usage: wait <seconds>"); continue; }
@@ -47,12 +54,14 @@ public static class Program
                         Console.WriteLine(Path(text.transform) + ": " + text.text);
                     foreach (Renderer renderer in UnityEngine.Object.FindObjectsOfType<Renderer>().Where(r => r.material.mainTexture != null))
                         Console.WriteLine(Path(renderer.transform) + ": [" + renderer.material.mainTexture.name + "]");
+                    foreach (Button locked in UnityEngine.Object.FindObjectsOfType<Button>().Where(b => b.isActiveAndEnabled && !b.interactable))
+                        Console.WriteLine(Path(locked.transform) + ": (not interactable)");
                     continue;
                 case "quit":
                     Headless.Quit();
                     return;
                 default:
-                    Console.WriteLine("commands: send <object> <method> [argument] | wait <seconds> | screen | quit");
+                    Console.WriteLine("commands: send <object> <method> [argument] | tap <object> | wait <seconds> | screen | quit");
                     continue;
             }
             Headless.Settle();

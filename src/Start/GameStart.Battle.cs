@@ -39,6 +39,9 @@ public static partial class GameStart
         GameOver gameOver = Headless.Create<GameOver>("GameOver", ui.transform);
         PanelHoldingAll(gameOver, gameOver.panel);
         gameOver.adButton.transform.SetParent(gameOver.adButtonGO.transform, false);
+        gameOver.adButton.onClick.AddListener(gameOver.TappedWatchAd);
+        gameOver.gemsButton.onClick.AddListener(gameOver.TappedGems);
+        gameOver.skipButton.onClick.AddListener(gameOver.TappedSkip);
         ui.gameOver = gameOver;
 
         BattleBar bar = Headless.Create<BattleBar>("BattleBar", ui.transform);

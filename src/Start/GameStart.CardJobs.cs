@@ -76,6 +76,7 @@ public static partial class GameStart
             Label(ScriptLocalization.MM_ForgeCards.ChooseCard, input.chooseCardText);
             input.electricityGO.SetActive(false);
         }
+        Click(merge.mergeButton, merge.Merge).name = "CardMergeButton";
         PanelHolding(merge.mergeButton, merge.mergePriceText, merge.mergeButtonCountText);
         PanelHoldingAll(merge, merge.panel);
     }
@@ -91,6 +92,7 @@ public static partial class GameStart
             Label(ScriptLocalization.MM_ForgeTokens.ChooseToken, input.chooseTokenText);
             input.electricityGO.SetActive(false);
         }
+        Click(merge.mergeButton, merge.Merge).name = "TokenMergeButton";
         PanelHolding(merge.mergePriceGO, merge.mergePriceText);
         PanelHoldingAll(merge, merge.panel);
     }
@@ -106,6 +108,7 @@ public static partial class GameStart
         Label(ScriptLocalization.MM_Imbue.ChooseToken, tokenSlot.chooseTokenText);
         tokenSlot.electricityGO.SetActive(false);
         tokenSlot.infoButton.SetActive(false);
+        Click(imbue.imbueGO, imbue.ImbueTokensTapped).name = "ImbueButton";
         PanelHolding(imbue.imbueGO, imbue.imbuePriceText);
         PanelHolding(imbue.removeGO, imbue.removePriceText);
         PanelHoldingAll(imbue, imbue.panel);
@@ -119,6 +122,7 @@ public static partial class GameStart
         {
             CardBuildSlot slot = build.slots[i] = Headless.Create<CardBuildSlot>("CardBuildSlot" + (i + 1), build.transform);
             slot.playerLvlToUnlock = BuildSlotUnlockLevels[i];
+            slot.button = OwnButton(slot.button, slot.AddCardTapped);
             // What the locked text's Localize component does: the slot fills in its level.
             Localize.MainTranslation = ScriptLocalization.MM_EditDeck.LockedSlot;
             slot.OnLocalization();

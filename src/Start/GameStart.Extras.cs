@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using BrivaVia;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
@@ -150,6 +151,28 @@ public static partial class GameStart
         multiplayer.raidsTrigger = Badge<ExclamationTrigger_RubiesToClaim>(multiplayer.transform, "RaidsMenu", true);
         gui.arenaMenu = multiplayer.arenaTrigger.GetComponent<MenuButton>();
         gui.raidsMenu = multiplayer.raidsTrigger.GetComponent<MenuButton>();
+    }
+
+    /// <summary>
+    /// A tap on a main screen's menu button opens its screen, on the raids menu the multiplayer
+    /// scene (the achievements, daily quests, arena and login reward menus have no screen among
+    /// these scripts).
+    /// </summary>
+    static void BuildMenuClicks(MMManager manager)
+    {
+        MMGui gui = manager.Gui;
+        Transform root = gui.transform.Find("MainScreen");
+        MenuClick(gui.casinoMenu, gui.GetComponentInChildren<CasinoScreen>(true).Show);
+        MenuClick(gui.bazaarMenu, gui.bazaarScreen.Show);
+        MenuClick(gui.backpackMenu, gui.GetComponentInChildren<BackpackScreen>(true).Show);
+        MenuClick(gui.raidsMenu, () => manager.LoadScene(MultiPlayerScene));
+        MenuClick(root.Find("SignInMenu").GetComponent<MenuButton>(), gui.GetComponentInChildren<SignInScreen>(true).Show);
+        MenuClick(root.Find("DeckMenu").GetComponent<MenuButton>(), gui.cardBuildScreen.Show);
+    }
+
+    static void MenuClick(MenuButton menu, UnityAction call)
+    {
+        menu.button = OwnButton(menu.button, call);
     }
 
     static T Badge<T>(Transform parent, string name, bool allowCheaters) where T : AbstractExclamationTrigger

@@ -4,6 +4,7 @@ using BrivaVia;
 using Google2u;
 using I2.Loc;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
@@ -201,10 +202,11 @@ public static partial class GameStart
         PanelHolding(nextUpdate.panel, nextUpdate.descriptionText);
 
         RateMePanel rateMe = gui.rateMePanel = Headless.Create<RateMePanel>("RateMePanel", menu);
-        PanelHolding(rateMe.panel, rateMe.gemsRewardText);
+        PanelHolding(rateMe.panel, rateMe.gemsRewardText, Click(new GameObject("RateMeButton"), rateMe.RateMeTapped));
 
         BuildExtras(gui, mainScreen);
         BuildCardJobs(gui, screen);
+        BuildMenuClicks(manager);
         gui.gameObject.SetActive(false);
     }
 
@@ -242,6 +244,26 @@ public static partial class GameStart
             }
         }
         PanelHolding(panel, parts.ToArray());
+    }
+
+    /// <summary>
+    /// The Button on the object, as the scene holds it, its click (onClick) calling the method.
+    /// </summary>
+    static Button Click(GameObject on, UnityAction call)
+    {
+        Button button = on.GetComponent<Button>() ?? on.AddComponent<Button>();
+        button.onClick.AddListener(call);
+        return button;
+    }
+
+    /// <summary>
+    /// A component's own button: the Button on the component's object (in place of the child the
+    /// scene helper made for its button field), its click calling the method.
+    /// </summary>
+    static Button OwnButton(Button filled, UnityAction call)
+    {
+        Object.Destroy(filled.gameObject);
+        return Click(filled.transform.parent.gameObject, call);
     }
 
     /// <summary>

@@ -61,9 +61,11 @@ public static partial class GameStart
         shield.countdown = Headless.Create<RaidsShieldCountdown>("RaidsShieldCountdown", hasShield.transform);
 
         screen.enterRaidButton = Headless.Create<MenuButton>("EnterRaidButton", t);
+        screen.enterRaidButton.button = OwnButton(screen.enterRaidButton.button, screen.EnterRaidTapped);
         screen.retaliationLogger = Headless.Create<RetaliationLogger>("RetaliationLogger", t);
         screen.helperLogger = Headless.Create<RetaliationLogger>("HelperLogger", t);
         screen.retaliationsButton = Headless.Create<MenuButton>("RetaliationsButton", t);
+        screen.retaliationsButton.button = OwnButton(screen.retaliationsButton.button, screen.RetaliationTapped);
         screen.retaliationLock.transform.SetParent(screen.retaliationsButton.transform, false);
 
         Retaliations retaliations = screen.retaliations = Headless.Create<Retaliations>("Retaliations", t);
@@ -74,6 +76,7 @@ public static partial class GameStart
         PanelHolding(raided.panel, raided.logText);
 
         BuyRaidsShieldScreen buyShield = Headless.Create<BuyRaidsShieldScreen>("BuyRaidsShieldScreen", t);
+        buyShield.buyButton.onClick.AddListener(buyShield.BuyShieldTapped);
         PanelHolding(buyShield.panel, buyShield.buyButton, buyShield.priceText);
         BuildRaidsMarket(t);
 
@@ -129,6 +132,7 @@ public static partial class GameStart
         item.ticketPrice = 0;
         item.soldOutID = soldOutID;
         item.titleText.text = title ?? string.Empty;
+        Click(item.priceGO, item.BuyItemTapped).name = name + "Buy";
         item.rubyPriceText.transform.SetParent(item.priceGO.transform, false);
         PanelHolding(item.gemsPriceGO, item.gemsPriceText);
         PanelHolding(item.goldPriceGO, item.goldPriceText);

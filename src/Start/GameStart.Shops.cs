@@ -27,7 +27,8 @@ public static partial class GameStart
         gui.bazaarScreen = BuildBazaar(menu);
         BuildCasino(menu);
         BuildSignIn(menu);
-        Headless.Create<LoginRewardButton>("LoginRewardButton", mainScreen.transform);
+        LoginRewardButton loginReward = Headless.Create<LoginRewardButton>("LoginRewardButton", mainScreen.transform);
+        loginReward.button = OwnButton(loginReward.button, loginReward.GrabReward);
         BuildOffers(gui, mainScreen.transform);
     }
 
@@ -114,6 +115,7 @@ public static partial class GameStart
         casino.spin.spinWheel = Headless.Create<CenterHorizontalLayout>("SpinWheel", casino.spin.transform);
         casino.spin.enabled = false;
         SpinButton spinButton = Headless.Create<SpinButton>("SpinButton", casino.panel.transform);
+        Click(spinButton.gameObject, casino.SpinTapped);
         PanelHolding(spinButton.freeSpinGO, spinButton.freeSpinText);
         PanelHolding(spinButton.gemsSpinGO, spinButton.gemsPriceText);
         casino.panel.SetActive(false);
@@ -158,7 +160,8 @@ public static partial class GameStart
         signIn.rewards = new SignInReward[7];
         for (int i = 0; i < 7; i++)
         {
-            signIn.rewards[i] = Headless.Create<SignInReward>("Day" + (i + 1), signIn.panel.transform);
+            SignInReward day = signIn.rewards[i] = Headless.Create<SignInReward>("Day" + (i + 1), signIn.panel.transform);
+            day.button = OwnButton(day.button, day.Tapped);
         }
         PanelHolding(signIn.panel, signIn.dayText);
         SignInCurrency(signIn.rewards[0], CURRENCY.GOLD, 1000);

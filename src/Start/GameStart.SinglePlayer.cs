@@ -28,6 +28,7 @@ public static partial class GameStart
         gui.mainScreen.backgroundChanger = Background(gui.mainScreen, background, "SinglePlayer");
         gui.mainScreen.tributePanel = Headless.Create<TributePanel>("TributePanel", gui.mainScreen.panel.transform);
         gui.bountyHunterMenu = Headless.Create<MenuButton>("BountyHunterMenu", gui.mainScreen.panel.transform);
+        gui.bountyHunterMenu.button = OwnButton(gui.bountyHunterMenu.button, gui.ShowBountyHunterScreen);
         gui.mainScreen.panel.SetActive(false);
 
         gui.mapScreen = BuildMapScreen(gui.transform, background);
@@ -153,6 +154,9 @@ public static partial class GameStart
         rewards.dustRewardText.transform.SetParent(rewards.dustGO.transform, false);
         rewards.xpRewardText.transform.SetParent(rewards.xpGO.transform, false);
         entry.levelRewards = rewards;
+        entry.difficultyButton_Normal.onClick.AddListener(entry.ChooseDifficulty_Normal);
+        entry.difficultyButton_Nightmare.onClick.AddListener(entry.ChooseDifficulty_Nightmare);
+        entry.difficultyButton_Hell.onClick.AddListener(entry.ChooseDifficulty_Hell);
         PanelHoldingAll(entry, entry.panel);
         return entry;
     }

@@ -87,7 +87,7 @@ namespace Game.Tests {
             Send("RAT_0", "Tapped");
             Assert.Equal("50", Screen<CardMergeScreen>().mergePriceText.text);
 
-            Send("CardMergeScreen", "Merge");
+            Tap("CardMergeButton");
 
             Assert.Equal(4950, Balance(player, "DU"));
             Assert.Equal("OGRE,0,;RAT,0,;RAT,1,;", Deck(player));
@@ -119,7 +119,7 @@ namespace Game.Tests {
             Send("RAT_0", "Tapped");
             Assert.False(Screen<CardMergeScreen>().mergeButton.activeSelf);
 
-            Send("CardMergeScreen", "Merge");
+            Tap("CardMergeButton");
 
             Assert.Equal(5000, Balance(player, "DU"));
             Assert.Equal(2, PlayerCards.Instance.GetNumberOfCardsInDeck(CardDefinition.FromData("RAT", 0)));
@@ -157,7 +157,7 @@ namespace Game.Tests {
             Send("TokenSelectionScreen", "Pick", 0);
             Assert.Equal("50", Screen<TokenMergeScreen>().mergePriceText.text);
 
-            Send("TokenMergeScreen", "Merge");
+            Tap("TokenMergeButton");
 
             Assert.Equal(4950, Balance(player, "DU"));
             Assert.Equal("MIGHT,0;POWER,1;", Bag(player));
@@ -172,7 +172,7 @@ namespace Game.Tests {
             Send("TokenSelectionScreen", "Pick", 0);
             Assert.False(Screen<TokenMergeScreen>().mergeButton.activeSelf);
 
-            Send("TokenMergeScreen", "Merge");
+            Tap("TokenMergeButton");
 
             Assert.Equal(5000, Balance(player, "DU"));
             Assert.Equal("POWER,0;POWER,0;", Bag(player));
@@ -194,7 +194,7 @@ namespace Game.Tests {
             ChooseForImbue("RAT_0");
             Assert.Equal("50", Screen<CardImbueScreen>().imbuePriceText.text);
 
-            Send("CardImbueScreen", "ImbueTokensTapped");
+            Tap("ImbueButton");
 
             Assert.Equal(4950, Balance(player, "DU"));
             Assert.Equal("RAT,0,POWER@0;", Deck(player));
@@ -213,11 +213,14 @@ namespace Game.Tests {
 
         [Fact]
         public void A_card_with_no_free_token_slot_offers_no_imbue() {
-            StartWithBag("MIGHT,0;", "RAT,0,POWER@0;");
+            string player = StartWithBag("MIGHT,0;", "RAT,0,POWER@0;");
             ChooseForImbue("RAT_0");
 
             Assert.False(Screen<CardImbueScreen>().imbueGO.activeSelf);
             Assert.True(Screen<CardImbueScreen>().removeGO.activeSelf);
+            Tap("ImbueButton");
+            Assert.Equal("RAT,0,POWER@0;", Deck(player));
+            Assert.Equal("MIGHT,0;", Bag(player));
         }
 
         [Fact]
@@ -251,7 +254,9 @@ namespace Game.Tests {
             Assert.False(slots[5].button.interactable);
             Assert.True(slots[5].lockedGO.activeSelf);
 
-            Send("CardBuildSlot1", "AddCardTapped");
+            Tap("CardBuildSlot6");
+            Assert.False(ImmortalUI.Instance.cardSelectionScreen.panel.activeSelf);
+            Tap("CardBuildSlot1");
             Send("OGRE_0", "Tapped");
             Send("CardBuildScreen", "EnableEditSlots");
             Send("CardBuildSlot1", "EditCardTapped");

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using PlayFab.StandIn;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests {
@@ -34,6 +35,14 @@ namespace Game.Tests {
             GameObject go = GameObject.Find(name);
             Assert.True(go != null, name + " not found");
             go.SendMessage(method, argument);
+            Headless.Settle();
+        }
+
+        // A player's tap on a button, as the example's tap does: its click while it is shown and interactable.
+        protected static void Tap(string name) {
+            GameObject go = GameObject.Find(name);
+            Button button = go == null ? null : go.GetComponent<Button>();
+            if (button != null && button.isActiveAndEnabled && button.interactable) button.onClick.Invoke();
             Headless.Settle();
         }
 

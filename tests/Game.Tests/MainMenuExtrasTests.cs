@@ -34,6 +34,8 @@ namespace Game.Tests {
             Assert.False(Find<MenuButton>("CasinoMenu").button.interactable);
             Assert.False(Find<MenuButton>("BazaarMenu").button.interactable);
             Assert.True(Find<MenuButton>("SignInMenu").button.interactable);
+            Tap("CasinoMenu");
+            Assert.False(Shown(Menu + "CasinoScreen/panel"));
 
             SceneManager.LoadScene("SinglePlayer");
             Headless.Settle();
@@ -130,12 +132,14 @@ namespace Game.Tests {
         public void Rate_me_pays_its_gems_once_rated_and_an_excited_player_is_asked() {
             Start();
             Assert.False(Shown(Menu + "RateMePanel/panel"));
+            int gems = Balance("GE");
+            Tap("RateMeButton");
+            Assert.Equal(gems, Balance("GE"));
             PlayerPrefs.SetInt("excitementRateMe", 1);
             Restart();
             Assert.True(Shown(Menu + "RateMePanel/panel"));
-            int gems = Balance("GE");
 
-            Send("RateMePanel", "RateMeTapped");
+            Tap("RateMeButton");
             Assert.Equal(gems + 50, Balance("GE"));
             Assert.Equal("True", Data("Lantelin_RateMe_AlreadyRated"));
 

@@ -111,8 +111,10 @@ namespace Game.Tests {
             Start(dataA);
             Send("MMManager", "LoadScene", "MultiPlayer");
             Assert.False(GameObject.Find("EnterRaidButton").GetComponent<MenuButton>().button.interactable);
-            Send("RaidsScreen", "EnterRaidTapped");
+            Tap("EnterRaidButton");
             Assert.Null(Active("RaidingWorldScreen/panel"));
+            Tap("RetaliationsButton");
+            Assert.Null(Active("Retaliations/panel"));
 
             Defender("RAT,0,;", 100, false);
             Start(dataA);
@@ -157,17 +159,18 @@ namespace Game.Tests {
             Send("MMManager", "LoadScene", "MultiPlayer");
             Send("RaidsMarket", "Show");
 
-            Send("MarketGems", "BuyItemTapped");
+            Tap("MarketGemsBuy");
             Assert.Equal(1000, Backend.GetBalance(a, "RU"));
             Assert.Equal(600, Backend.GetBalance(a, "GE"));
 
-            Send("MarketRubyMineUpgrade", "BuyItemTapped");
+            Tap("MarketRubyMineUpgradeBuy");
             Assert.Equal(400, Backend.GetBalance(a, "RU"));
             Assert.Equal(0, Backend.GetBalance(a, "TI"));
             Assert.Equal("2", Backend.GetUserData(a, "RubyMineLvl"));
             Assert.Equal("Ruby Mine 3", Text("MarketRubyMineUpgrade/titleText"));
 
-            Send("MarketShieldUnlock", "BuyItemTapped");
+            Tap("MarketShieldUnlockBuy");
+            Tap("MarketShieldUnlockBuy");
             Assert.Equal(200, Backend.GetBalance(a, "RU"));
             Assert.Equal("True", Backend.GetUserData(a, "RaidsShieldUnlocked"));
             Assert.Equal("2", Backend.GetUserData(a, "RaidsMarketSoldOuts"));
@@ -182,10 +185,12 @@ namespace Game.Tests {
             Backend.SetUserData(a, "RubyStorageLvl", "3");
             Start(dataA);
             Send("MMManager", "LoadScene", "MultiPlayer");
+            Tap("buyButton");
+            Assert.Equal(500, Backend.GetBalance(a, "GE"));
             Send("BuyRaidsShieldScreen", "Show");
             Assert.Equal("30", Text("BuyRaidsShieldScreen/panel/priceText"));
 
-            Send("BuyRaidsShieldScreen", "BuyShieldTapped");
+            Tap("buyButton");
             Assert.Equal(470, Backend.GetBalance(a, "GE"));
             DateTime expires = DateTime.FromBinary(long.Parse(Backend.GetUserData(a, "RaidsShieldExpiration")));
             Assert.InRange((expires - Backend.Now).TotalHours, 5.9, 6.0);

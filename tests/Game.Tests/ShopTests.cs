@@ -84,9 +84,9 @@ namespace Game.Tests {
         [Fact]
         public void Casino_spins_for_a_free_spin_then_a_video_then_gems_at_a_rising_price_and_pays_the_reward() {
             Start();
-            Send("CasinoScreen", "Show");
+            Tap("CasinoMenu");
             int wealth = Wealth();
-            Send("CasinoScreen", "SpinTapped");
+            Tap("SpinButton");
             Assert.NotNull(Find<Spin>("Spin").SpinnedReward);
             Assert.True(Wealth() > wealth - 1);          // a free spin paid, the reward came in
 
@@ -130,22 +130,23 @@ namespace Game.Tests {
         [Fact]
         public void Daily_sign_in_pays_todays_reward_once_and_the_next_one_on_the_next_game_day() {
             Start();
-            Send("SignInScreen", "Show");
+            Tap("SignInMenu");
             Assert.True(Find<SignInReward>("Day1").button.interactable);
             Assert.False(Find<SignInReward>("Day2").button.interactable);
             int gold = Balance("GO"), gems = Balance("GE");
 
-            Send("Day2", "Tapped");
-            Send("Day1", "Tapped");
+            Tap("Day2");
+            Tap("Day1");
+            Tap("Day1");
             Assert.False(Find<SignInReward>("Day1").button.interactable);
             Assert.Equal(gold + 1000, Balance("GO"));
             Assert.Equal(gems, Balance("GE"));
             Assert.Equal("0", Data("SignUp_DailyRewardPath_lastRewardClaimed"));
 
             RestartNextDay();
-            Send("SignInScreen", "Show");
+            Tap("SignInMenu");
             Assert.Equal("2", Find<Text>("MMManager/MMGui/SignInScreen/panel/dayText").text);
-            Send("Day2", "Tapped");
+            Tap("Day2");
             Assert.Equal(gems + 20, Balance("GE"));
             Assert.Equal("1", Data("SignUp_DailyRewardPath_lastRewardClaimed"));
         }
@@ -157,7 +158,8 @@ namespace Game.Tests {
             Assert.True(button.interactable);
             int gems = Balance("GE");
 
-            Send("LoginRewardButton", "GrabReward");
+            Tap("LoginRewardButton");
+            Tap("LoginRewardButton");
             Assert.Equal(gems + 10, Balance("GE"));
             Assert.Equal("False", Data("LoginRewardEnabled"));
             Assert.False(button.interactable);

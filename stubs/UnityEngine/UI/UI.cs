@@ -22,7 +22,11 @@ namespace UnityEngine.UI {
         public void Select() { }
     }
 
-    public class Button : Selectable { }
+    // As Unity's: a click calls onClick's listeners, as the scene wired them.
+    public class Button : Selectable {
+        public class ButtonClickedEvent : Events.UnityEvent { }
+        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+    }
 
     public class Toggle : Selectable {
         public bool isOn { get; set; }
@@ -67,7 +71,14 @@ namespace UnityEngine.UI {
 }
 
 namespace UnityEngine.Events {
+    public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
+
+    public class UnityEvent {
+        readonly System.Collections.Generic.List<UnityAction> calls = new System.Collections.Generic.List<UnityAction>();
+        public void AddListener(UnityAction call) { calls.Add(call); }
+        public void Invoke() { foreach (UnityAction call in calls.ToArray()) call(); }
+    }
 
     public class UnityEvent<T0> {
         readonly System.Collections.Generic.List<UnityAction<T0>> calls = new System.Collections.Generic.List<UnityAction<T0>>();
