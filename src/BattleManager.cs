@@ -209,7 +209,6 @@ public class BattleManager : MonoBehaviour
         {
             playerAI.ActivateAbilities();
         }
-        NameCards();
 
         // Highest initiative first; on a tie the player's cards, then the lower slot.
         List<BattleCard> order = Observer.GetAllBattleCards(PLAYER_SIDE.Hero)

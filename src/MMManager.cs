@@ -44,8 +44,8 @@ public class MMManager : MonoBehaviour
     {
         Gui.gameObject.SetActive(true);
         Gui.GetComponentInChildren<MainScreen>().Show();
-        PlayFabMaster.Instance.LockCheaterButtons();
         PlayFabMaster master = PlayFabMaster.Instance;
+        master.LockCheaterButtons();
         Gui.casinoMenu.Closed = !master.CasinoEnabled;
         Gui.bazaarMenu.Closed = !master.BazaarEnabled;
         Gui.backpackMenu.Closed = !master.BackpackEnabled;

@@ -251,7 +251,7 @@ public static partial class GameStart
     /// </summary>
     static Button Click(GameObject on, UnityAction call)
     {
-        Button button = on.GetComponent<Button>() ?? on.AddComponent<Button>();
+        Button button = on.AddComponent<Button>();
         button.onClick.AddListener(call);
         return button;
     }
