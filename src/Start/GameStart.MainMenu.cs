@@ -202,7 +202,9 @@ public static partial class GameStart
         PanelHolding(nextUpdate.panel, nextUpdate.descriptionText);
 
         RateMePanel rateMe = gui.rateMePanel = Headless.Create<RateMePanel>("RateMePanel", menu);
-        PanelHolding(rateMe.panel, rateMe.gemsRewardText, Click(new GameObject("RateMeButton"), rateMe.RateMeTapped));
+        Button rateMeButton = Click(new GameObject("RateMeButton"), rateMe.RateMeTapped);
+        rateMeButton.onClick.AddListener(rateMe.Hide); // the scene's click also closes the panel
+        PanelHolding(rateMe.panel, rateMe.gemsRewardText, rateMeButton);
 
         BuildExtras(gui, mainScreen);
         BuildCardJobs(gui, screen);

@@ -140,7 +140,9 @@ namespace Game.Tests {
             Assert.True(Shown(Menu + "RateMePanel/panel"));
 
             Tap("RateMeButton");
+            Tap("RateMeButton");
             Assert.Equal(gems + 50, Balance("GE"));
+            Assert.False(Shown(Menu + "RateMePanel/panel"));
             Assert.Equal("True", Data("Lantelin_RateMe_AlreadyRated"));
 
             PlayerPrefs.SetInt("excitementRateMe", 1);
