@@ -39,10 +39,7 @@ public static class Program
                     break;
                 case "tap":
                     if (words.Length < 2) { Console.WriteLine("usage: tap <object>"); continue; }
-                    GameObject tapped = GameObject.Find(words[1]);
-                    Button button = tapped == null ? null : tapped.GetComponent<Button>();
-                    if (button == null || !button.isActiveAndEnabled || !button.interactable) { Console.WriteLine("nothing to tap at " + words[1]); continue; }
-                    button.onClick.Invoke();
+                    if (!Headless.Tap(words[1])) { Console.WriteLine("nothing to tap at " + words[1]); continue; }
                     break;
                 case "wait":
                     float seconds;

@@ -200,4 +200,3 @@ public static partial class GameStart
         PanelHoldingAll(profile, profile.panel);
     }
 }
-

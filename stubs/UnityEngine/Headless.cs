@@ -105,6 +105,16 @@ namespace UnityEngine {
             return Create<T>(name, prefabRoot.transform);
         }
 
+        // What the engine's event system does with a tap on the named object: clicks its Button while the
+        // object is shown and the Button interactable; answers whether there was a button to tap.
+        public static bool Tap(string name) {
+            GameObject go = GameObject.Find(name);
+            UI.Button button = go == null ? null : go.GetComponent<UI.Button>();
+            if (button == null || !button.isActiveAndEnabled || !button.interactable) return false;
+            button.onClick.Invoke();
+            return true;
+        }
+
         public static void Quit() {
             foreach (MonoBehaviour mb in All()) if (mb.awoken) Send(mb, "OnApplicationQuit");
             PlayerPrefs.Save();

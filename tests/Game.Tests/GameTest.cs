@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using PlayFab.StandIn;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests {
@@ -40,9 +39,7 @@ namespace Game.Tests {
 
         // A player's tap on a button, as the example's tap does: its click while it is shown and interactable.
         protected static void Tap(string name) {
-            GameObject go = GameObject.Find(name);
-            Button button = go == null ? null : go.GetComponent<Button>();
-            if (button != null && button.isActiveAndEnabled && button.interactable) button.onClick.Invoke();
+            Headless.Tap(name);
             Headless.Settle();
         }
 
