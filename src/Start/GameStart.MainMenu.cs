@@ -196,6 +196,8 @@ public static partial class GameStart
         vip.vipProgressBar = Headless.Create<EnergyBar>("VIPProgressBar", vip.panel.transform);
         PanelHolding(vip.panel, vip.currentVIPText, vip.maxGO.transform, vip.vipDescTitle, vip.ownedVIP.transform, vip.vipDescPoints,
             vip.previousVIPLevelDescriptionButton, vip.nextVIPLevelDescriptionButton);
+        vip.previousVIPLevelDescriptionButton.onClick.AddListener(vip.ShowPreviousVIPLevelDesc);
+        vip.nextVIPLevelDescriptionButton.onClick.AddListener(vip.ShowNextVIPLevelDesc);
 
         NextUpdatePanel nextUpdate = Headless.Create<NextUpdatePanel>("NextUpdatePanel", menu);
         nextUpdate.progressBar = Headless.Create<EnergyBar>("ProgressBar", nextUpdate.panel.transform);

@@ -69,7 +69,9 @@ public static partial class GameStart
         screen.retaliationLock.transform.SetParent(screen.retaliationsButton.transform, false);
 
         Retaliations retaliations = screen.retaliations = Headless.Create<Retaliations>("Retaliations", t);
-        retaliations.retaliationLogPrefab = Headless.Prefab<RetaliationLog>("RetaliationLog").gameObject;
+        RetaliationLog log = Headless.Prefab<RetaliationLog>("RetaliationLog");
+        log.retaliationButton.onClick.AddListener(log.RetaliateTapped);
+        retaliations.retaliationLogPrefab = log.gameObject;
         PanelHolding(retaliations.panel, retaliations.content);
 
         RaidedLog raided = screen.raidedLog = Headless.Create<RaidedLog>("RaidedLog", t);
@@ -77,6 +79,7 @@ public static partial class GameStart
 
         BuyRaidsShieldScreen buyShield = Headless.Create<BuyRaidsShieldScreen>("BuyRaidsShieldScreen", t);
         buyShield.buyButton.onClick.AddListener(buyShield.BuyShieldTapped);
+        Click(noShield, buyShield.Show);
         PanelHolding(buyShield.panel, buyShield.buyButton, buyShield.priceText);
         BuildRaidsMarket(t);
 

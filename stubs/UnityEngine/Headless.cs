@@ -232,6 +232,14 @@ namespace UnityEngine {
                 foreach (object x in (IList)v) { object e = CopyValue(x, map, depth + 1); n.Add(e == Skip ? null : e); }
                 return n;
             }
+            if (v is Events.UnityEvent unityEvent) {
+                // As a prefab's onClick list: a call aimed at a component inside the copied object goes to the copy's.
+                var n = (Events.UnityEvent)Activator.CreateInstance(t);
+                foreach (Events.UnityAction call in unityEvent.calls)
+                    n.AddListener(call.Target is Object target && map.TryGetValue(target, out Object to)
+                        ? (Events.UnityAction)Delegate.CreateDelegate(typeof(Events.UnityAction), to, call.Method) : call);
+                return n;
+            }
             if (t.IsDefined(typeof(SerializableAttribute), false) && t.Assembly != typeof(object).Assembly && !(v is Delegate)) {
                 object n = RuntimeHelpers.GetUninitializedObject(t);
                 foreach (FieldInfo f in Serialized(t)) { object e = CopyValue(f.GetValue(v), map, depth + 1); if (e != Skip) f.SetValue(n, e); }

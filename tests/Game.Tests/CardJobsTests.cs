@@ -354,6 +354,8 @@ namespace Game.Tests {
             Assert.Equal(350, vip.vipProgressBar.valueCurrent);
             Assert.Equal("VIP 3", vip.vipDescTitle.text);
             Assert.Equal(new[] { "VIP_desc_3" }, vip.vipDescriptions.Where(d => d.activeSelf).Select(d => d.name));
+            for (int i = 0; i < 10; i++) Tap("nextVIPLevelDescriptionButton");
+            Assert.Equal("VIP 10", vip.vipDescTitle.text);
 
             BrivaVia.Lantelin.Currency.VIP.AddCurrency(250);
             Headless.Settle();

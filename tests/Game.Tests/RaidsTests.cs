@@ -77,14 +77,22 @@ namespace Game.Tests {
 
             Start(DataB);
             Backend.SetUserData(b, "RetaliationUnlocked", "True");
+            Backend.SetBalance(b, "FO", 1);
             Start(DataB);
             Send("MMManager", "LoadScene", "MultiPlayer");
             Assert.Contains("raided you and took 200 rubies", Text("RaidedLog/panel/logText"));
             Assert.EndsWith("-200-False;", Backend.GetUserData(b, "RetaliationLog"));
 
             Send("RaidedLog", "Hide");
-            Send("RaidsScreen", "RetaliationTapped");
-            Send("RetaliationLog(Clone)", "RetaliateTapped");
+            Tap("RetaliationsButton");
+            Tap("retaliationButton");
+            Assert.EndsWith("-200-False;", Backend.GetUserData(b, "RetaliationLog"));
+
+            Send("Retaliations", "Hide");
+            BrivaVia.Lantelin.Currency.Food.AddCurrency(1);
+            Headless.Settle();
+            Tap("RetaliationsButton");
+            Tap("retaliationButton");
             Assert.Equal(a, GameObject.Find("WarlordLoader").GetComponent<WarlordLoader>().WarlordID);
             Assert.Equal("", Backend.GetUserData(b, "RetaliationLog"));
         }
@@ -168,6 +176,8 @@ namespace Game.Tests {
             Assert.Equal(0, Backend.GetBalance(a, "TI"));
             Assert.Equal("2", Backend.GetUserData(a, "RubyMineLvl"));
             Assert.Equal("Ruby Mine 3", Text("MarketRubyMineUpgrade/titleText"));
+            Tap("NoShield");
+            Assert.Null(Active("BuyRaidsShieldScreen/panel"));
 
             Tap("MarketShieldUnlockBuy");
             Tap("MarketShieldUnlockBuy");
@@ -176,6 +186,8 @@ namespace Game.Tests {
             Assert.Equal("2", Backend.GetUserData(a, "RaidsMarketSoldOuts"));
             Assert.True(Active("MarketShieldUnlock/soldOutGO") != null);
             Assert.Null(Active("MarketShieldUnlock/priceGO"));
+            Tap("NoShield");
+            Assert.True(Active("BuyRaidsShieldScreen/panel") != null);
         }
 
         [Fact]
@@ -187,7 +199,7 @@ namespace Game.Tests {
             Send("MMManager", "LoadScene", "MultiPlayer");
             Tap("buyButton");
             Assert.Equal(500, Backend.GetBalance(a, "GE"));
-            Send("BuyRaidsShieldScreen", "Show");
+            Tap("NoShield");
             Assert.Equal("30", Text("BuyRaidsShieldScreen/panel/priceText"));
 
             Tap("buyButton");
@@ -195,6 +207,8 @@ namespace Game.Tests {
             DateTime expires = DateTime.FromBinary(long.Parse(Backend.GetUserData(a, "RaidsShieldExpiration")));
             Assert.InRange((expires - Backend.Now).TotalHours, 5.9, 6.0);
             Assert.StartsWith("0", Text("RaidsShield/unlockedGO/HasShield/RaidsShieldCountdown/label"));
+            Assert.Null(Active("BuyRaidsShieldScreen/panel"));
+            Tap("NoShield");
             Assert.Null(Active("BuyRaidsShieldScreen/panel"));
         }
     }

@@ -75,7 +75,7 @@ namespace UnityEngine.Events {
     public delegate void UnityAction<T0>(T0 arg0);
 
     public class UnityEvent {
-        readonly System.Collections.Generic.List<UnityAction> calls = new System.Collections.Generic.List<UnityAction>();
+        internal readonly System.Collections.Generic.List<UnityAction> calls = new System.Collections.Generic.List<UnityAction>();
         public void AddListener(UnityAction call) { calls.Add(call); }
         public void Invoke() { foreach (UnityAction call in calls.ToArray()) call(); }
     }
