@@ -270,6 +270,7 @@ namespace BrivaVia
 		}
 		void UserDataUpdateFailed(PlayFab.PlayFabError error)
 		{
+			Lantelin.TriggerPlayFabError();
 		}
 
 		void Load()
@@ -304,6 +305,7 @@ namespace BrivaVia
 		void UserDataFailed(PlayFab.PlayFabError error)
 		{
 			Debug.Log ("Lantelin_CodeRedeemer_redeemedCodeVersions - UserData failed. Error: " + error.ErrorMessage);
+			initialized = false;
 
 			if (CodeNonredeemable != null)
 			{

@@ -48,19 +48,16 @@ namespace BrivaVia {
             Initialize();
         }
 
-        private Action<bool> OnCurrencyAdded;
         public void AddCurrency(int amount, Action<bool> OnCurrencyAdded = null) {
-            this.OnCurrencyAdded = OnCurrencyAdded;
-
             var request = new AddUserVirtualCurrencyRequest();
             request.VirtualCurrency = virtualCurrencyName;
             request.Amount = amount;
 
             Lantelin.TriggerIsBusy(true);
-            PlayFabClientAPI.AddUserVirtualCurrency(request, AddCurrencySuccess, AddCurrencyFail);
+            PlayFabClientAPI.AddUserVirtualCurrency(request, result => AddCurrencySuccess(result, OnCurrencyAdded), error => AddCurrencyFail(error, OnCurrencyAdded));
         }
 
-        private void AddCurrencySuccess(ModifyUserVirtualCurrencyResult result) {
+        private void AddCurrencySuccess(ModifyUserVirtualCurrencyResult result, Action<bool> OnCurrencyAdded) {
             Lantelin.TriggerIsBusy(false);
             this.amount = result.Balance;
             UpdateStatistics();
@@ -76,7 +73,7 @@ namespace BrivaVia {
                 OnCurrencyAdded.Invoke(true);
         }
 
-        private void AddCurrencyFail(PlayFabError error) {
+        private void AddCurrencyFail(PlayFabError error, Action<bool> OnCurrencyAdded) {
             Lantelin.TriggerIsBusy(false);
             Debug.Log("Add currency failed. Error: " + error.Error.ToString() + ", Message: " + error.ErrorMessage);
 
@@ -86,19 +83,16 @@ namespace BrivaVia {
                 Lantelin.TriggerPlayFabError();
         }
 
-        private Action<bool> OnCurrencySubtracted;
         public void SubtractCurrency(int amount, Action<bool> OnCurrencySubtracted = null) {
-            this.OnCurrencySubtracted = OnCurrencySubtracted;
-
             var request = new SubtractUserVirtualCurrencyRequest();
             request.VirtualCurrency = virtualCurrencyName;
             request.Amount = amount;
 
             Lantelin.TriggerIsBusy(true);
-            PlayFabClientAPI.SubtractUserVirtualCurrency(request, SubtractCurrencySuccess, SubtractCurrencyFail);
+            PlayFabClientAPI.SubtractUserVirtualCurrency(request, result => SubtractCurrencySuccess(result, OnCurrencySubtracted), error => SubtractCurrencyFail(error, OnCurrencySubtracted));
         }
 
-        private void SubtractCurrencySuccess(ModifyUserVirtualCurrencyResult result) {
+        private void SubtractCurrencySuccess(ModifyUserVirtualCurrencyResult result, Action<bool> OnCurrencySubtracted) {
             Lantelin.TriggerIsBusy(false);
             this.amount = result.Balance;
             UpdateStatistics();
@@ -113,7 +107,7 @@ namespace BrivaVia {
                 OnCurrencySubtracted.Invoke(true);
         }
 
-        private void SubtractCurrencyFail(PlayFabError error) {
+        private void SubtractCurrencyFail(PlayFabError error, Action<bool> OnCurrencySubtracted) {
             Lantelin.TriggerIsBusy(false);
             Debug.Log("Subtract currency failed. Error: " + error.Error.ToString() + ", Message: " + error.ErrorMessage);
 
@@ -149,8 +143,9 @@ namespace BrivaVia {
         }
 
         private void UpdateStatisticsFail(PlayFabError error) {
+            Lantelin.TriggerIsBusy(false);
             Debug.LogWarning("Currency - UpdateStatisticsFail() - Error: " + error.Error.ToString() + " ErrorMessage: " + error.ErrorMessage + " HttpCode: " + error.HttpCode);
-            UpdateStatistics();
+            Lantelin.TriggerPlayFabError();
         }
     }
 }

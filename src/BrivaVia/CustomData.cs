@@ -89,13 +89,21 @@ namespace BrivaVia
 				{
 					var ht = outputValue as System.Collections.Hashtable;
 
-					Data = new CustomDataData();
-					Data.SetCustomBools((System.Collections.ArrayList)ht["customBools"]);
-					Data.SetCustomInts((System.Collections.ArrayList)ht["customInts"]);
-					Data.SetCustomFloats((System.Collections.ArrayList)ht["customFloats"]);
-					Data.SetCustomStrings((System.Collections.ArrayList)ht["customStrings"]);
+					try
+					{
+						Data = new CustomDataData();
+						Data.SetCustomBools((System.Collections.ArrayList)ht["customBools"]);
+						Data.SetCustomInts((System.Collections.ArrayList)ht["customInts"]);
+						Data.SetCustomFloats((System.Collections.ArrayList)ht["customFloats"]);
+						Data.SetCustomStrings((System.Collections.ArrayList)ht["customStrings"]);
 
-					IsReady = true;
+						IsReady = true;
+					}
+					catch (System.Exception e)
+					{
+						Data = null;
+						Debug.LogWarning("JSON file does not hold the custom data! Error: " + e.Message + " Text: " + www.text);
+					}
 				}
 				else
 				{
@@ -107,6 +115,7 @@ namespace BrivaVia
 				Debug.LogWarning("Text is null at " + customDataUrl);
 			}
 
+			www.Dispose();
 			LoadingCustomData = false;
 		}
 

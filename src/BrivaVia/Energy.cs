@@ -73,6 +73,11 @@ namespace BrivaVia {
             Initialize();
         }
 
+        private void OnDestroy() {
+            if (replenishAction != null)
+                replenishAction.ActionReady -= EnergyReplenished;
+        }
+
         private void EnergyReplenished(int readyCount) {
             var amountToAdd = Mathf.Min(readyCount, MaxAmount - CurrentAmount);
             CurrentAmount += amountToAdd;

@@ -276,6 +276,7 @@ namespace BrivaVia
 		void UserDataFailed(PlayFab.PlayFabError error)
 		{
 			Debug.Log ("Lantelin_Messenger_" + gameObject.name + " - UserData failed. Error: " + error.ErrorMessage);
+			initialized = false;
 
 			if (NoMessageDetected != null)
 			{

@@ -24,6 +24,8 @@ namespace BrivaVia {
             return DateTime.Compare(DateTime.Now, nextGameDay) > 0;
         }
         public void SetCheckAtNow() {
+            Initialize();
+
             if (DateTime.Compare(DateTime.Now, nextGameDay) > 0) {
                 nextGameDay = GetLatestGameDayStart().Add(new TimeSpan(gameDayHours, 0, 0));
                 Save();
@@ -42,6 +44,8 @@ namespace BrivaVia {
         }
 
         public int GetSecondToNextGameDay() {
+            Initialize();
+
             if (DateTime.Compare(DateTime.Now, nextGameDay) > 0)
                 return 0;
             else

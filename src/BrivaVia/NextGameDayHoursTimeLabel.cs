@@ -8,7 +8,7 @@ namespace BrivaVia {
         public Text text;
         private NextGameDayPlayFabChecker_Hours gameDayToShow;
 
-        public bool gameDayClock;
+        public bool gameDayClock = true;
 
         bool done;
 

@@ -34,6 +34,14 @@ namespace BrivaVia {
             }
         }
 
+        private void OnEnable() {
+            if(oChecker != null) oChecker.OwnerEnabled(true);
+        }
+
+        private void OnDisable() {
+            if(oChecker != null) oChecker.OwnerEnabled(false);
+        }
+
         /// <summary>
         /// Each call replaces the previous callback, so only the most recent caller is notified.
         /// </summary>
@@ -163,11 +171,13 @@ namespace BrivaVia {
 
         /// <summary>
         /// Polls once a second and raises NewGameDayStartedEvent when a game day rolls over. Runs
-        /// on the owner's coroutine, so it stops if that object is disabled.
+        /// on the owner's coroutine, which stops while that object is disabled and starts again
+        /// once it is enabled.
         /// </summary>
         public class OngoingChecker {
             private NextGameDayPlayFabChecker_Hours nextGameDayChecker;
             private bool running;
+            private Coroutine coroutine;
 
             public OngoingChecker(NextGameDayPlayFabChecker_Hours nextGameDayChecker) {
                 this.nextGameDayChecker = nextGameDayChecker;
@@ -180,11 +190,16 @@ namespace BrivaVia {
                 if(!running) {
                     running = true;
                     nextGameDayChecker.CheckNewGameDayNow(IsNewGameDayCheck);
-                    nextGameDayChecker.StartCoroutine(OngoingCheck());
+                    coroutine = nextGameDayChecker.StartCoroutine(OngoingCheck());
                 } else {
                     //running already
                 }
             }
+            internal void OwnerEnabled(bool enabled) {
+                if(coroutine != null) nextGameDayChecker.StopCoroutine(coroutine);
+                coroutine = (enabled && running) ? nextGameDayChecker.StartCoroutine(OngoingCheck()) : null;
+            }
+
             private IEnumerator OngoingCheck() {
                 while(running) {
                     // Each time this is true a new server time request goes out. Until the reply

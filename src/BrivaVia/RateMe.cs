@@ -15,8 +15,7 @@ namespace BrivaVia {
 
         public bool IsRateMeAvailable {
             get {
-                // Always true while GooglePlay_link is set, since GetLink never returns the iOS
-                // link.
+                // True while the store link of this platform is set.
                 return ! string.IsNullOrEmpty(GetLink());
             }
         }
@@ -28,7 +27,11 @@ namespace BrivaVia {
         }
 
         private string GetLink() {
+#if UNITY_IPHONE
+            return iOS_link;
+#else
             return GooglePlay_link;
+#endif
         }
 
         /// <summary>

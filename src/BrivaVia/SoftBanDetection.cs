@@ -17,6 +17,14 @@ namespace BrivaVia
 
         public void UserDataReceived(GetUserDataResult result)
         {
+            //---The ban is kept in read-only data, which only the server writes---
+            GetUserDataRequest request = new GetUserDataRequest();
+            request.Keys = new List<string> { SOFT_BAN_KEY };
+            PlayFabClientAPI.GetUserReadOnlyData(request, ReadOnlyDataReceived, UpdateUserDataFail);
+        }
+
+        private void ReadOnlyDataReceived(GetUserDataResult result)
+        {
             bool softBanned = false;
 
             if (result.Data.ContainsKey(SOFT_BAN_KEY))
@@ -30,17 +38,16 @@ namespace BrivaVia
 
         public void SetSoftBan(bool softBanned)
         {
-            UpdateUserDataRequest request = new UpdateUserDataRequest();
+            RunCloudScriptRequest request = new RunCloudScriptRequest();
 
-            //---Generate data chunk to send---
-            request.Data = new Dictionary<string, string>();
-            request.Data.Add(SOFT_BAN_KEY, "" + softBanned);
-            request.Permission = UserDataPermission.Public;
+            //---The server sets the ban; a client can not lift it---
+            request.ActionId = "SoftBan";
+            request.Params = new { SoftBanned = softBanned };
 
-            PlayFabClientAPI.UpdateUserData(request, UpdateUserDataSuccess, UpdateUserDataFail);
+            PlayFabClientAPI.RunCloudScript(request, UpdateUserDataSuccess, UpdateUserDataFail);
         }
 
-        private void UpdateUserDataSuccess(UpdateUserDataResult result)
+        private void UpdateUserDataSuccess(RunCloudScriptResult result)
         {
         }
 

@@ -88,7 +88,8 @@ public class TimerAction
     
     public void StartCountDown() {
         nextActionDateTime = DateTime.Now.Add(actionTimeSpan);
-        IsRunning = true;
+        isRunning = true;
+        Save();
     }
 
     public void StopCountDown() {

@@ -89,11 +89,14 @@ public class TransferPlayFabAccount : MonoBehaviour {
         
         if (failedPlayerDataUpdates == 0) {
             Debug.Log("Player Data Transferred - SUCCESS");
+            key_playerData = true;
+            TryAllTransferredGate();
         } else {
             Debug.Log("Player Data Transfer FAILED. Failed Player Data updates: " + failedPlayerDataUpdates);
+            if (AccountTransferredFailed != null) {
+                AccountTransferredFailed();
+            }
         }
-        key_playerData = true;
-        TryAllTransferredGate();
     }
 
 
@@ -291,9 +294,6 @@ public class TransferPlayFabAccount : MonoBehaviour {
         vcUpdateFailed = true;
         vcUpdated = true; // yes, true is also set if failed!
         Debug.Log("AddVCFail() - VC failed to update - message: " + error.ErrorMessage);
-        if (AccountTransferredFailed != null) {
-            AccountTransferredFailed();
-        }
     }
     private void SubVC(string vcKey, int amount) {
         PlayFabClientAPI.RunCloudScript(new RunCloudScriptRequest() { ActionId = "SubPlayerVC", Params = new { PlayFabId = toPlayerID, VCKey = vcKey, Amount = amount } }, SubVCSuccess, SubVCFail);
@@ -307,9 +307,6 @@ public class TransferPlayFabAccount : MonoBehaviour {
         vcUpdateFailed = true;
         vcUpdated = true; // yes, true is also set if failed!
         Debug.Log("SubVCFail() - VC failed to update - message: " + error.ErrorMessage);
-        if (AccountTransferredFailed != null) {
-            AccountTransferredFailed();
-        }
     }
 
     #endregion

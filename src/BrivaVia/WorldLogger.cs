@@ -38,7 +38,7 @@ public class WorldLogger : MonoBehaviour, IPlayFabLoginParticipantTitle {
         }
         public static WorldLogItem Deserialize(string rawData) {
             char[] separator = {','};
-            string[] dataArray = rawData.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+            string[] dataArray = rawData.Split(separator, 2);
             return Create(dataArray[0], dataArray[1]);
         }
 

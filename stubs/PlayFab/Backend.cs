@@ -42,6 +42,7 @@ namespace PlayFab.StandIn {
         public bool Banned;
         public string DisplayName;
         public Dictionary<string, DataRecord> Data = new Dictionary<string, DataRecord>();
+        public Dictionary<string, string> ReadOnlyData = new Dictionary<string, string>(); // written by the server alone
         public Dictionary<string, int> Statistics = new Dictionary<string, int>();
         public Dictionary<string, Balance> Currencies = new Dictionary<string, Balance>();
         public List<ItemInstance> Inventory = new List<ItemInstance>();
@@ -56,7 +57,7 @@ namespace PlayFab.StandIn {
         static string session; // the player the in-process client is logged in as
 
         static Backend() {
-            UnityEngine.Headless.WorldReset += () => { state = null; session = null; };
+            UnityEngine.Headless.WorldReset += () => { state = null; session = null; Offline = false; };
         }
 
         // ---- Settings and the test surface ----
@@ -75,6 +76,9 @@ namespace PlayFab.StandIn {
         public static DateTime Now { get { return DateTime.UtcNow.AddHours(ClockOffsetHours); } }
 
         public static string LoggedInPlayerId { get { return session; } }
+
+        // The network is down: every client call fails with ServiceUnavailable and reaches no state.
+        public static bool Offline;
 
         public static string CreatePlayer(string displayName) {
             Player p = NewPlayer();
@@ -98,6 +102,8 @@ namespace PlayFab.StandIn {
         public static void SetUserData(string playFabId, string key, string value) {
             WriteData(Find(playFabId), new Dictionary<string, string> { { key, value } }, UserDataPermission.Public);
         }
+
+        public static void SetUserReadOnlyData(string playFabId, string key, string value) { Find(playFabId).ReadOnlyData[key] = value; Save(); }
 
         public static int? GetStatistic(string playFabId, string name) {
             int v;
@@ -256,6 +262,15 @@ namespace PlayFab.StandIn {
             return new GetUserDataResult { Data = data };
         }
 
+        internal static GetUserDataResult GetUserReadOnlyData(GetUserDataRequest r) {
+            Player me = Me();
+            Player p = r.PlayFabId == null ? me : Find(r.PlayFabId);
+            return new GetUserDataResult {
+                Data = p.ReadOnlyData.Where(kv => r.Keys == null || r.Keys.Count == 0 || r.Keys.Contains(kv.Key))
+                    .ToDictionary(kv => kv.Key, kv => new UserDataRecord { Value = kv.Value })
+            };
+        }
+
         internal static UpdateUserDataResult UpdateUserData(UpdateUserDataRequest r) {
             Player me = Me();
             if (r.Data == null || r.Data.Count == 0) throw Fail(InvalidParams, "Data is required");
@@ -388,13 +403,21 @@ namespace PlayFab.StandIn {
         }
 
         internal static RunCloudScriptResult RunCloudScript(RunCloudScriptRequest r) {
-            Me();
+            Player me = Me();
             try {
-                JToken result = RunAction(r.ActionId, r.Params == null ? new JObject() : JObject.FromObject(r.Params));
+                JToken result = r.ActionId == "SoftBan" ? SoftBan(me, JObject.FromObject(r.Params)) : RunAction(r.ActionId, r.Params == null ? new JObject() : JObject.FromObject(r.Params));
                 return new RunCloudScriptResult { Results = result, ResultsEncoded = result.ToString() };
             } catch (Exception e) when (!(e is BackendException)) {
                 throw Fail(InvalidParams, "Cloud script " + r.ActionId + " failed: " + e.Message);
             }
+        }
+
+        // The caller's soft ban, kept in its read-only data: a client may report itself banned, never lift it.
+        static JToken SoftBan(Player me, JObject a) {
+            if (!(bool)Arg(a, "SoftBanned")) throw Fail(InvalidParams, "Only the server lifts a soft ban");
+            me.ReadOnlyData["SoftBan"] = "True";
+            Save();
+            return new JObject();
         }
 
         static JToken RunAction(string action, JObject a) {

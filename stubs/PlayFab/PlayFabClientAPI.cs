@@ -13,7 +13,7 @@ namespace PlayFab {
     public enum PlayFabErrorCode {
         InvalidParams, NotAuthenticated, AccountNotFound, AccountBanned, InvalidFacebookToken, NameNotAvailable,
         InvalidVirtualCurrency, InsufficientFunds, ItemNotFound, NoRemainingUses, SharedGroupIdInUse,
-        InvalidSharedGroupId, CloudScriptNotFound
+        InvalidSharedGroupId, CloudScriptNotFound, ServiceUnavailable
     }
 
     public class PlayFabError {
@@ -53,6 +53,10 @@ namespace PlayFab {
 
         public static void GetUserData(GetUserDataRequest request, Action<GetUserDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null) {
             PlayFabHttp.Send(() => Backend.GetUserData(request), resultCallback, errorCallback);
+        }
+
+        public static void GetUserReadOnlyData(GetUserDataRequest request, Action<GetUserDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null) {
+            PlayFabHttp.Send(() => Backend.GetUserReadOnlyData(request), resultCallback, errorCallback);
         }
 
         public static void UpdateUserData(UpdateUserDataRequest request, Action<UpdateUserDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null) {
@@ -115,12 +119,14 @@ namespace PlayFab.Json {
 }
 
 namespace PlayFab.Internal {
-    // Stand-in for the SDK's transport: the backend handles the request now, the answer arrives on the next frame.
+    // Stand-in for the SDK's transport: the backend handles the request now (none while Backend.Offline), the
+    // answer arrives on the next frame.
     public static class PlayFabHttp {
         public static void Send<TResult>(Func<TResult> handle, Action<TResult> resultCallback, Action<PlayFabError> errorCallback) {
             TResult result = default(TResult);
             PlayFabError error = null;
             try {
+                if (Backend.Offline) throw new BackendException(PlayFabErrorCode.ServiceUnavailable, "The server can not be reached");
                 result = handle();
             } catch (BackendException e) {
                 error = new PlayFabError { Error = e.Code, ErrorMessage = e.Message, HttpCode = e.Code == PlayFabErrorCode.NotAuthenticated ? 401 : 400 };

@@ -58,7 +58,7 @@ namespace UnityEngine {
     public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     // Stand-in for Unity's WWW: reads a file:// URL or a plain path; the download ends on the next frame.
-    public sealed class WWW {
+    public sealed class WWW : IDisposable {
         readonly string path;
         readonly int readyFrame;
         byte[] data;
@@ -71,6 +71,8 @@ namespace UnityEngine {
         }
 
         internal bool isDone => Headless.frame >= readyFrame;
+
+        public void Dispose() { data = null; }
 
         byte[] Bytes() {
             if (!isDone || error != null) return null;

@@ -49,9 +49,9 @@ namespace Game.Tests {
         }
 
         [Fact]
-        public void A_soft_ban_in_the_player_data_is_reported() {
+        public void A_soft_ban_the_server_keeps_in_the_read_only_data_is_reported() {
             string player = Start();
-            Backend.SetUserData(player, "SoftBan", "True");
+            Backend.SetUserReadOnlyData(player, "SoftBan", "True");
             Restart();
             Assert.True(status.Value.SOFT_BANNED);
         }

@@ -28,7 +28,7 @@ namespace Game.Tests {
             Assert.True(Find<MenuButton>("CasinoMenu").button.interactable);
 
             Backend.SetBalance(player, "FS", 0);
-            Backend.SetUserData(player, "SoftBan", "True");
+            Backend.SetUserReadOnlyData(player, "SoftBan", "True");
             Restart();
             Assert.False(Badge("CasinoMenu"));
             Assert.False(Find<MenuButton>("CasinoMenu").button.interactable);
@@ -118,8 +118,13 @@ namespace Game.Tests {
             Send("CodeRedeemerPanel", "Show");
 
             Send("codeInput", "set_text", "WELCOME");
+            Backend.Offline = true;
             Send("CodeRedeemerPanel", "RedeemTapped");
             Text result = Find<Text>(Menu + "CodeRedeemerPanel/panel/redeeemResultGO/redeeemResultText");
+            Assert.Equal("Unable to fetch 'Redeemed code versions'", result.text);
+
+            Backend.Offline = false;
+            Send("CodeRedeemerPanel", "RedeemTapped");
             Assert.Equal("Code already redeemed", result.text);
 
             Send("codeInput", "set_text", "NOPE");
@@ -164,12 +169,12 @@ namespace Game.Tests {
         [Fact]
         public void The_world_log_shows_the_titles_log() {
             GameStart.Boot();
-            Backend.SetTitleData("WorldLog", "p1,Ann drew Rat 0;p2,Bob finished quest 1;");
+            Backend.SetTitleData("WorldLog", "p1,Ann drew Rat 0, level 1;p2,;p3,Bob finished quest 1;");
             Headless.Settle();
-            Assert.Equal("Ann drew Rat 0", Find<Text>(Menu + "MainScreen/WorldLoggerDisplayer/oneLineGO/oneLineLog").text);
+            Assert.Equal("Ann drew Rat 0, level 1", Find<Text>(Menu + "MainScreen/WorldLoggerDisplayer/oneLineGO/oneLineLog").text);
 
             Send("WorldLoggerDisplayer", "ShowMore");
-            Assert.Equal("Ann drew Rat 0\nBob finished quest 1\n", Find<Text>(Menu + "MainScreen/WorldLoggerDisplayer/allLinesGO/allLinesLog").text);
+            Assert.Equal("Ann drew Rat 0, level 1\n\nBob finished quest 1\n", Find<Text>(Menu + "MainScreen/WorldLoggerDisplayer/allLinesGO/allLinesLog").text);
         }
 
         [Fact]
@@ -215,8 +220,28 @@ namespace Game.Tests {
             StringWriter printed = new StringWriter();
             TextWriter console = System.Console.Out;
             System.Console.SetOut(printed);
-            try { Send("MessageReceiver", "CheckNewMessages"); } finally { System.Console.SetOut(console); }
+            try {
+                Backend.Offline = true;
+                Send("MessageReceiver", "CheckNewMessages");
+                Assert.DoesNotContain("Welcome, warlord", printed.ToString());
+                Backend.Offline = false;
+                Send("MessageReceiver", "CheckNewMessages");
+            } finally { System.Console.SetOut(console); }
             Assert.Contains("Welcome, warlord\nThe arena season S1 has begun.", printed.ToString());
+        }
+
+        [Fact]
+        public void Custom_data_without_one_of_its_lists_is_not_taken_and_its_loading_ends() {
+            GameStart.Boot();
+            CustomData custom = Find<CustomData>("CustomData");
+            string file = Path.Combine(Application.persistentDataPath, "customData.json");
+            Directory.CreateDirectory(Application.persistentDataPath);
+            File.WriteAllText(file, "{\"customBools\":[true],\"customInts\":[1],\"customFloats\":[1.5]}");
+            custom.customDataUrl = "file://" + file;
+            Headless.Settle();
+            Assert.False(custom.LoadingCustomData);
+            Assert.False(custom.IsReady);
+            Assert.Null(custom.Data);
         }
 
         [Fact]

@@ -94,6 +94,21 @@ namespace Game.Tests {
         }
 
         [Fact]
+        public void A_currency_statistic_that_can_not_be_saved_shows_the_error_and_is_saved_after_the_new_login() {
+            string player = StartGame();
+            Lantelin.Currency.Gems.AddCurrency(10);
+            Backend.Offline = true; // the gems are added; the statistic's update that follows them fails
+            Headless.Run(0.5f);
+            Assert.False(ImmortalUI.Instance.connectionSoftPanel.panel.activeSelf);
+            Assert.True(ImmortalUI.Instance.connectionError.panel.activeSelf);
+
+            Backend.Offline = false;
+            Headless.Run(3.1f);
+            Headless.Settle();
+            Assert.Equal(Backend.GetBalance(player, "GE"), Backend.GetStatistic(player, "GE_Stat"));
+        }
+
+        [Fact]
         public void A_PlayFab_error_shows_the_error_panel_then_logs_in_again_without_rerunning_the_queue() {
             StartGame();
             int logins = 0, queued = 0;
