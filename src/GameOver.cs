@@ -159,16 +159,17 @@ public class GameOver : MonoBehaviour
 	private void StopCountdown()
 	{
 		countdownDone = true;
+		StopAllCoroutines();
 	}
 
 	/// <summary>
-	/// Only sets the flag, and the running coroutine exits after its current wait. Resuming within
-	/// that same second can leave two coroutines ticking, since each one rechecks the flag only
-	/// between waits.
+	/// Stops the running coroutine at once, so it cannot tick or skip after its current wait;
+	/// ResumeCountdown starts a new one from the seconds left.
 	/// </summary>
 	private void PauseCoutdown()
 	{
 		countdownDone = true;
+		StopAllCoroutines();
 	}
 
 	private void ResumeCountdown()
