@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using PlayFab;
 using PlayFab.ClientModels;
 using UnityEngine;
@@ -185,9 +186,9 @@ public class PlayFabDataLoader : MonoBehaviour, IPlayFabLoginParticipantTitle, I
         int cardDraw1PriceTickets = result.Data.ContainsKey("CardDraw1PriceTickets") ? int.Parse(result.Data["CardDraw1PriceTickets"]) : 999999;
         int cardDraw5PriceTickets = result.Data.ContainsKey("CardDraw5PriceTickets") ? int.Parse(result.Data["CardDraw5PriceTickets"]) : 999999;
 
-        // float.Parse uses the current culture, so a device whose locale uses a comma as the
-        // decimal separator may read "1.5" differently. A missing multiplier of 1 means no sale.
-        float gemsSaleMult = result.Data.ContainsKey("GemsSaleMult") ? float.Parse(result.Data["GemsSaleMult"]) : 1f;
+        // Title data writes decimals with a dot, so they are read the same whatever the device's
+        // locale. A missing multiplier of 1 means no sale.
+        float gemsSaleMult = result.Data.ContainsKey("GemsSaleMult") ? float.Parse(result.Data["GemsSaleMult"], CultureInfo.InvariantCulture) : 1f;
         string gemsSaleDescription1 = result.Data.ContainsKey("GemsSaleDescription1") ? result.Data["GemsSaleDescription1"] : string.Empty;
         string gemsSaleDescription2 = result.Data.ContainsKey("GemsSaleDescription2") ? result.Data["GemsSaleDescription2"] : string.Empty;
 
@@ -204,7 +205,7 @@ public class PlayFabDataLoader : MonoBehaviour, IPlayFabLoginParticipantTitle, I
         // The next-update notice is off by default, with an empty description and progress 0.
         bool nextUpdateEnabled = result.Data.ContainsKey("NextUpdate_Enabled") ? bool.Parse(result.Data["NextUpdate_Enabled"]) : false;
         string nextUpdateDescription = result.Data.ContainsKey("NextUpdate_Description") ? result.Data["NextUpdate_Description"] : string.Empty;
-        float nextUpdateProgress = result.Data.ContainsKey("NextUpdate_Progress") ? float.Parse(result.Data["NextUpdate_Progress"]) : 0f;
+        float nextUpdateProgress = result.Data.ContainsKey("NextUpdate_Progress") ? float.Parse(result.Data["NextUpdate_Progress"], CultureInfo.InvariantCulture) : 0f;
 
         // An empty season makes the statistic name in GetUserStatisticsSuccess become "_Valor".
         string arenaSeason = result.Data.ContainsKey("Arena_Season") ? result.Data["Arena_Season"] : string.Empty;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using PlayFab.StandIn;
 using UnityEngine;
@@ -41,6 +42,13 @@ namespace Game.Tests {
         protected static void Tap(string name) {
             Headless.Tap(name);
             Headless.Settle();
+        }
+
+        // What the game does on a device whose locale is the given culture.
+        protected static void OnDevice(string culture, Action act) {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
+            try { act(); } finally { CultureInfo.CurrentCulture = before; }
         }
 
         public void Dispose() {

@@ -51,6 +51,14 @@ namespace Game.Tests {
         }
 
         [Fact]
+        public void A_device_with_a_decimal_comma_reads_the_titles_decimals_as_written() {
+            Backend.SetTitleData("GemsSaleMult", "1.5");
+            OnDevice("de-DE", () => StartGame());
+            Assert.Equal(1.5f, (float)Master.GemsSaleMult);
+            Assert.Equal(0.5f, Master.NextUpdateProgress);
+        }
+
+        [Fact]
         public void The_everything_loaded_queue_runs_once_in_order_and_later_calls_run_at_once() {
             GameStart.Boot();
             var calls = new List<string>();
