@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 using PlayFab;
 using PlayFab.ClientModels;
 using CodeStage.AntiCheat.ObscuredTypes;
@@ -26,13 +27,13 @@ public class VersionDetection : MonoBehaviour, IPlayFabLoginParticipantTitle
     {
         float serverVersion = 0;
 #if UNITY_EDITOR
-		serverVersion = float.Parse(result.Data[ServerVersionKey_Android]);		
+		serverVersion = float.Parse(result.Data[ServerVersionKey_Android], CultureInfo.InvariantCulture);		
 #elif UNITY_ANDROID
-		serverVersion = float.Parse (result.Data [ServerVersionKey_Android]);
+		serverVersion = float.Parse (result.Data [ServerVersionKey_Android], CultureInfo.InvariantCulture);
 #elif UNITY_IPHONE
-		serverVersion = float.Parse (result.Data [ServerVersionKey_iOS]);
+		serverVersion = float.Parse (result.Data [ServerVersionKey_iOS], CultureInfo.InvariantCulture);
 #else
-		serverVersion = float.Parse (result.Data [ServerVersionKey_Android]);
+		serverVersion = float.Parse (result.Data [ServerVersionKey_Android], CultureInfo.InvariantCulture);
 #endif
         if (version >= serverVersion)
         {

@@ -49,6 +49,17 @@ namespace Game.Tests {
         }
 
         [Fact]
+        public void A_device_with_a_decimal_comma_reads_the_title_version_as_written() {
+            Backend.SetTitleData("version_Android", "0.5");
+            OnDevice("de-DE", () => Start());
+            Assert.True(status.Value.VERSION_OK);
+
+            Backend.SetTitleData("version_Android", "1.5");
+            OnDevice("de-DE", () => Restart());
+            Assert.False(status.Value.VERSION_OK);
+        }
+
+        [Fact]
         public void A_soft_ban_in_the_player_data_is_reported() {
             string player = Start();
             Backend.SetUserData(player, "SoftBan", "True");
