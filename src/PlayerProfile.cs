@@ -26,6 +26,7 @@ public class PlayerProfile : MonoBehaviour
     {
         playerIDText.text = PlayFabMaster.Instance.PlayerID;
         // Opens in display mode; the input only appears once name editing starts.
+        playerNameText.gameObject.SetActive(true);
         nameInput.gameObject.SetActive(false);
         expBar.SetValueMin(0);
         // The bar runs from 0 up to the experience needed for the level; both values are truncated

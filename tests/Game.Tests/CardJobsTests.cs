@@ -382,5 +382,21 @@ namespace Game.Tests {
             Assert.Equal("Alice", PlayFabMaster.Instance.PlayerName);
             Assert.False(PlayFabMaster.Instance.IsLord);
         }
+
+        [Fact]
+        public void A_name_edit_closed_without_submitting_leaves_the_name_shown_when_the_profile_opens_again() {
+            StartGame();
+            Send("PlayerProfile", "Show");
+            Send("PlayerProfile", "EnableNameInput");
+            Send("PlayerProfile", "Hide");
+            PlayFabMaster.Instance.UpdatePlayerName("Alice");
+            Headless.Settle();
+            Send("PlayerProfile", "Show");
+
+            PlayerProfile profile = Screen<PlayerProfile>();
+            Assert.True(profile.playerNameText.gameObject.activeInHierarchy);
+            Assert.Equal("Alice", profile.playerNameText.text);
+            Assert.False(profile.nameInput.gameObject.activeSelf);
+        }
     }
 }
