@@ -62,8 +62,10 @@ public class RetaliationLogger : MonoBehaviour
 
 		internal static RetaliationLogItem DeserializeLogItem(string rawData)
 		{
-			string[] items = rawData.Split(new char[]{'-'}, System.StringSplitOptions.RemoveEmptyEntries);
-			return Create(items[0], items[1], bool.Parse(items[2]), bool.Parse(items[3]), bool.Parse(items[4]), int.Parse(items[5]), bool.Parse(items[6]));
+			// The name lies between the ID and the last five fields, so it may hold dashes or be empty.
+			string[] items = rawData.Split(new char[]{'-'});
+			int n = items.Length;
+			return Create(items[0], string.Join("-", items, 1, n - 6), bool.Parse(items[n - 5]), bool.Parse(items[n - 4]), bool.Parse(items[n - 3]), int.Parse(items[n - 2]), bool.Parse(items[n - 1]));
 		}
 	}
 

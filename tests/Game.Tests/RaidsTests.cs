@@ -98,6 +98,22 @@ namespace Game.Tests {
         }
 
         [Fact]
+        public void A_raider_whose_name_holds_a_dash_is_named_in_the_defenders_raided_log() {
+            string b = Defender("RAT,0,;", 1000, false);
+            Start(dataA);
+            Send("PlayerProfile", "SubmitName", "Anne-Marie");
+            string a = RaidFrom("DEMON,3,;");
+            Send("RaidingWorldScreen", "AttackTapped");
+            FightToTheEnd();
+            Assert.Equal(a + "-Anne-Marie-True-False-False-200-True;", Backend.GetUserData(b, "RetaliationLog"));
+
+            Start(DataB);
+            Send("MMManager", "LoadScene", "MultiPlayer");
+            Assert.Contains("Anne-Marie", Text("RaidedLog/panel/logText"));
+            Assert.Contains("raided you and took 200 rubies", Text("RaidedLog/panel/logText"));
+        }
+
+        [Fact]
         public void A_shield_cuts_the_shares_and_a_lost_raid_still_takes_the_losing_share() {
             string b = Defender("DEMON,3,;", 1000, true);
             string a = RaidFrom("RAT,0,;");
