@@ -39,8 +39,7 @@ public class MMOfferButton : MonoBehaviour
 
         if( mostUrgentOffer != null )
         {
-            // Each call starts a new coroutine; one still running from an earlier call keeps
-            // ticking alongside it until the stop flag is set.
+            // Each call stops the coroutine of an earlier call and starts a new one.
             UpdateExpireTime();
 
             model.SetActive(true);
@@ -61,6 +60,7 @@ public class MMOfferButton : MonoBehaviour
     {
         updatingExpiteDone = false;
 
+        StopAllCoroutines();
         StartCoroutine(UpdateExpireTimeCoroutine());
     }
 
