@@ -393,8 +393,8 @@ public class GangAlgorithm
 
     /// <summary>
     /// The roll order matters, because each Create call overwrites its flag. After a legendary
-    /// drop, a coin flip re-decides the epic and rare flags, and the amounts stay as rolled. This
-    /// can show a flag with amount 0 or hide a rolled amount.
+    /// drop, a coin flip keeps or drops each rolled epic and rare reward, so a flag is never set
+    /// with amount 0.
     /// </summary>
     private static void CreateCardsReward(GangRewardBean bean, float power)
     {
@@ -404,13 +404,13 @@ public class GangAlgorithm
 
         if(legendaryAmount > 0)
         {
-            bean.cardEpicReward = Random.value <= 0.5f;
-            bean.cardRareReward = Random.value <= 0.5f;
+            bean.cardEpicReward = bean.cardEpicReward && Random.value <= 0.5f;
+            bean.cardRareReward = bean.cardRareReward && Random.value <= 0.5f;
         }
 
         if(epicAmount > 0)
         {
-            bean.cardRareReward = Random.value <= 0.5f;
+            bean.cardRareReward = bean.cardRareReward && Random.value <= 0.5f;
         }
     }
 
