@@ -41,7 +41,7 @@ public class BattleBar : MonoBehaviour
 	{
 		barUI.spritesForeground[0].color = playerHP>=enemyHP ? playerColor : enemyColor;
 
-		float progress							= (float)playerHP / (float)(playerHP+enemyHP);
+		float progress							= playerHP+enemyHP > 0 ? (float)playerHP / (float)(playerHP+enemyHP) : 0.5f;
 		bar.valueCurrent						= Mathf.RoundToInt(100f*progress);	
 	}
 	#endregion

@@ -108,8 +108,8 @@ public class LevelEntry : MonoBehaviour
         // A difficulty counts as won once the level has one more star than that difficulty's rank,
         // so Normal needs 1, Nightmare 2, Hell 3.
         bool alreadyWon = HasAlreadyWonDifficulty(difficulty, quest, level);
-        notRewardedGO.SetActive(true);
-        alreadyRewardedGO.SetActive(false);
+        notRewardedGO.SetActive(!alreadyWon);
+        alreadyRewardedGO.SetActive(alreadyWon);
 
         Google2u.LevelRewardsRow rewardRow = Google2u.LevelRewards.Instance.GetRow(GetLevelRewardRowID());
 

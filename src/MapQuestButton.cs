@@ -55,6 +55,7 @@ public class MapQuestButton : MonoBehaviour
     {
         questNumberText.text = "" + QuestNumber;
         button.interactable = Opened;
+        rim.color = CurrentQuest ? currentQuestColor : Color.white;
         // Reads as earned/total, for example 12/45.
         starsText.text = Stars + "/" + AllStars;
     }

@@ -62,6 +62,7 @@ public class QuestLevelButton : MonoBehaviour
     {
         levelNumberText.text = "" + LevelNumber;
         button.interactable = Opened;
+        rim.color = CurrentLevel ? currentLevelColor : Color.white;
         levelStars.ShowStars(Stars);
     }
 
