@@ -71,6 +71,10 @@ using CodeStage.AntiCheat.ObscuredTypes;
 				// The deal outcome is decided by the subtraction callback, not here.
 				Lantelin.Currency.GetCurrency(currencyType).SubtractCurrency(currencyAmount, TriggerDealPaid);
 			}
+			else
+			{
+				TriggerDealPaid(false);
+			}
 		}
 		
 		private void ConfirmationCancelled()

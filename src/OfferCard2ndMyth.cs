@@ -65,6 +65,7 @@ public class OfferCard2ndMyth : MonoBehaviour
     {
         updatingExpiteDone = false;
 
+        StopAllCoroutines();
         StartCoroutine(UpdateExpireTimeCoroutine());
     }
 

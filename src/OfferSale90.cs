@@ -63,6 +63,7 @@ public class OfferSale90 : MonoBehaviour
     {
         updatingExpiteDone = false;
 
+        StopAllCoroutines();
         StartCoroutine(UpdateExpireTimeCoroutine());
     }
 

@@ -24,7 +24,7 @@ public class SpinReward_Currency : AbstractSpinReward
     void Start()
     {
         //Randomize reward amount
-        rewardAmount = (ObscuredTypes.ObscuredInt)Random.Range((int)minValue, (int)maxValue);
+        rewardAmount = (ObscuredTypes.ObscuredInt)Random.Range((int)minValue, (int)maxValue + 1);
         rewardAmountText.text = BrivaVia.Lantelin.Utils.GetFormatedAmount(rewardAmount);
 
         //Show proper sprite
