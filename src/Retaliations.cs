@@ -45,6 +45,7 @@ public class Retaliations : MonoBehaviour
 		{
 			Destroy(go);
 		}
+		createdLogItems.Clear();
 	}
 
 	void RetaliateTapped(RetaliationLogger.RetaliationLogItem item)

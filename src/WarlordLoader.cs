@@ -79,6 +79,7 @@ public class WarlordLoader : MonoBehaviour
 	private void LoadWarlordDataSuccess(GetUserDataResult result)
 	{
 		warlordShieldExpiration = DateTime.MinValue;
+		WarlordCardBuild = string.Empty;
 		if(result.Data.ContainsKey("RaidsShieldExpiration"))
 		{
 			warlordShieldExpiration = DateTime.FromBinary(long.Parse(result.Data["RaidsShieldExpiration"].Value));
