@@ -240,7 +240,7 @@ public class LeaderboardsScreen : MonoBehaviour
 
 	void RunCloudScriptFail(PlayFabError error)
 	{
-		Debug.Log("RunCloudScriptFail");
+		Debug.Log("RunCloudScriptFail - Error: " + error.Error.ToString() + " ErrorMessage: " + error.ErrorMessage + " HttpCode: " + error.HttpCode);
 	}
 	#endregion
 }

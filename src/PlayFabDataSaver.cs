@@ -633,24 +633,22 @@ public class PlayFabDataSaver : MonoBehaviour
 
 	public void UpdateArenaSeasonValor(string arenaSeason, int valor, System.Action OnSuccess = null)
 	{
-		OnStatisticsSuccessAction = OnSuccess;
 		var request = new UpdateUserStatisticsRequest();
 		request.UserStatistics = new Dictionary<string, int>();
 		request.UserStatistics.Add(arenaSeason + "_Valor", valor);
 		PlayFabMaster.Instance._SetValor(valor);
 		ImmortalUI.Instance.connectionSoftPanel.Show();
-		PlayFabClientAPI.UpdateUserStatistics(request, UpdateUserStatisticsSuccess, UpdateUserStatisticsFail);
+		// Each request hands its own callback on, as a later request may start before this one answers.
+		PlayFabClientAPI.UpdateUserStatistics(request, result => { OnStatisticsSuccessAction = OnSuccess; UpdateUserStatisticsSuccess(result); }, UpdateUserStatisticsFail);
 	}
 
 	public void UpdateStatisticsLatestCampaignLevel(int quest, int level, System.Action OnSuccess = null)
 	{
-		OnStatisticsSuccessAction = OnSuccess;
-
 		var request = new UpdateUserStatisticsRequest();
 		request.UserStatistics = new Dictionary<string, int>();
 		request.UserStatistics.Add("LatestCampaignLevel", quest * 100 + level);
 		ImmortalUI.Instance.connectionSoftPanel.Show();
-		PlayFabClientAPI.UpdateUserStatistics(request, UpdateUserStatisticsSuccess, UpdateUserStatisticsFail);
+		PlayFabClientAPI.UpdateUserStatistics(request, result => { OnStatisticsSuccessAction = OnSuccess; UpdateUserStatisticsSuccess(result); }, UpdateUserStatisticsFail);
 	}
 
 	void UpdateUserStatisticsSuccess(UpdateUserStatisticsResult result)
