@@ -41,6 +41,7 @@ public class SplashLoader : MonoBehaviour {
 				WWW www = new WWW(filePath);
 				yield return www;
 				displayer.AddSplash(www.texture);
+				www.Dispose();
                 if (firstSplash) {
                     firstSplash = false;
                     displayer.StartDisplayingSplashes();
