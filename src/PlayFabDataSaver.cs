@@ -6,8 +6,6 @@ using UnityEngine;
 
 public class PlayFabDataSaver : MonoBehaviour
 {
-	System.Action OnStatisticsSuccessAction;
-
 	public void UpdatePlayerName(string name)
 	{
 		var request = new UpdateUserTitleDisplayNameRequest();
@@ -639,7 +637,7 @@ public class PlayFabDataSaver : MonoBehaviour
 		PlayFabMaster.Instance._SetValor(valor);
 		ImmortalUI.Instance.connectionSoftPanel.Show();
 		// Each request hands its own callback on, as a later request may start before this one answers.
-		PlayFabClientAPI.UpdateUserStatistics(request, result => { OnStatisticsSuccessAction = OnSuccess; UpdateUserStatisticsSuccess(result); }, UpdateUserStatisticsFail);
+		PlayFabClientAPI.UpdateUserStatistics(request, result => UpdateUserStatisticsSuccess(result, OnSuccess), UpdateUserStatisticsFail);
 	}
 
 	public void UpdateStatisticsLatestCampaignLevel(int quest, int level, System.Action OnSuccess = null)
@@ -648,10 +646,10 @@ public class PlayFabDataSaver : MonoBehaviour
 		request.UserStatistics = new Dictionary<string, int>();
 		request.UserStatistics.Add("LatestCampaignLevel", quest * 100 + level);
 		ImmortalUI.Instance.connectionSoftPanel.Show();
-		PlayFabClientAPI.UpdateUserStatistics(request, result => { OnStatisticsSuccessAction = OnSuccess; UpdateUserStatisticsSuccess(result); }, UpdateUserStatisticsFail);
+		PlayFabClientAPI.UpdateUserStatistics(request, result => UpdateUserStatisticsSuccess(result, OnSuccess), UpdateUserStatisticsFail);
 	}
 
-	void UpdateUserStatisticsSuccess(UpdateUserStatisticsResult result)
+	void UpdateUserStatisticsSuccess(UpdateUserStatisticsResult result, System.Action OnStatisticsSuccessAction)
 	{
 		ImmortalUI.Instance.connectionSoftPanel.Hide();
 		if (OnStatisticsSuccessAction != null)

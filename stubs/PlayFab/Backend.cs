@@ -403,21 +403,13 @@ namespace PlayFab.StandIn {
         }
 
         internal static RunCloudScriptResult RunCloudScript(RunCloudScriptRequest r) {
-            Player me = Me();
+            Me();
             try {
-                JToken result = r.ActionId == "SoftBan" ? SoftBan(me, JObject.FromObject(r.Params)) : RunAction(r.ActionId, r.Params == null ? new JObject() : JObject.FromObject(r.Params));
+                JToken result = RunAction(r.ActionId, r.Params == null ? new JObject() : JObject.FromObject(r.Params));
                 return new RunCloudScriptResult { Results = result, ResultsEncoded = result.ToString() };
             } catch (Exception e) when (!(e is BackendException)) {
                 throw Fail(InvalidParams, "Cloud script " + r.ActionId + " failed: " + e.Message);
             }
-        }
-
-        // The caller's soft ban, kept in its read-only data: a client may report itself banned, never lift it.
-        static JToken SoftBan(Player me, JObject a) {
-            if (!(bool)Arg(a, "SoftBanned")) throw Fail(InvalidParams, "Only the server lifts a soft ban");
-            me.ReadOnlyData["SoftBan"] = "True";
-            Save();
-            return new JObject();
         }
 
         static JToken RunAction(string action, JObject a) {
@@ -441,6 +433,11 @@ namespace PlayFab.StandIn {
                 case "AddPlayerVC":
                 case "SubPlayerVC":
                     result = JObject.FromObject(ModifyCurrency(Find((string)Arg(a, "PlayFabId")), (string)Arg(a, "VCKey", "currencyCode"), (int)Arg(a, "Amount"), action == "SubPlayerVC"));
+                    break;
+                case "SoftBan": // the caller's, in its read-only data: a client may report itself banned, never lift it
+                    if (!(bool)Arg(a, "SoftBanned")) throw Fail(InvalidParams, "Only the server lifts a soft ban");
+                    Me().ReadOnlyData["SoftBan"] = "True";
+                    Save();
                     break;
                 case "SetTitleData":
                     SetTitleData((string)Arg(a, "Key"), (string)a.GetValue("Value", StringComparison.OrdinalIgnoreCase));
