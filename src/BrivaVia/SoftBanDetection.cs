@@ -20,7 +20,7 @@ namespace BrivaVia
             //---The ban is kept in read-only data, which only the server writes---
             GetUserDataRequest request = new GetUserDataRequest();
             request.Keys = new List<string> { SOFT_BAN_KEY };
-            PlayFabClientAPI.GetUserReadOnlyData(request, ReadOnlyDataReceived, UpdateUserDataFail);
+            PlayFabClientAPI.GetUserReadOnlyData(request, ReadOnlyDataReceived, SoftBanRequestFail);
         }
 
         private void ReadOnlyDataReceived(GetUserDataResult result)
@@ -44,16 +44,16 @@ namespace BrivaVia
             request.ActionId = "SoftBan";
             request.Params = new { SoftBanned = softBanned };
 
-            PlayFabClientAPI.RunCloudScript(request, UpdateUserDataSuccess, UpdateUserDataFail);
+            PlayFabClientAPI.RunCloudScript(request, SoftBanSet, SoftBanRequestFail);
         }
 
-        private void UpdateUserDataSuccess(RunCloudScriptResult result)
+        private void SoftBanSet(RunCloudScriptResult result)
         {
         }
 
-        private void UpdateUserDataFail(PlayFabError error)
+        private void SoftBanRequestFail(PlayFabError error)
         {
-            Debug.Log("SoftBanDetection - UpdateUserData failed. Error: " + error.Error + " ErrorMessage: " + error.ErrorMessage + " HttpCode: " + error.HttpCode);
+            Debug.Log("SoftBanDetection - Soft ban request failed. Error: " + error.Error + " ErrorMessage: " + error.ErrorMessage + " HttpCode: " + error.HttpCode);
             Lantelin.TriggerPlayFabError();
         }
     }
