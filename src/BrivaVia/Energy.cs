@@ -21,9 +21,9 @@ namespace BrivaVia {
             set {
                 Initialize();
 
-                var save = Mathf.Max(0, value);
-                if (currentAmount != save) {
-                    currentAmount = save;
+                var newAmount = Mathf.Max(0, value);
+                if (currentAmount != newAmount) {
+                    currentAmount = newAmount;
                     Save();
 
                     if ((currentAmount < MaxAmount) && !Lantelin.Timer.IsTimerRunning(replenishAction)) {

@@ -52,8 +52,7 @@ namespace BrivaVia {
         /// </summary>
         public int GetSecondsUntilExpire() {
             DateTime now = Lantelin.ServerTime.GetSoftServerTime();
-            int seconds = (DateTime.Compare(now, ExpirationTime) > 0) ? 0 : (int)ExpirationTime.Subtract(now).TotalSeconds;
-            return seconds;
+            return (DateTime.Compare(now, ExpirationTime) > 0) ? 0 : (int)ExpirationTime.Subtract(now).TotalSeconds;
         }      
 
     }
@@ -85,8 +84,7 @@ namespace BrivaVia {
         }
 
         string[] ParseIDs(string stringIDs) {
-            string[] ids = stringIDs.Split(new char[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries);
-            return ids;
+            return stringIDs.Split(new char[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries);
         }
 
         void LoadOffers(string[] ids, GetUserDataResult result) {           
