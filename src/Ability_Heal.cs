@@ -60,11 +60,11 @@ public class Ability_Heal : AbstractCardAbility
 			break;
 		case ABILITY_AOF.RANDOM:
 		{
-			BattleCard randomBattleCard5 = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(Card.Slot.side);
+			BattleCard randomBattleCard = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(Card.Slot.side);
 			// A null result, such as when no card is available, skips the heal.
-			if (randomBattleCard5 != null)
+			if (randomBattleCard != null)
 			{
-				PerformHealOnCard(randomBattleCard5, amount);
+				PerformHealOnCard(randomBattleCard, amount);
 			}
 			break;
 		}

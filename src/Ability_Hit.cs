@@ -56,27 +56,27 @@ public class Ability_Hit : AbstractCardAbility
 
 	public override void ApplyAbility()
 	{
-		// The opposing side of the owner: any side other than 0 is attacked by Hero, and side 0 is
+		// The opposing side of the owner: any side other than Hero is attacked by Hero, and Hero is
 		// attacked by Enemy.
-		PLAYER_SIDE enemy = ((Card.Slot.side != 0) ? PLAYER_SIDE.Hero : PLAYER_SIDE.Enemy);
+		PLAYER_SIDE enemy = ((Card.Slot.side != PLAYER_SIDE.Hero) ? PLAYER_SIDE.Hero : PLAYER_SIDE.Enemy);
 		switch (aof)
 		{
 		case ABILITY_AOF.TARGET:
 		{
 			// TARGET is resolved from the owner card, so the enemy side is not passed in.
-			BattleCard targetCard2 = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
-			if (targetCard2 != null)
+			BattleCard targetCard = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
+			if (targetCard != null)
 			{
-				PerformHit(targetCard2, amount);
+				PerformHit(targetCard, amount);
 			}
 			break;
 		}
 		case ABILITY_AOF.RANDOM:
 		{
-			BattleCard randomBattleCard2 = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(enemy);
-			if (randomBattleCard2 != null)
+			BattleCard randomBattleCard = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(enemy);
+			if (randomBattleCard != null)
 			{
-				PerformHit(randomBattleCard2, amount);
+				PerformHit(randomBattleCard, amount);
 			}
 			break;
 		}

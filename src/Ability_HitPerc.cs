@@ -56,24 +56,24 @@ public class Ability_HitPerc : AbstractCardAbility
 	public override void ApplyAbility()
 	{
 		// The opposing side, chosen the same way as in Ability_Hit.
-		PLAYER_SIDE enemy = ((Card.Slot.side != 0) ? PLAYER_SIDE.Hero : PLAYER_SIDE.Enemy);
+		PLAYER_SIDE enemy = ((Card.Slot.side != PLAYER_SIDE.Hero) ? PLAYER_SIDE.Hero : PLAYER_SIDE.Enemy);
 		switch (aof)
 		{
 		case ABILITY_AOF.TARGET:
 		{
-			BattleCard targetCard2 = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
-			if (targetCard2 != null)
+			BattleCard targetCard = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
+			if (targetCard != null)
 			{
-				PerformHit(targetCard2, percAmount);
+				PerformHit(targetCard, percAmount);
 			}
 			break;
 		}
 		case ABILITY_AOF.RANDOM:
 		{
-			BattleCard randomBattleCard2 = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(enemy);
-			if (randomBattleCard2 != null)
+			BattleCard randomBattleCard = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(enemy);
+			if (randomBattleCard != null)
 			{
-				PerformHit(randomBattleCard2, percAmount);
+				PerformHit(randomBattleCard, percAmount);
 			}
 			break;
 		}

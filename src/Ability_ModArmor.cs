@@ -99,27 +99,27 @@ public class Ability_ModArmor : AbstractCardAbility
 		// TARGET is built only by SubTarget, so it always lowers armor.
 		case ABILITY_AOF.TARGET:
 		{
-			BattleCard targetCard2 = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
-			if (targetCard2 != null)
+			BattleCard targetCard = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
+			if (targetCard != null)
 			{
-				PerformArmorModification(targetCard2, amount);
+				PerformArmorModification(targetCard, amount);
 			}
 			break;
 		}
 		case ABILITY_AOF.RANDOM:
 		{
 			PLAYER_SIDE affectedSide = ((!affectsMySide) ? enemy : Card.Slot.side);
-			BattleCard randomBattleCard2 = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(affectedSide);
-			if (randomBattleCard2 != null)
+			BattleCard randomBattleCard = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(affectedSide);
+			if (randomBattleCard != null)
 			{
-				PerformArmorModification(randomBattleCard2, amount);
+				PerformArmorModification(randomBattleCard, amount);
 			}
 			break;
 		}
 		case ABILITY_AOF.ALL:
 		{
-			PLAYER_SIDE affectedSide2 = ((!affectsMySide) ? enemy : Card.Slot.side);
-			BattleCard[] allBattleCards = BattleManager.Instance.battleDirector.battleObserver.GetAllBattleCards(affectedSide2);
+			PLAYER_SIDE affectedSide = ((!affectsMySide) ? enemy : Card.Slot.side);
+			BattleCard[] allBattleCards = BattleManager.Instance.battleDirector.battleObserver.GetAllBattleCards(affectedSide);
 			for (int i = 0; i < allBattleCards.Length; i++)
 			{
 				PerformArmorModification(allBattleCards[i], amount);
@@ -135,7 +135,7 @@ public class Ability_ModArmor : AbstractCardAbility
 	private void PerformArmorModification(BattleCard targetCard, int amount)
 	{
 		string text = string.Empty;
-		int num = 0;
+		int iconPoolID = 0;
 		// A negative amount is turned positive again before SubArmor. Zero falls into the add
 		// branch.
 		if (amount < 0)
@@ -143,16 +143,16 @@ public class Ability_ModArmor : AbstractCardAbility
 			AudioMaster.Instance.PlayAbility_SubArmor();
 			targetCard.SubArmor(-amount);
 			text = string.Empty;
-			num = iconSubPoolID;
+			iconPoolID = iconSubPoolID;
 		}
 		else
 		{
 			AudioMaster.Instance.PlayAbility_AddArmor();
 			targetCard.AddArmor(amount);
 			text = "+";
-			num = iconAddPoolID;
+			iconPoolID = iconAddPoolID;
 		}
-		AbilityIcon abilityIcon = FastPoolManager.GetPool(num).FastInstantiate<AbilityIcon>(BattleManager.Instance.UI.abilityIconParent);
+		AbilityIcon abilityIcon = FastPoolManager.GetPool(iconPoolID).FastInstantiate<AbilityIcon>(BattleManager.Instance.UI.abilityIconParent);
 		abilityIcon.transform.position = targetCard.transform.position;
 		// A negative amount already carries its minus sign, so only positive values get a "+"
 		// prefix. For example, -3 shows as "-3" and 3 shows as "+3".

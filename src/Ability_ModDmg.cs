@@ -96,27 +96,27 @@ public class Ability_ModDmg : AbstractCardAbility
 			break;
 		case ABILITY_AOF.TARGET:
 		{
-			BattleCard targetCard2 = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
-			if (targetCard2 != null)
+			BattleCard targetCard = BattleManager.Instance.battleDirector.battleObserver.GetTargetCard(Card);
+			if (targetCard != null)
 			{
-				PerformDmgModification(targetCard2, amount);
+				PerformDmgModification(targetCard, amount);
 			}
 			break;
 		}
 		case ABILITY_AOF.RANDOM:
 		{
 			PLAYER_SIDE affectedSide = ((!affectsMySide) ? enemy : Card.Slot.side);
-			BattleCard randomBattleCard2 = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(affectedSide);
-			if (randomBattleCard2 != null)
+			BattleCard randomBattleCard = BattleManager.Instance.battleDirector.battleObserver.GetRandomBattleCard(affectedSide);
+			if (randomBattleCard != null)
 			{
-				PerformDmgModification(randomBattleCard2, amount);
+				PerformDmgModification(randomBattleCard, amount);
 			}
 			break;
 		}
 		case ABILITY_AOF.ALL:
 		{
-			PLAYER_SIDE affectedSide2 = ((!affectsMySide) ? enemy : Card.Slot.side);
-			BattleCard[] allBattleCards = BattleManager.Instance.battleDirector.battleObserver.GetAllBattleCards(affectedSide2);
+			PLAYER_SIDE affectedSide = ((!affectsMySide) ? enemy : Card.Slot.side);
+			BattleCard[] allBattleCards = BattleManager.Instance.battleDirector.battleObserver.GetAllBattleCards(affectedSide);
 			for (int i = 0; i < allBattleCards.Length; i++)
 			{
 				PerformDmgModification(allBattleCards[i], amount);
@@ -131,7 +131,7 @@ public class Ability_ModDmg : AbstractCardAbility
 
 	private void PerformDmgModification(BattleCard targetCard, int amount)
 	{
-		int num = 0;
+		int iconPoolID = 0;
 		string text = string.Empty;
 		// As with armor, a negative amount means subtract, and the label keeps the sign itself.
 		if (amount < 0)
@@ -139,16 +139,16 @@ public class Ability_ModDmg : AbstractCardAbility
 			AudioMaster.Instance.PlayAbility_SubDmg();
 			targetCard.SubDMG(-amount);
 			text = string.Empty;
-			num = iconSubPoolID;
+			iconPoolID = iconSubPoolID;
 		}
 		else
 		{
 			AudioMaster.Instance.PlayAbility_AddDmg();
 			targetCard.AddDMG(amount);
 			text = "+";
-			num = iconAddPoolID;
+			iconPoolID = iconAddPoolID;
 		}
-		AbilityIcon abilityIcon = FastPoolManager.GetPool(num).FastInstantiate<AbilityIcon>(BattleManager.Instance.UI.abilityIconParent);
+		AbilityIcon abilityIcon = FastPoolManager.GetPool(iconPoolID).FastInstantiate<AbilityIcon>(BattleManager.Instance.UI.abilityIconParent);
 		abilityIcon.transform.position = targetCard.transform.position;
 		abilityIcon.Show(text + amount);
 	}

@@ -96,8 +96,7 @@ public abstract class AbstractBattlePreparer : MonoBehaviour
 	/// </summary>
 	public void ClearBattle()
 	{
-		BattleCardSlot[] array = BattleManager.Instance.UI.playerBattleSlots;
-		foreach (BattleCardSlot battleCardSlot in array)
+		foreach (BattleCardSlot battleCardSlot in BattleManager.Instance.UI.playerBattleSlots)
 		{
 			if (battleCardSlot.BattleCard != null)
 			{
@@ -108,34 +107,31 @@ public abstract class AbstractBattlePreparer : MonoBehaviour
 				CardFactory.Instance.DestroyBattleCard(battleCard.gameObject);
 			}
 		}
-		BackupCardSlot[] array2 = BattleManager.Instance.UI.playerBackupSlots;
-		foreach (BackupCardSlot backupCardSlot in array2)
+		foreach (BackupCardSlot backupCardSlot in BattleManager.Instance.UI.playerBackupSlots)
 		{
 			if (backupCardSlot.BattleCard != null)
 			{
-				BattleCard battleCard2 = backupCardSlot.BattleCard;
+				BattleCard battleCard = backupCardSlot.BattleCard;
 				backupCardSlot.BattleCard = null;
-				CardFactory.Instance.DestroyBattleCard(battleCard2.gameObject);
+				CardFactory.Instance.DestroyBattleCard(battleCard.gameObject);
 			}
 		}
-		array = BattleManager.Instance.UI.enemyBattleSlots;
-		foreach (BattleCardSlot battleCardSlot2 in array)
+		foreach (BattleCardSlot battleCardSlot in BattleManager.Instance.UI.enemyBattleSlots)
 		{
-			if (battleCardSlot2.BattleCard != null)
+			if (battleCardSlot.BattleCard != null)
 			{
-				BattleCard battleCard3 = battleCardSlot2.BattleCard;
-				battleCardSlot2.BattleCard = null;
-				CardFactory.Instance.DestroyBattleCard(battleCard3.gameObject);
+				BattleCard battleCard = battleCardSlot.BattleCard;
+				battleCardSlot.BattleCard = null;
+				CardFactory.Instance.DestroyBattleCard(battleCard.gameObject);
 			}
 		}
-		array2 = BattleManager.Instance.UI.enemyBackupSlots;
-		foreach (BackupCardSlot backupCardSlot2 in array2)
+		foreach (BackupCardSlot backupCardSlot in BattleManager.Instance.UI.enemyBackupSlots)
 		{
-			if (backupCardSlot2.BattleCard != null)
+			if (backupCardSlot.BattleCard != null)
 			{
-				BattleCard battleCard4 = backupCardSlot2.BattleCard;
-				backupCardSlot2.BattleCard = null;
-				CardFactory.Instance.DestroyBattleCard(battleCard4.gameObject);
+				BattleCard battleCard = backupCardSlot.BattleCard;
+				backupCardSlot.BattleCard = null;
+				CardFactory.Instance.DestroyBattleCard(battleCard.gameObject);
 			}
 		}
 	}
