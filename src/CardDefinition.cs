@@ -49,8 +49,7 @@ public class CardDefinition
         TokenDefinition[] newtds = new TokenDefinition[cd.TokenDefinitions.Length + tds.Length];
         for (int i = 0; i < newtds.Length; i++)
         {
-            TokenDefinition ctd = i < cd.TokenDefinitions.Length ? cd.TokenDefinitions[i] : tds[i - cd.TokenDefinitions.Length];
-            newtds[i] = ctd;
+            newtds[i] = i < cd.TokenDefinitions.Length ? cd.TokenDefinitions[i] : tds[i - cd.TokenDefinitions.Length];
         }
         return FromData(cd.Type, cd.Lvl, newtds);
     }

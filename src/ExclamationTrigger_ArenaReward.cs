@@ -35,7 +35,6 @@ public class ExclamationTrigger_ArenaReward : AbstractExclamationTrigger
     {
         // Both conditions are needed. With minPlayerLvl 5, an unclaimed reward at level 4 shows
         // nothing.
-        bool trigger = PlayFabMaster.Instance.ArenaRewardClaimed == false && PlayFabMaster.Instance.PlayerLevel >= minPlayerLvl;
-        TriggerExclamationTriggered(trigger);
+        TriggerExclamationTriggered(PlayFabMaster.Instance.ArenaRewardClaimed == false && PlayFabMaster.Instance.PlayerLevel >= minPlayerLvl);
     }
 }

@@ -48,8 +48,7 @@ public class ExclamationTrigger_DeckNotFull : AbstractExclamationTrigger
         // We\'ll give it one more frame
         yield return 0;
         int maxCardsInBuild = GetMaxBuildCards(PlayFabMaster.Instance.PlayerLevel);
-        bool shouldTrigger = PlayerCards.Instance.CardBuild.Count < maxCardsInBuild;
-        TriggerExclamationTriggered(shouldTrigger);
+        TriggerExclamationTriggered(PlayerCards.Instance.CardBuild.Count < maxCardsInBuild);
     }
 
     /// <summary>

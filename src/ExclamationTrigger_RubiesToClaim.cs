@@ -34,7 +34,6 @@ public class ExclamationTrigger_RubiesToClaim : AbstractExclamationTrigger
     // =======================================================================================
     private void Refresh()
     {
-        bool trigger = BrivaVia.Lantelin.Currency.RubyMine.Amount > 0 && PlayFabMaster.Instance.PlayerLevel >= minPlayerLvl;
-        TriggerExclamationTriggered(trigger);
+        TriggerExclamationTriggered(BrivaVia.Lantelin.Currency.RubyMine.Amount > 0 && PlayFabMaster.Instance.PlayerLevel >= minPlayerLvl);
     }
 }

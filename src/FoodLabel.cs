@@ -15,7 +15,7 @@ public class FoodLabel : MonoBehaviour
     {
         get {
             if (label == null) {
-                label = GetComponent<Text>() as Text;
+                label = GetComponent<Text>();
             }
             return label;
         }

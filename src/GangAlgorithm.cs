@@ -53,7 +53,7 @@ public class GangAlgorithm
     {
         // Unity's int Random.Range excludes its upper bound, so the +1 makes the card advantage
         // run from 0 to 10 inclusive.
-        var advantage = (int) Random.Range(CARD_POWER_GANG_ADVANTAGE_MIN, CARD_POWER_GANG_ADVANTAGE_MAX + 1);
+        var advantage = Random.Range(CARD_POWER_GANG_ADVANTAGE_MIN, CARD_POWER_GANG_ADVANTAGE_MAX + 1);
         // The float Random.Range includes both ends, so the token multiplier lies in [1, 2].
         var tokenAdvantage = Random.Range(TOKEN_POWER_GANG_ADVANTAGE_MIN, TOKEN_POWER_GANG_ADVANTAGE_MAX);
 
@@ -85,9 +85,7 @@ public class GangAlgorithm
 
         foreach(var card in playerCards)
         {
-            var gangCard = CreateGangCard(card);
-
-            gang.Add(gangCard);
+            gang.Add(CreateGangCard(card));
         }
 
         return gang;
@@ -106,9 +104,7 @@ public class GangAlgorithm
 
         var gangRowData = Google2u.Cards.Instance.GetRow(gangRow);
 
-        var gangCard = CardDefinition.FromData(gangRowData._Type, lvl);
-
-        return gangCard;
+        return CardDefinition.FromData(gangRowData._Type, lvl);
     }
 
     /// <summary>

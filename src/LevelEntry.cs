@@ -121,8 +121,7 @@ public class LevelEntry : MonoBehaviour
         else
         {
             // The sheet text must match a CARD_RARITY name exactly, or Enum.Parse throws.
-            CARD_RARITY rarity = (CARD_RARITY) Enum.Parse(typeof(CARD_RARITY), rewardRow._CardReward);
-            levelRewards.CardRarity = rarity;
+            levelRewards.CardRarity = (CARD_RARITY) Enum.Parse(typeof(CARD_RARITY), rewardRow._CardReward);
             levelRewards.RewardCard = true;
         }
 

@@ -50,9 +50,7 @@ public class MainScreen : MonoBehaviour
 
     public void Show()
     {
-        // The cast presumes IsSaleOn returns a boxed or nullable bool; a null result would throw
-        // here.
-        gemsSaleBannerGO.SetActive( (bool)PlayFabMaster.Instance.IsSaleOn() );
+        gemsSaleBannerGO.SetActive( PlayFabMaster.Instance.IsSaleOn() );
         linkFacebookGO.SetActive( !facebookLinked);
 
         if(MainScreenShown != null)

@@ -537,9 +537,7 @@ public class PlayFabDataLoader : MonoBehaviour, IPlayFabLoginParticipantTitle, I
             return new string[0];
         }
 
-        string[] sTutorials = tutorialsStr.Split(new char[]{ ';' }, StringSplitOptions.RemoveEmptyEntries);
-
-        return sTutorials;
+        return tutorialsStr.Split(new char[]{ ';' }, StringSplitOptions.RemoveEmptyEntries);
     }
 
     /// <summary>

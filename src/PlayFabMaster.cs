@@ -307,7 +307,7 @@ public class PlayFabMaster : MonoBehaviour
     /// <summary>
     /// The sale is on while the title's gems multiplier is above 1.
     /// </summary>
-    public bool? IsSaleOn()
+    public bool IsSaleOn()
     {
         return GemsSaleMult > 1f;
     }

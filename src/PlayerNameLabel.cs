@@ -16,7 +16,7 @@ public class PlayerNameLabel : MonoBehaviour
     {
         get {
             if (label == null) {
-                label = GetComponent<Text>() as Text;
+                label = GetComponent<Text>();
             }
             return label;
         }
