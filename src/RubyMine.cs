@@ -17,9 +17,9 @@ public class RubyMine : MonoBehaviour
 	
 	public void Refresh (bool success = true)
 	{
-		int s = PlayFabMaster.Instance.GetRubiesInMine ();
-		claimAmountText.text = "" + s;
-		claimButton.SetActive (s > 0);
+		int rubies = PlayFabMaster.Instance.GetRubiesInMine ();
+		claimAmountText.text = "" + rubies;
+		claimButton.SetActive (rubies > 0);
 		
 		lvlText.text = "" + PlayFabMaster.Instance.RubyMineLvl;
 	}

@@ -249,7 +249,7 @@ public class Stat_Int : MonoBehaviour {
         Lantelin.TriggerIsBusy(false);
     }
 
-    void UserDataUpdateFailed(PlayFabError result) {
+    void UserDataUpdateFailed(PlayFabError error) {
         Lantelin.TriggerIsBusy(false);
         Lantelin.TriggerPlayFabError();
     }
