@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Making card objects from the prefabs. CardPreview needs CardDescriptionScreen, which needs
-/// BattleCard: this file joins the build with the battle classes.
+/// Making card objects from the prefabs.
 /// </summary>
 public partial class CardFactory
 {

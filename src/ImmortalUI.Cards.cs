@@ -1,6 +1,5 @@
 /// <summary>
-/// The screens that show a card face (CardPreview). CardPreview needs CardDescriptionScreen, which
-/// needs BattleCard: this file joins the build with the battle classes.
+/// The screens that show a card face (CardPreview).
 /// </summary>
 public partial class ImmortalUI
 {

@@ -4,8 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The start's part for what shows a card face (CardPreview needs CardDescriptionScreen, which
-/// needs BattleCard): the card prefabs, the reward panel and the card description screen. This
-/// file joins the build with the battle classes (which add what their prefab needs).
+/// needs BattleCard): the card prefabs, the reward panel and the card description screen.
 /// </summary>
 public static partial class GameStart
 {

@@ -44,8 +44,7 @@ public static partial class GameStart
     }
 
     /// <summary>
-    /// The bazaar, the casino, the daily sign-in, the login reward and the offers, in a file that
-    /// joins the build with the reward panel.
+    /// The bazaar, the casino, the daily sign-in, the login reward and the offers (GameStart.Shops.cs).
     /// </summary>
     static partial void BuildShops(MMGui gui, MainScreen mainScreen);
 

@@ -91,7 +91,7 @@ public static partial class GameStart
     }
 
     /// <summary>
-    /// The screens that show a card face, in a file that joins the build with the battle classes.
+    /// The screens that show a card face (GameStart.Cards.cs).
     /// </summary>
     static partial void BuildCardScreens(ImmortalUI ui);
 
@@ -209,7 +209,7 @@ public static partial class GameStart
         PanelHolding(rateMe.panel, rateMe.gemsRewardText, rateMeButton);
 
         BuildExtras(gui, mainScreen);
-        BuildCardJobs(gui, screen);
+        BuildCardAndTokenScreens(gui, screen);
         BuildMenuClicks(manager);
         gui.gameObject.SetActive(false);
     }

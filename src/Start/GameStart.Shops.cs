@@ -6,7 +6,7 @@ using CURRENCY = BrivaVia.CurrencyManager.CURRENCY_TYPE;
 /// <summary>
 /// The start's part for the shops of the main menu: the bazaar, the casino, the daily sign-in,
 /// the login reward and the time-limited offers with the in-app merchant. Their rewards show in
-/// the reward panel, so this file joins the build with it.
+/// the reward panel.
 /// </summary>
 public static partial class GameStart
 {
@@ -158,7 +158,7 @@ public static partial class GameStart
     {
         SignInScreen signIn = Headless.Create<SignInScreen>("SignInScreen", menu);
         signIn.rewards = new SignInReward[7];
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < signIn.rewards.Length; i++)
         {
             SignInReward day = signIn.rewards[i] = Headless.Create<SignInReward>("Day" + (i + 1), signIn.panel.transform);
             day.button = OwnButton(day.button, day.Tapped);

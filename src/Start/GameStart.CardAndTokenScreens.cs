@@ -16,7 +16,7 @@ public static partial class GameStart
     /// </summary>
     public static readonly int[] BuildSlotUnlockLevels = { 1, 1, 1, 1, 5, 10, 15, 20 };
 
-    static void BuildCardJobs(MMGui gui, Transform mainScreen)
+    static void BuildCardAndTokenScreens(MMGui gui, Transform mainScreen)
     {
         Transform menu = gui.transform;
         // Awake has not run yet: the instance is found, not read from VIPManager.Instance.
