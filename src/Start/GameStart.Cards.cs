@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public static partial class GameStart
 {
-    static partial void BuildCardPrefabs(CardFactory factory)
+    static void BuildCardPrefabs(CardFactory factory)
     {
         factory.cardPrefab = Headless.Prefab<CardUI>("Card").gameObject.AddComponent<CardPreview>();
         factory.battleCardPrefab = BattleCardPrefab();
@@ -18,7 +18,7 @@ public static partial class GameStart
         factory.abilityConfigs = factory.abilityConfigs.Append(none).ToArray();
     }
 
-    static partial void BuildCardScreens(ImmortalUI ui)
+    static void BuildCardScreens(ImmortalUI ui)
     {
         RewardPanel reward = ui.rewardPanel = Headless.Create<RewardPanel>("RewardPanel", ui.transform);
         GameObject[] rewards = { reward.reward_Gold, reward.reward_Gems, reward.reward_Food, reward.reward_FreeSpins, reward.reward_Dust,

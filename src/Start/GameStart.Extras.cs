@@ -44,11 +44,6 @@ public static partial class GameStart
     }
 
     /// <summary>
-    /// The bazaar, the casino, the daily sign-in, the login reward and the offers (GameStart.Shops.cs).
-    /// </summary>
-    static partial void BuildShops(MMGui gui, MainScreen mainScreen);
-
-    /// <summary>
     /// Built with the first main menu; each object is kept across scenes. The achievements are
     /// login participants through AchievementManager.
     /// </summary>

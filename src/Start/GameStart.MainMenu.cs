@@ -91,11 +91,6 @@ public static partial class GameStart
     }
 
     /// <summary>
-    /// The screens that show a card face (GameStart.Cards.cs).
-    /// </summary>
-    static partial void BuildCardScreens(ImmortalUI ui);
-
-    /// <summary>
     /// One CardConfig per card type and one AbilityConfig per ability sprite name of the card
     /// table, each with a blank sprite.
     /// </summary>
@@ -126,8 +121,6 @@ public static partial class GameStart
         factory.abilityConfigs = abilityConfigs.ToArray();
         BuildCardPrefabs(factory);
     }
-
-    static partial void BuildCardPrefabs(CardFactory factory);
 
     /// <summary>
     /// One TokenConfig per token type, its icons after the stats the type's tokens change, and

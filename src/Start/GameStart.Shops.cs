@@ -10,7 +10,7 @@ using CURRENCY = BrivaVia.CurrencyManager.CURRENCY_TYPE;
 /// </summary>
 public static partial class GameStart
 {
-    static partial void BuildShops(MMGui gui, MainScreen mainScreen)
+    static void BuildShops(MMGui gui, MainScreen mainScreen)
     {
         Transform menu = gui.transform;
         if (InAppMerchant.Instance == null)
